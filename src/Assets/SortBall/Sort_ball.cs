@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class newloadoffers : MonoBehaviour
+{
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,523 @@
+using System;
+using UnityEngine;
+public class grouptour_div2 : AllTeam
+{
+    private int lastmatch_self;
+    public int[] teamNames_id = new int[]{ 1, 5, 9, 13, 3, 7, 11, 15, 1, 6, 10, 13, 2, 5, 9, 15, 1, 5, 9, 13, 2, 6, 10, 16 };
+    public int[] teamNames_other_id = new int[]{ 2, 6, 10, 14, 4, 8, 12, 16, 4, 7, 11, 16, 3, 8, 12, 14, 3, 7, 11, 15, 4, 8, 12, 14 };
+    public int[] g1Team_id = new int[]{ 1, 2, 3, 4 };
+    public int[] g2Team_id = new int[]{ 5, 6, 7, 8 };
+    public int[] g3Team_id = new int[]{ 9, 10, 11, 12 };
+    public int[] g4Team_id = new int[]{ 13, 14, 15, 16 };
+    public string[] teamNames;
+    public string[] teamNames_other;
+    public string[] g1Team;
+    public string[] g2Team;
+    public string[] g3Team;
+    public string[] g4Team;
+    public string curr_team = string.Empty;
+    private string myTeamname = string.Empty;
+    private string matchStr = string.Empty;
+    private bool ischkLeagueEnd = true;
+    public void  StartGen ()
+    {
+        PlayerPrefs.SetString("myCountryDress" , "nil");
+        PlayerPrefs.SetString("oppCountryDress" , "nil");
+        PlayerCurrendStand("div");
+        PlayerPrefs.SetString("playerCurrendStand" , "div");
+        teamNames = new string[teamNames_id.Length];
+        teamNames_other = new string[teamNames_id.Length];
+        myTeamname = PlayerPrefs.GetString("offers_team");
+        int i;
+        for (i = 0; i < (int)teamNames_id.Length; i++)
+        {
+            teamNames[i] = getCorrectTeamName(teamNames_id[i]);
+            teamNames_other[i] = getCorrectTeamName(teamNames_other_id[i]);
+        }
+        int j;
+        j = 0;
+        g1Team = new string[g1Team_id.Length];
+        g2Team = new string[g1Team_id.Length];
+        g3Team = new string[g1Team_id.Length];
+        g4Team = new string[g1Team_id.Length];
+        for (j = 0; j < (int)g1Team_id.Length; j++)
+        {
+            g1Team[j] = getCorrectTeamName(g1Team_id[j]);
+            g2Team[j] = getCorrectTeamName(g2Team_id[j]);
+            g3Team[j] = getCorrectTeamName(g3Team_id[j]);
+            g4Team[j] = getCorrectTeamName(g4Team_id[j]);
+        }
+        lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
+        if (lastmatch_self == 0)
+        {
+            int k;
+            for (k = lastmatch_self; k < (int)teamNames.Length; k++)
+            {
+                PlayerPrefs.SetString(("div2grouptur1" + k) , "nil");
+            }
+            // Quater Final , Semi Final , Final
+            int l;
+            for (l = 1; l <= 8; l++)
+            {
+                PlayerPrefs.SetString(("quaterfinal" + l) , string.Empty);
+                PlayerPrefs.SetString(("semifinal" + l) , string.Empty);
+                PlayerPrefs.SetString(("final" + l) , string.Empty);
+            }
+        }
+        ischkLeagueEnd = true;
+        int m;
+        for (m = lastmatch_self; m < (int)teamNames.Length; m++)
+        {
+            if (teamNames[m] == myTeamname)
+            {
+                matchStr = "DIV Group " + (m + 1);
+                curr_team = teamNames[m];
+                PlayerPrefs.SetInt("matchPlayesInSession" , m);
+                PlayerPrefs.SetString("currentresultsetprefab" , ("div2grouptur1" + m));
+                PlayerPrefs.SetString("myOpp" , teamNames_other[m]);
+                ischkLeagueEnd = false;
+                break;
+            }
+            else if (teamNames_other[m] == myTeamname)
+            {
+                matchStr = "DIV Group " + (m + 1);
+                curr_team = teamNames_other[m];
+                PlayerPrefs.SetInt("matchPlayesInSession" , m);
+                PlayerPrefs.SetString("currentresultsetprefab" , ("div2grouptur1" + m));
+                PlayerPrefs.SetString("myOpp" , teamNames[m]);
+                ischkLeagueEnd = false;
+                break;
+            }
+            else if (PlayerPrefs.GetString(("div2grouptur1" + m)) == "nil")
+            {
+                int n = UnityEngine.Random.Range(0, 10);
+                if (n > 5)
+                {
+                    PlayerPrefs.SetString(("div2grouptur1" + m) , teamNames[m]);
+                }
+                else
+                {
+                    PlayerPrefs.SetString(("div2grouptur1" + m) , teamNames_other[m]);
+                }
+            }
+        }
+        if (ischkLeagueEnd == true)
+        {
+            if (PlayerPrefs.GetString("quaterfinal1") == string.Empty)
+            {
+                quaterfinalist1stgroup();
+                quaterfinalist2ndgroup();
+                quaterfinalist3rdgroup();
+                quaterfinalist4thgroup();
+                setSemifinalist1();
+                setSemifinalist2();
+                setSemifinalist3();
+                setSemifinalist4();
+                if (ischkLeagueEnd)
+                {
+                    StartGen();
+                }
+            }
+            else if (PlayerPrefs.GetString("final1") == string.Empty)
+            {
+                setfinal1();
+                setfinal2();
+                if (ischkLeagueEnd)
+                {
+                    StartGen();
+                }
+            }
+            else if (PlayerPrefs.GetString("winner") == string.Empty)
+            {
+                finalmatch();
+            }
+        }
+        GameObject.Find("flagdecider").SendMessage("setTurnament" , matchStr);
+    }
+    private void  quaterfinalist1stgroup ()
+    {
+        int[] findRes = new int[]{ 0, 0, 0, 0 };
+        int k;
+        for (k = 0; k < (int)teamNames.Length; k++)
+        {
+            int kk;
+            for (kk = 0; kk < (int)findRes.Length; kk++)
+            {
+                if (PlayerPrefs.GetString("div2grouptur1" + k) == g1Team[kk])
+                {
+                    findRes[kk]++;
+                }
+            }
+        }
+        int i;
+        for (i = 0; i < (int)findRes.Length; i++)
+        {
+            int j;
+            for (j = i; j < (int)findRes.Length; j++)
+            {
+                if (findRes[i] < findRes[j])
+                {
+                    string abc = g1Team[i];
+                    g1Team[i] = g1Team[j];
+                    g1Team[j] = abc;
+                    int efg = findRes[i];
+                    findRes[i] = findRes[j];
+                    findRes[j] = efg;
+                }
+            }
+        }
+        PlayerPrefs.SetString("quaterfinal1" , g1Team[0]);
+        PlayerPrefs.SetString("quaterfinal2" , g1Team[1]);
+    }
+    private void  quaterfinalist2ndgroup ()
+    {
+        int[] findRes = new int[]{ 0, 0, 0, 0 };
+        int k;
+        for (k = 0; k < (int)teamNames.Length; k++)
+        {
+            int kk;
+            for (kk = 0; kk < (int)findRes.Length; kk++)
+            {
+                if (PlayerPrefs.GetString("div2grouptur1" + k) == g2Team[kk])
+                {
+                    findRes[kk]++;
+                }
+            }
+        }
+        int i;
+        for (i = 0; i < (int)findRes.Length; i++)
+        {
+            int j;
+            for (j = i; j < (int)findRes.Length; j++)
+            {
+                if (findRes[i] < findRes[j])
+                {
+                    string abc = g2Team[i];
+                    g2Team[i] = g2Team[j];
+                    g2Team[j] = abc;
+                    int efg = findRes[i];
+                    findRes[i] = findRes[j];
+                    findRes[j] = efg;
+                }
+            }
+        }
+        PlayerPrefs.SetString("quaterfinal3" , g2Team[0]);
+        PlayerPrefs.SetString("quaterfinal4" , g2Team[1]);
+    }
+    private void  quaterfinalist3rdgroup ()
+    {
+        int[] findRes = new int[]{ 0, 0, 0, 0 };
+        int k;
+        for (k = 0; k < (int)teamNames.Length; k++)
+        {
+            int kk;
+            for (kk = 0; kk < (int)findRes.Length; kk++)
+            {
+                if (PlayerPrefs.GetString("div2grouptur1" + k) == g3Team[kk])
+                {
+                    findRes[kk]++;
+                }
+            }
+        }
+        int i;
+        for (i = 0; i < (int)findRes.Length; i++)
+        {
+            int j;
+            for (j = i; j < (int)findRes.Length; j++)
+            {
+                if (findRes[i] < findRes[j])
+                {
+                    string abc = g3Team[i];
+                    g3Team[i] = g3Team[j];
+                    g3Team[j] = abc;
+                    int efg = findRes[i];
+                    findRes[i] = findRes[j];
+                    findRes[j] = efg;
+                }
+            }
+        }
+        PlayerPrefs.SetString("quaterfinal5" , g3Team[0]);
+        PlayerPrefs.SetString("quaterfinal6" , g3Team[1]);
+    }
+    private void  quaterfinalist4thgroup ()
+    {
+        int[] findRes = new int[]{ 0, 0, 0, 0 };
+        int k;
+        for (k = 0; k < (int)teamNames.Length; k++)
+        {
+            int kk;
+            for (kk = 0; kk < (int)findRes.Length; kk++)
+            {
+                if (PlayerPrefs.GetString("div2grouptur1" + k) == g4Team[kk])
+                {
+                    findRes[kk]++;
+                }
+            }
+        }
+        int i;
+        for (i = 0; i < (int)findRes.Length; i++)
+        {
+            int j;
+            for (j = i; j < (int)findRes.Length; j++)
+            {
+                if (findRes[i] < findRes[j])
+                {
+                    string abc = g4Team[i];
+                    g4Team[i] = g4Team[j];
+                    g4Team[j] = abc;
+                    int efg = findRes[i];
+                    findRes[i] = findRes[j];
+                    findRes[j] = efg;
+                }
+            }
+        }
+        PlayerPrefs.SetString("quaterfinal7" , g4Team[0]);
+        PlayerPrefs.SetString("quaterfinal8" , g4Team[1]);
+    }
+    private void  setSemifinalist1 ()
+    {
+        if (PlayerPrefs.GetString("quaterfinal1") == myTeamname || PlayerPrefs.GetString("quaterfinal4") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("quaterfinal1") == myTeamname)
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal4");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal1");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal4"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal1");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal1");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal1"));
+            }
+        }
+        else if (PlayerPrefs.GetString("semifinal1") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("semifinal1" , PlayerPrefs.GetString("quaterfinal1"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("semifinal1" , PlayerPrefs.GetString("quaterfinal4"));
+            }
+        }
+    }
+    private void  setSemifinalist2 ()
+    {
+        if (PlayerPrefs.GetString("quaterfinal2") == myTeamname || PlayerPrefs.GetString("quaterfinal3") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("quaterfinal2") == myTeamname)
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal3");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal2");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal3"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal2");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal2");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal2"));
+            }
+        }
+        else if (PlayerPrefs.GetString("semifinal2") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("semifinal2" , PlayerPrefs.GetString("quaterfinal2"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("semifinal2" , PlayerPrefs.GetString("quaterfinal3"));
+            }
+        }
+    }
+    private void  setSemifinalist3 ()
+    {
+        if (PlayerPrefs.GetString("quaterfinal5") == myTeamname || PlayerPrefs.GetString("quaterfinal8") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("quaterfinal5") == myTeamname)
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal8");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal3");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal8"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal5");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal3");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal5"));
+            }
+        }
+        else if (PlayerPrefs.GetString("semifinal3") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("semifinal3" , PlayerPrefs.GetString("quaterfinal5"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("semifinal3" , PlayerPrefs.GetString("quaterfinal8"));
+            }
+        }
+    }
+    private void  setSemifinalist4 ()
+    {
+        if (PlayerPrefs.GetString("quaterfinal6") == myTeamname || PlayerPrefs.GetString("quaterfinal7") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("quaterfinal6") == myTeamname)
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal7");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal4");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal7"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("quaterfinal6");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "semifinal4");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal6"));
+            }
+        }
+        else if (PlayerPrefs.GetString("semifinal4") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("semifinal4" , PlayerPrefs.GetString("quaterfinal6"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("semifinal4" , PlayerPrefs.GetString("quaterfinal7"));
+            }
+        }
+    }
+    private void  setfinal1 ()
+    {
+        if (PlayerPrefs.GetString("semifinal1") == myTeamname || PlayerPrefs.GetString("semifinal4") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("semifinal1") == myTeamname)
+            {
+                matchStr = "DIV Group Semi";
+                curr_team = PlayerPrefs.GetString("semifinal4");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "final1");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal4"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("semifinal1");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "final1");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal1"));
+            }
+        }
+        else if (PlayerPrefs.GetString("final1") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("final1" , PlayerPrefs.GetString("semifinal1"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("final1" , PlayerPrefs.GetString("semifinal4"));
+            }
+        }
+    }
+    private void  setfinal2 ()
+    {
+        if (PlayerPrefs.GetString("semifinal2") == myTeamname || PlayerPrefs.GetString("semifinal3") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("semifinal2") == myTeamname)
+            {
+                matchStr = "DIV Group Semi";
+                curr_team = PlayerPrefs.GetString("semifinal3");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "final2");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal3"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("semifinal2");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "final2");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal2"));
+            }
+        }
+        else if (PlayerPrefs.GetString("final2") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("final2" , PlayerPrefs.GetString("semifinal2"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("final2" , PlayerPrefs.GetString("semifinal3"));
+            }
+        }
+    }
+    private void  finalmatch ()
+    {
+        if (PlayerPrefs.GetString("final1") == myTeamname || PlayerPrefs.GetString("final2") == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            if (PlayerPrefs.GetString("final1") == myTeamname)
+            {
+                matchStr = "DIV Group Semi";
+                curr_team = PlayerPrefs.GetString("final2");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "winner");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final2"));
+            }
+            else
+            {
+                matchStr = "DIV Group Quater";
+                curr_team = PlayerPrefs.GetString("final1");
+                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetString("currentresultsetprefab" , "winner");
+                PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final1"));
+            }
+        }
+        else if (PlayerPrefs.GetString("winner") == string.Empty)
+        {
+            int n = UnityEngine.Random.Range(0, 10);
+            if (n > 5)
+            {
+                PlayerPrefs.SetString("winner" , PlayerPrefs.GetString("final2"));
+            }
+            else
+            {
+                PlayerPrefs.SetString("winner" , PlayerPrefs.GetString("final1"));
+            }
+            GameObject.Find("closeme").SendMessage("showWinner");
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+public class renderwarmupstart : MonoBehaviour
+{
+
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}
