@@ -265,7 +265,7 @@ public class Ballscript : addForceForBall {
 
 	void Start ()
 	{
-
+		GameController = GameObject.Find (PlayerPrefs.GetString ("currentControl"));
 		if (PlayerPrefs.GetString ("noballcontrol") == "true") {
 			SoundObj = GameObject.Find ("Sound_Obj");
 			SoundObj.SendMessage ("changeSound", "No ball");
@@ -273,7 +273,6 @@ public class Ballscript : addForceForBall {
 		}
 
 		SoundObj = GameObject.Find("Sound_Obj");
-		GameController = GameObject.Find (PlayerPrefs.GetString ("currentControl"));
 		if (GameController.GetComponent<UserSimulation> ().boltype == "spin") {
 			gameObject.SendMessage ("lockheadinjury");
 		}
@@ -829,7 +828,7 @@ public class Ballscript : addForceForBall {
 								gameObject.GetComponent<Renderer> ().enabled = false;
 								Keeper.SendMessage ("KeeperAnimation", "keeperCatchCel_1");
 								Bowler_Obj.SendMessage ("BowlerAppleAnim");
-								gameObject.SendMessage ("KeeperCatch_noball_Fn");
+								gameObject.SendMessage ("boldDelaytime");
 							} else {
 								GameController.SendMessage ("hardreset_play");
 							}
@@ -1312,7 +1311,7 @@ public class Ballscript : addForceForBall {
 			gameObject.GetComponent<Renderer> ().enabled = false;
 			Keeper.SendMessage ("KeeperAnimation", "keeperCatchCel_1");
 			Bowler_Obj.SendMessage ("BowlerAppleAnim");
-			gameObject.SendMessage ("KeeperCatch_noball_Fn");
+			gameObject.SendMessage ("boldDelaytime");
 		} else {
 			yield return new WaitForSeconds (1.3f);
 			if (!bathitchk) {

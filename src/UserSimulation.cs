@@ -137,7 +137,7 @@ public class UserSimulation : TextCommendry {
 				userbatsman_id = 11;
 			}
 		}
-		if(PlayerPrefs.GetString("currentInnings") != PlayerPrefs.GetString("MyInnings")){
+		if(PlayerPrefs.GetInt("currentInnings") != PlayerPrefs.GetInt("MyInnings")){
 			userbatsman_id = 11;
 		}
 		batsman1_run = 0; //first batsman run
@@ -539,9 +539,9 @@ public class UserSimulation : TextCommendry {
 		base.gameObject.SendMessage ("canvas_active_state",true);
 		current_wk_type = string.Empty;
 		int val = Random.Range(0,25); // Chance for the wicket
-		if(wicketcount > 3){ //From 4 wickets it becomes tight
+		if(wicketcount > 3 && wicketcount <= 5){ //From 4 wickets it becomes tight
 			val = Random.Range(0,40);
-		}else if(wicketcount > 5){
+		}else if(wicketcount > 5 && wicketcount <= 8){
 			val = Random.Range(0,45);
 		}else if(wicketcount > 8){
 			val = Random.Range(0,15);

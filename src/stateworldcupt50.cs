@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boomlagoon.JSON;
 using UnityEngine.UI;
 
 public class stateworldcupt50 :AllTeam
@@ -94,7 +93,7 @@ public class stateworldcupt50 :AllTeam
 				finalmatch();
 			}
 		}
-		GameObject.Find ("UILabel-lEG").SendMessage ("matchLevelname", matchStr);
+		GameObject.Find ("flagdecider").SendMessage ("setTurnament", matchStr);
 	}
 	void semifinalist1stgroup()
 	{
@@ -170,7 +169,7 @@ public class stateworldcupt50 :AllTeam
 			} else {
 				PlayerPrefs.SetString ("winner", PlayerPrefs.GetString ("final1"));
 			}
-			GameObject.Find ("closeme").SendMessage("showWinner");
+			GameObject.Find ("matchDecider").SendMessage("Start_tour");
 		}
 	}
 }

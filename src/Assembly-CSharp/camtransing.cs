@@ -203,7 +203,7 @@ public class camtransing : MonoBehaviour
 			cameraResetNewPos();
 		}
 		GameObject.Find("Main Camera").GetComponent<Camera>().fieldOfView = 10f;
-		GameObject.Find("Cam_Straightdrive").SendMessage("reset");
+		GameObject.Find("Cam_Straightdrive").SendMessage("reset_straightcam");
 	}
 
 	private void ins_Getter()

@@ -101,7 +101,7 @@ public class camyards : MonoBehaviour
 		}
 	}
 
-	private void gettarget(Transform val)
+	private void setTarget(Transform val)
 	{
 		target = val;
 	}

@@ -159,6 +159,11 @@ public class camzoomgame : MonoBehaviour
 		lookBall = val;
 	}
 
+	public void y_look_stop(bool val)
+	{
+		shakecamera(!val);
+	}
+
 	public void lookmover(Transform getlookat)
 	{
 		if ((bool)getlookat)

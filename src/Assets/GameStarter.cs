@@ -20,7 +20,7 @@ public class GameStarter : MonoBehaviour
 		val.text = "Tap  to select Direction";
 		if ((bool)GameObject.Find("autosimulator"))
 		{
-			GameObject.Find("autosimulator").GetComponent<creategameobject_opp>().enableSideChangeBtn(enable: true);
+			GameObject.Find("autosimulator").GetComponent<creategameobject_opp>().enableSideChangeBtn(true);
 		}
 	}
 
@@ -32,7 +32,7 @@ public class GameStarter : MonoBehaviour
 		{
 			if ((bool)GameObject.Find("autosimulator"))
 			{
-				GameObject.Find("autosimulator").GetComponent<creategameobject_opp>().enableSideChangeBtn(enable: false);
+				GameObject.Find("autosimulator").GetComponent<creategameobject_opp>().enableSideChangeBtn(false);
 			}
 			if ((bool)GameObject.Find("bowler ui"))
 			{

@@ -27,7 +27,7 @@ public class WalkToGroundIn : MonoBehaviour {
 
 		gameObject.SendMessage("startdisableuioff");
 		
-		GameObject.Find("skip_pannel").SendMessage("enableShip",gameObject);
+		GameObject.Find("skip_pannel").SendMessage("skipObj",gameObject);
 		
 		if(PlayerPrefs.GetString(profile_id+"myCountryDress")!="nil")
 		{

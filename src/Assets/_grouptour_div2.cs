@@ -517,7 +517,7 @@ public class grouptour_div2 : AllTeam
             {
                 PlayerPrefs.SetString("winner" , PlayerPrefs.GetString("final1"));
             }
-            GameObject.Find("closeme").SendMessage("showWinner");
+            GameObject.Find("matchDecider").SendMessage("Start_tour");
         }
     }
 }

@@ -111,7 +111,7 @@ public class nationworldcupt50 : AllTeam {
 				finalmatch();
 			}
 		}
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname",matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 	}
 
 	void semifinalist1stgroup(){
@@ -191,7 +191,7 @@ public class nationworldcupt50 : AllTeam {
 				}else{
 					PlayerPrefs.SetString("winner",PlayerPrefs.GetString("final1"));
 				}
-				GameObject.Find("closeme").SendMessage("showWinner");
+				GameObject.Find("matchDecider").SendMessage("Start_tour");
 			}
 		}
 	}

@@ -576,7 +576,7 @@ public class Fieldercreation_opp : ChangeTexture
 		isStopGamePlay = true;
 	}
 	public void startAllActivity(){
-		isStopGamePlay = true;
+		isStopGamePlay = false;
 	}
 
 	IEnumerator Umpirecamerareset_field()

@@ -110,7 +110,7 @@ public class div2u19wct50 : AllTeam
                 finalmatch();
             }
         }
-        GameObject.Find("UILabel-lEG").SendMessage("matchLevelname" , matchStr);
+        GameObject.Find("flagdecider").SendMessage("setTurnament" , matchStr);
     }
     private void  semifinalist1stgroup ()
     {
@@ -221,7 +221,7 @@ public class div2u19wct50 : AllTeam
             {
                 PlayerPrefs.SetString("winner" , PlayerPrefs.GetString("final1"));
             }
-            GameObject.Find("closeme").SendMessage("showWinner");
+            GameObject.Find("matchDecider").SendMessage("Start_tour");
         }
     }
 }

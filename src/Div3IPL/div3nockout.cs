@@ -107,7 +107,7 @@ public class div3nockout : AllTeam {
 
 				print("winner :" +PlayerPrefs.GetString("div3knockoutRes"+(lastmatch_self-1)+string.Empty+k));
 
-				GameObject.Find ("closeme").SendMessage("showWinner");
+				GameObject.Find ("matchDecider").SendMessage("Start_tour");
 
 			}
 		

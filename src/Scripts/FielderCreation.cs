@@ -427,7 +427,7 @@ public class FielderCreation : ChangeTexture
 
     public void startAllActivity()
     {
-        isStopGamePlay = true;
+        isStopGamePlay = false;
     }
 
     private IEnumerator Umpirecamerareset_field()

@@ -88,7 +88,7 @@ public class grouptour2tm_div2 : AllTeam {
 				finalmatch ();
 			}
 		}		
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname",matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 	}
 	void semifinalist1stgroup(){
 		int[] countstep=new int[4];
@@ -163,7 +163,7 @@ public class grouptour2tm_div2 : AllTeam {
 			}else{
 				PlayerPrefs.SetString("winner",PlayerPrefs.GetString ("final1"));
 			}
-			GameObject.Find("closeme").SendMessage("showWinner");
+			GameObject.Find("matchDecider").SendMessage("Start_tour");
 		}
 	}
 }

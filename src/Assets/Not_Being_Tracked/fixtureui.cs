@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Text;
 using Facebook.Unity;
-using Facebook.MiniJSON;
 
 public class fixture : changeFlag
 {

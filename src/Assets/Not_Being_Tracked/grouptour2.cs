@@ -222,7 +222,7 @@ public class grouptour2tm : AllTeam
 				PlayerPrefs.SetString("winner", winfn2);
 			else
 				PlayerPrefs.SetString("winner", winfn);
-			GameObject.Find("closeme").SendMessage("showWinner");
+			GameObject.Find("matchDecider").SendMessage("Start_tour");
 		}
 		
 	}

@@ -123,7 +123,7 @@ public class div2nockout : AllTeam {
 					countinueProcess = true; 
 					PlayerPrefs.SetString("winner",PlayerPrefs.GetString("div2knockoutRes"+lastmatch_self+""+team_idx_next));
 					print("winner :"+PlayerPrefs.GetString("div2knockoutRes"+(lastmatch_self-1)+""+team_idx_next));
-					GameObject.Find("closeme").SendMessage("showWinner");
+					GameObject.Find("matchDecider").SendMessage("Start_tour");
 				}
 			}
 		}

@@ -341,9 +341,9 @@ public class NonStriker : MonoBehaviour {
 	}
 	
 	public void Spinboweridle(){
-		start_bowl("startbowl_fast");
+		start_bowl("startbowl_spin");
 	}
 	public void Fastbowleridle(){
-		start_bowl("startbowl_spin");
+		start_bowl("startbowl_fast");
 	}
 }

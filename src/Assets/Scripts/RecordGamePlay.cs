@@ -248,9 +248,9 @@ public class RecordGamePlay : MonoBehaviour
         {
             if (isstartReplay)
             {
-                if (GameObject.Find("Sphere(Clone)"))
+                if (GameObject.Find("Spheres(Clone)"))
                 {
-                    GameObject.Destroy(GameObject.Find("Sphere(Clone)"));
+                    GameObject.Destroy(GameObject.Find("Spheres(Clone)"));
                 }
                 mainUI.enabled = false;
                 if (!ball_obj)
@@ -401,9 +401,9 @@ public void stopRecord()
             }
         }
        
-        if (GameObject.Find("Sphere(Clone)"))
+        if (GameObject.Find("Spheres(Clone)"))
         {
-            GameObject.Destroy(GameObject.Find("Sphere(Clone)"));
+            GameObject.Destroy(GameObject.Find("Spheres(Clone)"));
         }
         
             isstartReplay = true;

@@ -299,7 +299,7 @@ public class User : stringFunctions {
 		score_store_player = PlayerPrefs.GetInt (profile_id + "score_store_player", 0);
 		score_store_player_ausLeague = PlayerPrefs.GetInt (profile_id + "score_store_player_ausLeague", 0);
 		matchCountPower = PlayerPrefs.GetInt (profile_id + "matchCountPower", 0);
-		currentkitPower = PlayerPrefs.GetInt (profile_id + "currentkitPower", 0);
+		currentkitPower = (int)PlayerPrefs.GetFloat (profile_id + "currentkitPower", 0);
 		fitnessValue = PlayerPrefs.GetFloat ("fitnessValue", 100);
 		relationValue = PlayerPrefs.GetFloat ("relationValue", 10);
 		for (int i = 0; i < 15; i++) {
@@ -322,7 +322,7 @@ public class User : stringFunctions {
 
 		for (int i = 0; i < 20; i++) {
 			kids_arr= kids_arr + PlayerPrefs.GetInt (profile_id + "kids" + i)+",";
-			lifestyle_arr= lifestyle_arr + PlayerPrefs.GetString (profile_id + "lifestyle" + i)+",";
+			lifestyle_arr= lifestyle_arr + PlayerPrefs.GetInt (profile_id + "life" + i)+",";
 			ucan_arr= ucan_arr + PlayerPrefs.GetInt (profile_id + "ucan" + i)+",";
 			property_arr= property_arr + PlayerPrefs.GetInt (profile_id + "property" + i)+",";
 			endo_arr= endo_arr + PlayerPrefs.GetInt (profile_id + "endo" + i)+",";
@@ -580,7 +580,7 @@ public class User : stringFunctions {
 		PlayerPrefs.SetInt (profile_id + "score_store_player", score_store_player);
 		PlayerPrefs.SetInt (profile_id + "score_store_player_ausLeague", score_store_player_ausLeague);
 		PlayerPrefs.SetInt (profile_id + "matchCountPower", matchCountPower);
-		PlayerPrefs.SetInt (profile_id + "currentkitPower", currentkitPower);
+		PlayerPrefs.SetFloat (profile_id + "currentkitPower", currentkitPower);
 		PlayerPrefs.SetFloat ("fitnessValue", fitnessValue);
 		PlayerPrefs.SetFloat ("relationValue", relationValue);
 		
@@ -596,7 +596,7 @@ public class User : stringFunctions {
 		string[] capyescount = stringtoarray (alort_capton_y_arr, ",");
 		string[] capnocount = stringtoarray (alort_capton_n_arr, ",");
 		
-		for (int i = 0; i < score.Length; i++) {
+		for (int i = 0; i < score.Length - 1; i++) {
 			PlayerPrefs.SetInt (profile_id + "score_store_player" + i, score [i]);			
 			PlayerPrefs.SetInt (profile_id + "myplayingplace" + i, playingplace [i]);
 			PlayerPrefs.SetInt (profile_id + "prevplayingplace" + i, prevplayingplace [i]);			
@@ -615,13 +615,13 @@ public class User : stringFunctions {
 		}
 
 		int[] kids  = stringToIntArray (kids_arr, ",");
-		string[] lifestyle = stringtoarray (lifestyle_arr, ",");
+		int[] lifestyle = stringToIntArray (lifestyle_arr, ",");
 		int[] ucan = stringToIntArray (ucan_arr, ",");
 		int[] property = stringToIntArray (property_arr, ",");
 		int[] endo = stringToIntArray (endo_arr, ",");
 		for (int i = 0; i < kids.Length; i++) {
 			PlayerPrefs.SetInt (profile_id + "kids" + i, kids [i]);
-			PlayerPrefs.SetString (profile_id + "lifestyle" + i, lifestyle [i]);
+			PlayerPrefs.SetInt (profile_id + "life" + i, lifestyle [i]);
 			PlayerPrefs.SetInt (profile_id + "ucan" + i, ucan [i]);
 			PlayerPrefs.SetInt (profile_id + "property" + i, property [i]);
 			PlayerPrefs.SetInt (profile_id + "endo" + i, endo [i]);

@@ -548,7 +548,7 @@ public class bowlrmove : MonoBehaviour {
         {
             if ((bool)striker.GetComponent<Batinganimation>())
             { 
-                striker.SendMessage("setBowlerType", "spin");
+                striker.SendMessage("setBowlerType", "fast");
             }
         }
         catch (Exception e)
@@ -570,7 +570,7 @@ public class bowlrmove : MonoBehaviour {
         Controller.SendMessage("BowerCeleberationRunState", true);
         Controller.SendMessage("notoutreaction");
         GameObject.Find("CameraMover").SendMessage("ActivateCam", "Main Camera");
-        GameObject.Find("CameraMover").SendMessage("ActivateCam", "ActivateNextCam");
+        GameObject.Find("CameraMover").SendMessage("ActivateNextCam");
         yield return new WaitForSeconds(2f);
         Controller.SendMessage("startAllActivity");
         Controller.SendMessage("BowerCeleberationRunState", false);

@@ -114,7 +114,7 @@ public class div1u19wct50 : AllTeam {
 				}
 				
 				
-				GameObject.Find("closeme").SendMessage("showWinner");
+				GameObject.Find("matchDecider").SendMessage("Start_tour");
 				
 			}
 		}
@@ -135,7 +135,7 @@ public class div1u19wct50 : AllTeam {
 			}
 			
 		}
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname",matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 	}
 	
 	

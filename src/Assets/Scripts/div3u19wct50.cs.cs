@@ -140,7 +140,7 @@ public class div3u19wct50 : AllTeam
             }
         }
 
-        GameObject.Find("UILabel-lEG").SendMessage("matchLevelname", matchStr);
+        GameObject.Find("flagdecider").SendMessage("setTurnament", matchStr);
 
     }
 
@@ -260,7 +260,7 @@ public class div3u19wct50 : AllTeam
                 PlayerPrefs.SetString("winner", PlayerPrefs.GetString("final1"));
             }
 
-            GameObject.Find("closeme").SendMessage("showWinner");
+            GameObject.Find("matchDecider").SendMessage("Start_tour");
         }
     }
 

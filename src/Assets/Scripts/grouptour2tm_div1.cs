@@ -1,4 +1,3 @@
-using GameContollerClasses;
 using UnityEngine;
 
 public class grouptour2tm_div1 : AllTeam
@@ -108,7 +107,7 @@ public class grouptour2tm_div1 : AllTeam
 				finalmatch ();						
 			}
 		}
-		GameObject.Find ("UILabel-lEG").SendMessage ("matchLevelname", matchStr);
+		GameObject.Find ("flagdecider").SendMessage ("setTurnament", matchStr);
 
 	}
 
@@ -202,7 +201,7 @@ public class grouptour2tm_div1 : AllTeam
 				} else {
 					PlayerPrefs.SetString ("winner", PlayerPrefs.GetString ("final1"));
 				}
-				GameObject.Find ("closeme").SendMessage ("showWinner");
+				GameObject.Find ("matchDecider").SendMessage ("Start_tour");
 			}
 		}
 	}

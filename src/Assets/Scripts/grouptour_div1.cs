@@ -159,7 +159,7 @@ public class grouptour_div1 : AllTeam {
 			
 		}
 
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname",matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 	}
 	
 	
@@ -703,7 +703,7 @@ public class grouptour_div1 : AllTeam {
 				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("final1"));
 			}
 			
-			GameObject.Find("closeme").SendMessage("showWinner");
+			GameObject.Find("matchDecider").SendMessage("Start_tour");
 		}
 	}
 	

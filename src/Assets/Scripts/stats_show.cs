@@ -25,7 +25,7 @@ public class stats_show : MonoBehaviour {
 			inns.text = (PlayerPrefs.GetInt (profile_id + "innsCount" + 0) + PlayerPrefs.GetInt (profile_id + "innsCount" + 1) + PlayerPrefs.GetInt (profile_id + "innsCount" + 2)) + string.Empty;
 			notout.text = (PlayerPrefs.GetInt (profile_id + "notout" + 0) + PlayerPrefs.GetInt (profile_id + "notout" + 1) + PlayerPrefs.GetInt (profile_id + "notout" + 2)) + string.Empty;
 			runs.text = (PlayerPrefs.GetInt (profile_id + "runscount" + 0) + PlayerPrefs.GetInt (profile_id + "runscount" + 1) + PlayerPrefs.GetInt (profile_id + "runscount" + 2)) + string.Empty;
-			highest.text = (PlayerPrefs.GetInt (profile_id + "highestrun" + 0) + PlayerPrefs.GetInt (profile_id + "highestrun" + 1) + PlayerPrefs.GetInt (profile_id + "highestrun" + 2)) + string.Empty;
+			highest.text = System.Math.Max (PlayerPrefs.GetInt (profile_id + "highestrun" + 0), System.Math.Max (PlayerPrefs.GetInt (profile_id + "highestrun" + 1), PlayerPrefs.GetInt (profile_id + "highestrun" + 2))) + string.Empty;
 			bf.text = (PlayerPrefs.GetInt (profile_id + "ballfaced" + 0) + PlayerPrefs.GetInt (profile_id + "ballfaced" + 1) + PlayerPrefs.GetInt (profile_id + "ballfaced" + 2)) + string.Empty;
 			hundred.text = (PlayerPrefs.GetInt (profile_id + "100s" + 0) + PlayerPrefs.GetInt (profile_id + "100s" + 1) + PlayerPrefs.GetInt (profile_id + "100s" + 2)) + string.Empty;
 			fifty.text = (PlayerPrefs.GetInt (profile_id + "50s" + 0) + PlayerPrefs.GetInt (profile_id + "50s" + 1) + PlayerPrefs.GetInt (profile_id + "50s" + 2)) + string.Empty;

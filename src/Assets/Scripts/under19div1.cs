@@ -1,4 +1,3 @@
-using GameContollerClasses;
 using UnityEngine;
 
 public class under19div1 : AllTeam

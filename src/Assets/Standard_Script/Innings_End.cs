@@ -1,4 +1,3 @@
-using Boomlagoon.JSON;
 using Firebase.Auth;
 using Firebase.Database;
 using System.Collections;

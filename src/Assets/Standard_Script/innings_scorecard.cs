@@ -1,4 +1,3 @@
-using Boomlagoon.JSON;
 using Facebook.Unity;
 using Firebase.Auth;
 using Firebase.Database;

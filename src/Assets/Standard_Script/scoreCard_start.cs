@@ -1,4 +1,3 @@
-using Boomlagoon.JSON;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -1,4 +1,3 @@
-using Boomlagoon.JSON;
 using Firebase.Auth;
 using Firebase.Database;
 using System;
@@ -19,7 +18,7 @@ public class setTarget : MonoBehaviour
                 if (this.val == 0)
                 {
                     GameObject.Find("simulate_opponent").SendMessage("settarget");
-                    GameObject.Find("GameDetail").SendMessage("nextActiveScreen", PlayerPrefs.GetString("gamesceane"));
+                    GameObject.Find("GameDetail").SendMessage("nextActiveScreen", "playgame");
                     UnityEngine.Object.DontDestroyOnLoad(GameObject.Find("scorecard"));
                     SceneManager.LoadScene("LoadingScreen");
                     this.val++;

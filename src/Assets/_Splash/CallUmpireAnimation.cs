@@ -374,7 +374,7 @@ public class CallUmpireAnimation : MonoBehaviour
 	public void move_umbire_pos(Vector3 pos)
 	{
 		if (PlayerPrefs.GetString ("noballcontrol") == "true") {
-			GameObject.Find (PlayerPrefs.GetString ("currentControl")).GetComponent<Fieldercreation_opp>().hideAllFielders ();
+			GameObject.Find (PlayerPrefs.GetString ("currentControl")).SendMessage ("hideAllFielders");
 		} else {
 			gameObject.transform.position = pos;
 			gameObject.transform.LookAt (GameObject.Find ("Bowl").transform.position);

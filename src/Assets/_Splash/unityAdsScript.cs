@@ -15,6 +15,7 @@ public class unityAdsScript : MonoBehaviour
 	private bool isReachnterNet;
 	public GameObject noInternet;
 	public string ads_gameId="YOUR_UNITY_ADS_GAME_ID";
+	public string pingAddress = "199.59.148.82";
 
 	void Start ()
 	{
@@ -26,7 +27,7 @@ public class unityAdsScript : MonoBehaviour
 	IEnumerator CheckConnection()
 	{
 		float startTime = Time.timeSinceLevelLoad;
-		Ping ping = new Ping("199.59.148.82");
+		Ping ping = new Ping(pingAddress);
 		while (true)
 		{
 			if (ping.isDone){

@@ -435,7 +435,7 @@ public class Spinbowlrmove : MonoBehaviour {
 		anim.SetBool ("notoutceleb",true);
 		Controller.SendMessage ("notoutreaction");
 		GameObject.Find ("CameraMover").SendMessage ("ActivateCam", "Main Camera");
-		GameObject.Find ("CameraMover").SendMessage ("ActivateCam", "ActivateNextCam");
+		GameObject.Find ("CameraMover").SendMessage ("ActivateNextCam");
 		yield return new WaitForSeconds (2.0f);
 		Controller.SendMessage ("startAllActivity");
 		Controller.SendMessage ("BowerCeleberationRunState", false);

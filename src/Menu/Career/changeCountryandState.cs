@@ -84,7 +84,7 @@ public class changeCountryandState : ChangeTexture {
 	 public void nextCountry()
     {
         currentCountry_id++;
-        if (currentCountry_id >= countrylist.Length-1)
+        if (currentCountry_id >= countrylist.Length)
         {
             currentCountry_id = 0;
         }
@@ -104,7 +104,7 @@ public class changeCountryandState : ChangeTexture {
       public void nextState()
     {
         currentState_id++;
-        if (currentState_id >= statelist.Length-1)
+        if (currentState_id >= statelist.Length)
         {
             currentState_id = 0;
         }

@@ -101,7 +101,7 @@ public class resetAllPrefab : MonoBehaviour {
 		PlayerPrefs.SetInt(profile_id+"score_store_player_ausLeague",0);
 
 		PlayerPrefs.SetInt(profile_id+"matchCountPower",0);
-		PlayerPrefs.SetInt(profile_id+"currentkitPower",0);
+		PlayerPrefs.SetFloat(profile_id+"currentkitPower",0);
 
 		PlayerPrefs.SetFloat("fitnessValue",100);
 		PlayerPrefs.SetFloat("relationValue",10);
@@ -125,7 +125,7 @@ public class resetAllPrefab : MonoBehaviour {
 		for(int i=0;i<20;i++)
 		{
 			PlayerPrefs.SetInt(profile_id+"kids"+i,0);
-			PlayerPrefs.SetString(profile_id+"lifestyle"+i,"n");
+			PlayerPrefs.SetInt(profile_id+"life"+i,0);
 			PlayerPrefs.SetInt(profile_id+"ucan"+i,0);
 			PlayerPrefs.SetInt(profile_id+"property"+i,0);
 			PlayerPrefs.SetInt(profile_id+"endo"+i,0);

@@ -60,7 +60,12 @@ public class camcovermidwick : MonoBehaviour {
 		transform.eulerAngles = bigrotit;
 	}
 	
-	public void getTarget (GameObject Obj){
+	public void getTarget (Transform Obj){
 		target = Obj.transform;
+	}
+
+	// the game zoom camera hands the ball over to this camera (true) or takes it back (false)
+	public void isActivateFollow (bool val){
+		GetComponent<Camera>().enabled = val;
 	}
 }

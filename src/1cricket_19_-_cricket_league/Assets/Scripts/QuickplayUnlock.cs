@@ -92,7 +92,6 @@ public class QuickplayUnlock : MonoBehaviour {
         PlayerPrefs.SetInt("mid", 150);
         PlayerPrefs.SetInt("OverCount", val);
         PlayerPrefs.SetInt ("M_Over", val);
-        PlayerPrefs.SetInt ("M_Over",2);
 
         PlayerPrefs.SetInt("user_bat_id_challange", 11);
         PlayerPrefs.SetInt ("user_bat_id", 11);

@@ -105,6 +105,8 @@ public class removeCutScene : MonoBehaviour {
         
     }
 
+    public void skipObj(GameObject val) { _childObj = val; }
+
     public void skipAnimation() {
         _childObj.SendMessage(this.fn_name);
     }

@@ -25,6 +25,7 @@ public class inapppurchase_and : MonoBehaviour, IStoreListener
     public void load_Store_inapp()
     {
         Debug.Log("inapp start");
+        if (!IsInitialized()) InitializePurchasing();
     }
 
     public void InitializePurchasing()
@@ -53,6 +54,28 @@ public class inapppurchase_and : MonoBehaviour, IStoreListener
     }
 
 
+    // The store's price labels ask for the product ids and their prices (get_inapp_values), or for the price of the product
+    // they are named after (getProductPrice); the answer goes back to the label.
+    public void getInappIds(GameObject label)
+    {
+        label.SendMessage("inapp_ids", Android_Consumable);
+    }
+
+    public void getInappValues(GameObject label)
+    {
+        if (IsInitialized())
+            label.SendMessage("showInappValues", Array.ConvertAll(Android_Consumable, id => m_StoreController.products.WithID(id).metadata.localizedPriceString));
+    }
+
+    public void getProductPrice(GameObject label)
+    {
+        Product product = IsInitialized() ? m_StoreController.products.WithID(label.name) : null;
+        if (product != null)
+            label.SendMessage("showPrice", product.metadata.localizedPriceString);
+        else
+            label.SendMessage("remove_block");
+    }
+
     private bool IsInitialized()
     {
         // Only say we are initialized if both the Purchasing references are set.
@@ -61,6 +84,7 @@ public class inapppurchase_and : MonoBehaviour, IStoreListener
 
     public void BuyProductWithId(string id)
     {
+        StartCoroutine(CheckConnection(id));
     }
 
     void BuyProductID(string productId)
@@ -202,9 +226,10 @@ public class inapppurchase_and : MonoBehaviour, IStoreListener
         this.gameObject.GetComponent<sendValuestoGamecenter>().resetPurchase();
        
     }
+    public string checkUrl = "http://google.com";
     IEnumerator CheckConnection(string id)
     {
-        WWW www = new WWW("http://google.com");
+        WWW www = new WWW(checkUrl);
         yield return www;
 
         if (www.isDone && www.bytesDownloaded > 0)

@@ -68,6 +68,42 @@ public class sendValuestoGamecenter : MonoBehaviour
         }
     }
     /// <summary>
+    /// the run achievements of the finished innings (the player's runs in it)
+    /// </summary>
+    public void SubmitAchivements()
+    {
+        int runs = PlayerPrefs.GetInt(PlayerPrefs.GetString("Profile_id") + "playercurrentrun");
+        if (runs >= 25)
+        {
+            SubmitAchievement("ACHIEVEMENT_ID_25_RUNS");
+        }
+        if (runs >= 50)
+        {
+            SubmitAchievement("ACHIEVEMENT_ID_50_RUNS");
+        }
+        if (runs >= 100)
+        {
+            SubmitAchievement("ACHIEVEMENT_ID_100_RUNS");
+        }
+    }
+    /// <summary>
+    /// a fifty (or a hundred) reached in few enough balls: true unlocks the fastest fifty (hundred) achievement
+    /// </summary>
+    public void fastestfiftySubmit(bool val)
+    {
+        if (val)
+        {
+            SubmitAchievement("ACHIEVEMENT_ID_FASTEST_FIFTY");
+        }
+    }
+    public void fastestHundredSubmit(bool val)
+    {
+        if (val)
+        {
+            SubmitAchievement("ACHIEVEMENT_ID_FASTEST_HUNDRED");
+        }
+    }
+    /// <summary>
     /// To show the achievenments
     /// </summary>
     public void ShowAchievement()

@@ -78,14 +78,14 @@ public class stateknock : AllTeam {
 				countinueProcess = true;
 				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("stateknock"+(lastmatch_self)+""+(tk)));
 				print("winner :"+PlayerPrefs.GetString("stateknock"+(lastmatch_self-1)+""+tk));
-				GameObject.Find("closeme").SendMessage("showWinner");
+				GameObject.Find("matchDecider").SendMessage("Start_tour");
 			}
 		}
 		if (!countinueProcess && PlayerPrefs.GetString ("winner") != "") {
 			PlayerPrefs.SetInt ("matchPlayesInSession", 1+ PlayerPrefs.GetInt ("matchPlayesInSession"));
 			StartGen ();
 		}
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname",matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 	}
 
 }

@@ -50,7 +50,7 @@ public class stateoneandone : MonoBehaviour {
 			}else{
 				PlayerPrefs.SetString("winner","Tour Tie");
 			}
-			GameObject.Find ("closeme").SendMessage ("showWinner");
+			GameObject.Find ("matchDecider").SendMessage ("Start_tour");
 		}
 
 	}

@@ -161,7 +161,7 @@ void simulateFinals(){
         else
         PlayerPrefs.SetString("winner" , PlayerPrefs.GetString("final2"));
         
-        GameObject.Find("closeme").SendMessage("showWinner");
+        GameObject.Find("matchDecider").SendMessage("Start_tour");
         
     }
 

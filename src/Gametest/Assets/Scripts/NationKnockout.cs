@@ -186,7 +186,7 @@ public class NationKnockout : MonoBehaviour{
 		}
 
 
-		GameObject.Find ("UILabel-lEG").SendMessage ("matchLevelname",matchStr);
+		GameObject.Find ("flagdecider").SendMessage ("setTurnament",matchStr);
 		
 
 	}
@@ -235,7 +235,7 @@ public class NationKnockout : MonoBehaviour{
 				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("final2")	);
 			}
 
-			GameObject.Find ("closeme").SendMessage ("showWinner");
+			GameObject.Find ("matchDecider").SendMessage ("Start_tour");
 		}
 	}
 

@@ -244,7 +244,7 @@ public class nationleaugematch : MonoBehaviour {
 				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("final2")	);
 			}
 			
-			GameObject.Find ("closeme").SendMessage ("showWinner");
+			GameObject.Find ("matchDecider").SendMessage ("Start_tour");
 		}
 	}
 

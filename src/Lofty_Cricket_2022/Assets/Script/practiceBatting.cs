@@ -97,17 +97,17 @@ public class practiceBatting : MonoBehaviour
         int timingswingval = 1;
         if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime <= 0.1f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime >= 0.9f)
         {
-            timingdifference = (timingdifference - (UnityEngine.Random.Range(7, 8) / 10));
+            timingdifference = (timingdifference - (UnityEngine.Random.Range(7, 8) / 10f));
             timingswingval = -1 * UnityEngine.Random.Range(100, 200);
         }
         else if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.3f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.8f)
         {
-            timingdifference = (timingdifference - (UnityEngine.Random.Range(6, 7) / 10));
+            timingdifference = (timingdifference - (UnityEngine.Random.Range(6, 7) / 10f));
             timingswingval = -1 * UnityEngine.Random.Range(100, 250);
         }
         else if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.4f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.6f)
         {
-            timingdifference = (timingdifference - (UnityEngine.Random.Range(4, 5) / 10));
+            timingdifference = (timingdifference - (UnityEngine.Random.Range(4, 5) / 10f));
             timingswingval = -1 * UnityEngine.Random.Range(-50, 50);
         }
 

@@ -288,7 +288,7 @@ public class Batinganimation : MonoBehaviour {
 							left_bat_wkcollider.GetComponent<Collider> ().enabled = true;
                             left_bat_wkcollider1.GetComponent<Collider>().enabled = true;
                             right_bat_wkcollider.GetComponent<Collider> ().enabled = false;
-							right_bat_wkcollider.GetComponent<Collider> ().enabled = false;
+							right_bat_wkcollider1.GetComponent<Collider> ().enabled = false;
 						}
 						catch(System.Exception ex){
 							Debug.Log (ex);
@@ -300,7 +300,7 @@ public class Batinganimation : MonoBehaviour {
 							right_bat.GetComponent<Renderer> ().enabled = true;
 							right_bat.GetComponent<Rigidbody> ().GetComponent<Collider> ().enabled = true;
 							right_bat_wkcollider.GetComponent<Collider> ().enabled = true;
-							right_bat_wkcollider.GetComponent<Collider> ().enabled = true;
+							right_bat_wkcollider1.GetComponent<Collider> ().enabled = true;
 							left_bat.GetComponent<Renderer> ().enabled = false;
 							left_bat.GetComponent<Rigidbody> ().GetComponent<Collider> ().enabled = false;
 							left_bat_wkcollider.GetComponent<Collider> ().enabled = false;
@@ -1967,13 +1967,13 @@ public class Batinganimation : MonoBehaviour {
 		int YBouncetmp = 1;
 		bool isSpecialShortAnim = false;
 		if(anim.GetCurrentAnimatorStateInfo(0).normalizedTime <= 0.1f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime >= 0.9f){
-			percent -= UnityEngine.Random.Range(7, 8)/10;
+			percent -= UnityEngine.Random.Range(7, 8)/10f;
 			YBouncetmp = -1 * UnityEngine.Random.Range(100, 200);
 		}else if(anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.3f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.8f){
-			percent -= UnityEngine.Random.Range(6, 7)/10;
+			percent -= UnityEngine.Random.Range(6, 7)/10f;
 			YBouncetmp = -1 * UnityEngine.Random.Range(100, 250);
 		}else if(anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.4f || anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.6f){
-			percent -= UnityEngine.Random.Range(4, 5)/10;
+			percent -= UnityEngine.Random.Range(4, 5)/10f;
 			YBouncetmp = -1 * UnityEngine.Random.Range(-50, 50);
 		}
 

@@ -1626,7 +1626,7 @@ public class Batsmancontrol_opp : ChangeTexture
         else
         {
             batsman1.GetComponent<Animator>().runtimeAnimatorController = Resources.Load("Controllers/cutscene/batsmanEntry2") as RuntimeAnimatorController;
-            batsman2.AddComponent<batsman2_entry>();
+            batsman1.AddComponent<batsman2_entry>();
         }
         changeBatsmanDress();
     }

@@ -515,7 +515,6 @@ public class winner : changeFlag {
                             PlayerPrefs.SetString(profile_id + "firstCol", PlayerPrefs.GetString(profile_id + "SecondCol"));
                             PlayerPrefs.SetString(profile_id + "SecondCol", "DIVISION-I");
                             PlayerPrefs.SetString(profile_id + "thirdcol", "FIRST CLASS");
-                            PlayerPrefs.SetInt(profile_id + "currentYear", PlayerPrefs.GetInt(profile_id + "currentYear") + 1);
                             ontext.SetActive(true);
                             PlayerPrefs.SetString(profile_id + "offers_team", string.Empty);
                             nextTournament = "Div1Tur1";
@@ -560,7 +559,6 @@ public class winner : changeFlag {
                             PlayerPrefs.SetString(profile_id + "firstCol", PlayerPrefs.GetString(profile_id + "SecondCol"));
                             PlayerPrefs.SetString(profile_id + "SecondCol", "DIVISION-I");
                             PlayerPrefs.SetString(profile_id + "thirdcol", "FIRST CLASS");
-                            PlayerPrefs.SetInt(profile_id + "currentYear", PlayerPrefs.GetInt(profile_id + "currentYear") + 1);
                             ontext.SetActive(true);
                             PlayerPrefs.SetString(profile_id + "offers_team", string.Empty);
                             nextTournament = "Div1Tur1";
@@ -609,7 +607,6 @@ public class winner : changeFlag {
                             PlayerPrefs.SetString(profile_id + "firstCol", PlayerPrefs.GetString(profile_id + "SecondCol"));
                             PlayerPrefs.SetString(profile_id + "SecondCol", "DIVISION-I");
                             PlayerPrefs.SetString(profile_id + "thirdcol", "FIRST CLASS");
-                            PlayerPrefs.SetInt(profile_id + "currentYear", PlayerPrefs.GetInt(profile_id + "currentYear") + 1);
                             ontext.SetActive(true);
                             PlayerPrefs.SetString(profile_id + "offers_team", string.Empty);
                             nextTournament = "Div1Tur1";
@@ -649,7 +646,6 @@ public class winner : changeFlag {
                             PlayerPrefs.SetString(profile_id + "firstCol", PlayerPrefs.GetString(profile_id + "SecondCol"));
                             PlayerPrefs.SetString(profile_id + "SecondCol", "DIVISION-I");
                             PlayerPrefs.SetString(profile_id + "thirdcol", "FIRST CLASS");
-                            PlayerPrefs.SetInt(profile_id + "currentYear", PlayerPrefs.GetInt(profile_id + "currentYear") + 1);
                             ontext.SetActive(true);
                             PlayerPrefs.SetString(profile_id + "offers_team", string.Empty);
                             nextTournament = "Div1Tur1";
@@ -688,7 +684,6 @@ public class winner : changeFlag {
                             PlayerPrefs.SetString(profile_id + "firstCol", PlayerPrefs.GetString(profile_id + "SecondCol"));
                             PlayerPrefs.SetString(profile_id + "SecondCol", "DIVISION-I");
                             PlayerPrefs.SetString(profile_id + "thirdcol", "FIRST CLASS");
-                            PlayerPrefs.SetInt(profile_id + "currentYear", PlayerPrefs.GetInt(profile_id + "currentYear") + 1);
                             ontext.SetActive(true);
                             PlayerPrefs.SetString(profile_id + "offers_team", string.Empty);
                             nextTournament = "Div1Tur1";
@@ -740,7 +735,7 @@ public class winner : changeFlag {
                             nextTournament = "state2Group";
                         }
                     }
-                    if (PlayerPrefs.GetString(profile_id + "currentTurnament") == "state2Group")
+                    else if (PlayerPrefs.GetString(profile_id + "currentTurnament") == "state2Group")
                     {
                         if (myBattingAvg >= 50)
                         {

@@ -92,7 +92,7 @@ public class NewOfferScreen : changeFlag
 			PlayerPrefs.SetString(profile_id + "myCurrentStand",PlayerPrefs.GetString(profile_id + "myCurrentStand_swap"));
 			if(PlayerPrefs.GetString(profile_id + "myCurrentStand_swap")=="ipl" || PlayerPrefs.GetString(profile_id + "myCurrentStand_swap")=="aus_league")
 			{
-				PlayerPrefs.SetString(profile_id + "myCurrentStand",PlayerPrefs.GetString("2ndDivition"));
+				PlayerPrefs.SetString(profile_id + "myCurrentStand","2ndDivition");
 			}
 		}
 

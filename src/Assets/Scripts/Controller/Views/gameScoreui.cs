@@ -313,7 +313,7 @@ public class gameScoreui : changeFlag
 	}
 	public void checkballs(){
 		if ((bal1.text.ToString () == "0" && bal2.text.ToString () == "0" && bal3.text.ToString () == "0" && bal4.text.ToString () == "0") 
-			|| (bal5.text.ToString () == "0" && bal6.text.ToString () == "0")) {
+			&& (bal5.text.ToString () == "0" && bal6.text.ToString () == "0")) {
 			GameObject.Find ("Sound_Obj").GetComponent<Sound_Play> ().MaidenFn ();
 		}
 	}

@@ -200,6 +200,7 @@ public partial class AllPlayers : AllTeam
     int wk_pos = 0;
 
     string current_team_name;
-    string[] ipl_captons, ipl_wk;
+    string[] ipl_captons = new string[] { "MS Dhoni", "JP Duminy", "G Bailey", "G Gambhir", "R Sharma", "S Watson", "V Kohli", "D Warner" };
+    string[] ipl_wk = new string[] { "MS Dhoni", "K Jadhav", "W Saha", "R Uttappa", "A Tare", "S Samson", "D Krathik", "N Ojha" };
     string profile_id_allPlayer;
 }

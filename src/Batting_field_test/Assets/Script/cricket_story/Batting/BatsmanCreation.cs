@@ -1847,7 +1847,7 @@ public class BatsmanCreation : ChangeTexture
             batsman2 = null;
             batsman1.GetComponent<Animator>().runtimeAnimatorController = NonStriker;
             batsman1.AddComponent<NonStriker>();
-            batsman2.transform.eulerAngles = new Vector3(0f, -284.439f, 0f);
+            batsman1.transform.eulerAngles = new Vector3(0f, -284.439f, 0f);
             base.gameObject.SendMessage("LoadCutScene", "walkout");
         }
     }
@@ -1863,7 +1863,7 @@ public class BatsmanCreation : ChangeTexture
         else
         {
             batsman1.GetComponent<Animator>().runtimeAnimatorController = Resources.Load("Controllers/cutscene/batsmanEntry2") as RuntimeAnimatorController;
-            batsman2.AddComponent<batsman2_entry>();
+            batsman1.AddComponent<batsman2_entry>();
         }
         changeBatsmanDress();
     }

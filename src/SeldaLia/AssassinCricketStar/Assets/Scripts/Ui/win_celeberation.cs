@@ -347,7 +347,7 @@ public class win_celeberation : ChangeTexture {
 			GameObject.Find ("Wicket Keeper").transform.position = new Vector3(21.52822f,0f,0.4140089f);
 		}
 		if (GameObject.Find ("skipbtn")) {
-			GameObject.Find ("skipbtn").SendMessage ("skipAnim");
+			GameObject.Find ("skipbtn").SendMessage ("skipAnimation");
 		}
 		if (GameObject.Find ("overend_pannel")) {
 			GameObject.Find ("overend_pannel").SetActive (false);

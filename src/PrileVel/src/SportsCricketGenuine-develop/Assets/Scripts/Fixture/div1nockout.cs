@@ -224,7 +224,7 @@ public class div1nockout : AllTeam
 					string.Empty,
 					num4
 				})));
-				GameObject.Find("closeme").SendMessage("showWinner");
+				GameObject.Find("matchDecider").SendMessage("Start_tour");
 			}
 		}
 		if (!this.countinueProcess && PlayerPrefs.GetString("winner") != string.Empty)
@@ -232,6 +232,6 @@ public class div1nockout : AllTeam
 			PlayerPrefs.SetInt("matchPlayesInSession", PlayerPrefs.GetInt("matchPlayesInSession") + 1);
 			this.StartGen();
 		}
-		GameObject.Find("UILabel-lEG").SendMessage("matchLevelname", this.matchStr);
+		GameObject.Find("flagdecider").SendMessage("setTurnament", this.matchStr);
 	}
 }

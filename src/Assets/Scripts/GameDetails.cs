@@ -1,0 +1,159 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+// On the object "GameDetail", kept across scenes by the screens that hold it (DontDestroyOnLoad):
+// the screen to open after the loading screen, and the details of the match (teams, playing XI, target).
+public class GameDetails : MonoBehaviour
+{
+	private string nextScreen = string.Empty;	// screen asked for by nextActiveScreen, opened from the loading screen
+	private string batTeam = string.Empty;		// team batting now
+	private string bowlTeam = string.Empty;		// team bowling now
+	private int target;							// first innings total: the chasing side needs one more
+	private int currentRun;						// current innings total
+	private int wicketCount;					// wickets of the simulated innings
+	private int overCount;						// overs of the match
+	private string[] playerNames, playerBathand;	// the XI chosen before the match, in batting order
+	private string[] playerNames_bowl, playerBowlhand, playerBowlstyle, playerRes_display, player_allround_State;	// the same XI as fielders and bowlers
+
+	void OnEnable () {
+		SceneManager.sceneLoaded += loadNextScreen;
+	}
+
+	void OnDisable () {
+		SceneManager.sceneLoaded -= loadNextScreen;
+	}
+
+	// every screen change sends the screen it wants and loads the loading screen
+	public void nextActiveScreen (string val) {
+		nextScreen = val;
+	}
+
+	// the loading screen goes on to the screen asked for
+	void loadNextScreen (Scene scene, LoadSceneMode mode) {
+		if (scene.name.ToLower () == "loadingscreen" && nextScreen != string.Empty) {
+			SceneManager.LoadScene (nextScreen);
+			nextScreen = string.Empty;
+		}
+	}
+
+	public void GetBatteam (string val) {
+		batTeam = val;
+	}
+
+	public void GetBowlteam (string val) {
+		bowlTeam = val;
+	}
+
+	// the teams are answered to the asking object
+	public void setBattingTeam (GameObject obj) {
+		obj.SendMessage ("setBattingTeam", batTeam);
+	}
+
+	public void setBowlingTeam (GameObject obj) {
+		obj.SendMessage ("setBowlingTeam", bowlTeam);
+	}
+
+	public void getTeam1 (GameObject obj) {
+		obj.SendMessage ("getTeam1Name", batTeam);
+	}
+
+	public void getTeam2 (GameObject obj) {
+		obj.SendMessage ("getTeam2Name", bowlTeam);
+	}
+
+	public void setTarget (int val) {
+		target = val;
+	}
+
+	public int showTargetValue () {
+		return target;
+	}
+
+	public void getTarget (GameObject obj) {
+		obj.SendMessage ("getTarget", target);
+	}
+
+	public void setCurrentRun (int val) {
+		currentRun = val;
+	}
+
+	public void autoSimulatorWk (int val) {
+		wicketCount = val;
+	}
+
+	public void GetOverCount () {
+		overCount = PlayerPrefs.GetInt ("OverCount");
+	}
+
+	// the second innings is over: the side batting second wins past the target, the side batting first wins short of it
+	public void resultShow () {
+		string batFirst = PlayerPrefs.GetString ("myOpp"), batSecond = PlayerPrefs.GetString ("myTeam");
+		if (PlayerPrefs.GetInt ("MyInnings") == 1) {
+			batFirst = PlayerPrefs.GetString ("myTeam");
+			batSecond = PlayerPrefs.GetString ("myOpp");
+		}
+		string winner = "tie";
+		if (currentRun > target) {
+			winner = batSecond;
+		} else if (currentRun < target) {
+			winner = batFirst;
+		}
+		PlayerPrefs.SetString (PlayerPrefs.GetString (PlayerPrefs.GetString ("Profile_id") + "currentresultsetprefab"), winner);
+	}
+
+	public void setPlayerNames (string[] val) {
+		playerNames = val;
+	}
+
+	public string[] getPlayerNames () {
+		return playerNames;
+	}
+
+	public void setPlayerBathand (string[] val) {
+		playerBathand = val;
+	}
+
+	public string[] getPlayerBathand () {
+		return playerBathand;
+	}
+
+	public void setPlayerNames_bowl (string[] val) {
+		playerNames_bowl = val;
+	}
+
+	public string[] getPlayerNames_bowl () {
+		return playerNames_bowl;
+	}
+
+	public void setPlayerBowlhand (string[] val) {
+		playerBowlhand = val;
+	}
+
+	public string[] getPlayerBowlhand () {
+		return playerBowlhand;
+	}
+
+	public void setPlayerBowlstyle (string[] val) {
+		playerBowlstyle = val;
+	}
+
+	public string[] getPlayerBowlstyle () {
+		return playerBowlstyle;
+	}
+
+	public void setPlayerres_display (string[] val) {
+		playerRes_display = val;
+	}
+
+	public string[] getPlayerRes_display () {
+		return playerRes_display;
+	}
+
+	public void setPlayer_allround_State (string[] val) {
+		player_allround_State = val;
+	}
+
+	public string[] getPlayer_allround_State () {
+		return player_allround_State;
+	}
+}

@@ -1,0 +1,288 @@
+// Stand-in for Unity's engine: animation, physics, rendering and audio components. State only: no drawing, no sound,
+// no physics simulation. The Animator keeps its parameters and a current state whose normalizedTime advances with time.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class RuntimeAnimatorController : Object { }
+    public class AnimationClip : Object { public float length { get; set; } = 1f; }
+
+    public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
+    public class AnimatorControllerParameter
+    {
+        public string name { get; set; }
+        public AnimatorControllerParameterType type { get; set; }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        internal string state;
+        public float normalizedTime { get; internal set; }
+        public float length { get { return 1f; } }
+        public bool IsName(string name) { return state == name || (state != null && state.EndsWith("." + name)); }
+    }
+
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        RuntimeAnimatorController controller;
+        string state = "";
+        float stateStart;
+        public float speed { get; set; } = 1f;
+        public bool applyRootMotion { get; set; }
+        public RuntimeAnimatorController runtimeAnimatorController
+        {
+            get { return controller; }
+            set { controller = value; values.Clear(); SetState(""); }
+        }
+        public AnimatorControllerParameter[] parameters
+        {
+            get
+            {
+                return values.Select(v => new AnimatorControllerParameter
+                {
+                    name = v.Key,
+                    type = v.Value is float ? AnimatorControllerParameterType.Float : v.Value is int ? AnimatorControllerParameterType.Int : AnimatorControllerParameterType.Bool
+                }).ToArray();
+            }
+        }
+        public void SetBool(string name, bool value) { values[name] = value; }
+        public void SetFloat(string name, float value) { values[name] = value; }
+        public void SetInteger(string name, int value) { values[name] = value; }
+        public void SetTrigger(string name) { values[name] = true; }
+        public void ResetTrigger(string name) { values[name] = false; }
+        public bool GetBool(string name) { return values.TryGetValue(name, out var v) && v is bool b && b; }
+        public float GetFloat(string name) { return values.TryGetValue(name, out var v) && v is float f ? f : 0f; }
+        public int GetInteger(string name) { return values.TryGetValue(name, out var v) && v is int i ? i : 0; }
+        public void Play(string stateName) { SetState(stateName); }
+        public void Play(string stateName, int layer) { SetState(stateName); }
+        public void Play(string stateName, int layer, float normalizedTime) { SetState(stateName); stateStart -= normalizedTime; }
+        public void CrossFade(string stateName, float transitionDuration) { SetState(stateName); }
+        public void Rebind() { values.Clear(); SetState(""); }
+        void SetState(string name) { state = name; stateStart = Time.time; }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            return new AnimatorStateInfo { state = state, normalizedTime = (Time.time - stateStart) * speed };
+        }
+    }
+
+    public class Animation : Behaviour
+    {
+        public bool isPlaying { get; private set; }
+        public bool Play() { isPlaying = true; return true; }
+        public bool Play(string animation) { isPlaying = true; return true; }
+        public void Stop() { isPlaying = false; }
+    }
+
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+    public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
+
+    // No simulation: AddForce changes the velocity as one physics step of the given mode would.
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+        public bool isKinematic { get; set; }
+        public bool useGravity { get; set; } = true;
+        public float mass { get; set; } = 1f;
+        public float drag { get; set; }
+        public float angularDrag { get; set; } = 0.05f;
+        public bool detectCollisions { get; set; } = true;
+        public RigidbodyConstraints constraints { get; set; }
+        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
+        public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
+        public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
+        public void AddForce(Vector3 force, ForceMode mode)
+        {
+            if (isKinematic) return;
+            switch (mode)
+            {
+                case ForceMode.Force: velocity += force * (Time.fixedDeltaTime / mass); break;
+                case ForceMode.Acceleration: velocity += force * Time.fixedDeltaTime; break;
+                case ForceMode.Impulse: velocity += force / mass; break;
+                default: velocity += force; break;
+            }
+        }
+        public void AddTorque(Vector3 torque) { if (!isKinematic) angularVelocity += torque * (Time.fixedDeltaTime / mass); }
+        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
+        public void WakeUp() { }
+        public void MovePosition(Vector3 position) { transform.position = position; }
+    }
+
+    public class PhysicMaterial : Object
+    {
+        public float bounciness { get; set; }
+        public float dynamicFriction { get; set; }
+        public float staticFriction { get; set; }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
+        public PhysicMaterial material { get; set; }
+        public PhysicMaterial sharedMaterial { get { return material; } set { material = value; } }
+        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+    }
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
+    public class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+    }
+    public class CapsuleCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+    }
+    public class MeshCollider : Collider { }
+
+    // What the physics engine reports to OnCollisionEnter; raised only when the host or a test says so.
+    public class Collision
+    {
+        public Collision(Collider collider) { this.collider = collider; }
+        public Collider collider { get; }
+        public GameObject gameObject { get { return collider.gameObject; } }
+        public Transform transform { get { return collider.transform; } }
+        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
+        public Vector3 relativeVelocity { get; set; }
+    }
+
+    public class Texture : Object
+    {
+        public int width { get; set; } = 1;
+        public int height { get; set; } = 1;
+    }
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public void Apply() { }
+    }
+    public class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect }; }
+    }
+    public class Shader : Object { public static Shader Find(string name) { return new Shader { name = name }; } }
+    public class Material : Object
+    {
+        public Material() { }
+        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source) { color = source.color; mainTexture = source.mainTexture; shader = source.shader; }
+        public Shader shader { get; set; }
+        public Color color { get; set; } = Color.white;
+        public Texture mainTexture { get; set; }
+        public Vector2 mainTextureOffset { get; set; }
+        public void SetColor(string name, Color value) { color = value; }
+        public void SetTexture(string name, Texture value) { mainTexture = value; }
+        public void SetFloat(string name, float value) { }
+    }
+
+    public class Renderer : Component
+    {
+        Material[] mats = { new Material() };
+        public bool enabled { get; set; } = true;
+        public bool receiveShadows { get; set; } = true;
+        public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
+        public Material material { get { return mats[0]; } set { mats[0] = value; } }
+        public Material sharedMaterial { get { return mats[0]; } set { mats[0] = value; } }
+        public Material[] materials { get { return mats; } set { mats = value; } }
+        public Material[] sharedMaterials { get { return mats; } set { mats = value; } }
+        public bool isVisible { get { return enabled; } }
+    }
+    public class MeshRenderer : Renderer { }
+    public class SkinnedMeshRenderer : Renderer { }
+    public class MeshFilter : Component { }
+    public class SpriteRenderer : Renderer
+    {
+        public Sprite sprite { get; set; }
+        public Color color { get; set; } = Color.white;
+    }
+    public class LineRenderer : Renderer
+    {
+        readonly List<Vector3> points = new List<Vector3>();
+        public int positionCount { get { return points.Count; } set { while (points.Count < value) points.Add(Vector3.zero); if (points.Count > value) points.RemoveRange(value, points.Count - value); } }
+        public void SetPosition(int index, Vector3 position) { points[index] = position; }
+        public Vector3 GetPosition(int index) { return points[index]; }
+        public void SetVertexCount(int count) { positionCount = count; }
+        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
+        public float startWidth { get; set; }
+        public float endWidth { get; set; }
+        public bool useWorldSpace { get; set; } = true;
+    }
+    public class TrailRenderer : Renderer
+    {
+        public float time { get; set; } = 5f;
+        public void Clear() { }
+    }
+
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public class Camera : Behaviour
+    {
+        static readonly List<Camera> all = new List<Camera>();
+        public Camera() { all.Add(this); }
+        public static Camera main { get { return all.FirstOrDefault(c => c && c.enabled && c.gameObject.activeInHierarchy && c.tag == "MainCamera"); } }
+        public static int allCamerasCount { get { all.RemoveAll(c => !c); return all.Count(c => c.enabled && c.gameObject.activeInHierarchy); } }
+        public float fieldOfView { get; set; } = 60f;
+        public float depth { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public bool orthographic { get; set; }
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public int cullingMask { get; set; } = -1;
+        public Color backgroundColor { get; set; }
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public RenderTexture targetTexture { get; set; }
+        public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
+        public Vector3 ScreenToWorldPoint(Vector3 position) { return transform.TransformPoint(position); }
+        public Vector3 WorldToScreenPoint(Vector3 position) { return transform.InverseTransformPoint(position); }
+    }
+    public class RenderTexture : Texture { public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; } }
+    public class Skybox : Behaviour { public Material material { get; set; } }
+    public class Light : Behaviour { public float intensity { get; set; } = 1f; public Color color { get; set; } = Color.white; }
+    public static class RenderSettings
+    {
+        public static Material skybox { get; set; }
+        public static float ambientIntensity { get; set; } = 1f;
+        public static bool fog { get; set; }
+    }
+
+    public class AudioClip : Object { public float length { get; set; } = 1f; }
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool mute { get; set; }
+        public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public bool isPlaying { get; private set; }
+        public float time { get; set; }
+        public AudioClip lastPlayed { get; private set; }
+        public void Play() { isPlaying = clip != null; lastPlayed = clip; }
+        public void PlayOneShot(AudioClip clip) { lastPlayed = clip; }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { lastPlayed = clip; }
+        public void Stop() { isPlaying = false; }
+        public void Pause() { isPlaying = false; }
+        public void UnPause() { isPlaying = clip != null; }
+    }
+    public class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+        public static bool pause { get; set; }
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+}
