@@ -11,7 +11,7 @@ using UnityEngine.UI;
 
 public static class Program
 {
-    static readonly Assembly game = typeof(Sound_Play).Assembly;
+    static readonly Assembly game = typeof(Sound_Play).Assembly, engine = typeof(GameObject).Assembly;
 
     static void Main()
     {
@@ -96,7 +96,7 @@ public static class Program
         go.SetActive(false);
         foreach (var cls in classes)
         {
-            var type = game.GetType(cls);
+            var type = game.GetType(cls) ?? engine.GetType("UnityEngine." + cls) ?? engine.GetType("UnityEngine.UI." + cls);
             if (type == null) { Console.WriteLine("no script named " + cls); continue; }
             var c = go.AddComponent(type);
             for (Type t = type; t != typeof(MonoBehaviour) && t != null; t = t.BaseType)

@@ -182,9 +182,13 @@ public class SlipTests
         var b = Delivery();
         b.SendMessage("getBatsman", s.gameObject);
         s.SendMessage("setBalltobatsman", b.gameObject);
-        s.GetComponent<Animator>().Play("FrontFootSDAir"); // the ball meets the bat at the very start of the shot
-        b.SendMessage("BallTouchthebat", true);
-        Assert.InRange(b.Ball_Powerz, 1f, 399f); // 400..700 at full timing
+        var lift = Enumerable.Range(0, 60).Select(i =>
+        {
+            s.GetComponent<Animator>().Play("FrontFootSDAir"); // the ball meets the bat at the very start of the shot
+            b.SendMessage("BallTouchthebat", true);
+            return b.Ball_Powery; // the top edge's own lift, one ball in ten (else the full shot's: 500..900)
+        }).ToList();
+        Assert.InRange(lift.Min(), 1f, 199f); // 200..300 at full timing
     }
 
     [Fact]

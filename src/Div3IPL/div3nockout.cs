@@ -26,6 +26,7 @@ public class div3nockout : AllTeam {
 		}
 		PlayerPrefs.SetString("myCountryDress", "nil");
 		PlayerPrefs.SetString("oppCountryDress", "nil");
+		PlayerPrefs.SetString("myTeam", myTeamname);
 		
 		lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 		matchStr="DIV Knockout R "+(lastmatch_self+1);
@@ -57,7 +58,7 @@ public class div3nockout : AllTeam {
 				k++;
 			}
 		}
-		else if(PlayerPrefs.GetString("winner") != string.Empty)
+		else if(PlayerPrefs.GetString("winner") == string.Empty)
 		{
 			float a = standchk[lastmatch_self];
 
@@ -99,11 +100,11 @@ public class div3nockout : AllTeam {
 					k++;
 				}
 		}
-			else if(PlayerPrefs.GetString("winner") != string.Empty)
+			else if(PlayerPrefs.GetString("winner") == string.Empty)
 			{
 			// final stage completed ..now it is a winner
 				countinueProcess=true;
-				PlayerPrefs.SetString("winner", (string)PlayerPrefs.GetString("div3knockoutRes"+lastmatch_self+string.Empty+k));
+				PlayerPrefs.SetString("winner", (string)PlayerPrefs.GetString("div3knockoutRes"+(lastmatch_self-1)+string.Empty+k));
 
 				print("winner :" +PlayerPrefs.GetString("div3knockoutRes"+(lastmatch_self-1)+string.Empty+k));
 
@@ -113,7 +114,7 @@ public class div3nockout : AllTeam {
 		
 		}
 		
-		if(countinueProcess == false && PlayerPrefs.GetString("winner") != string.Empty)
+		if(countinueProcess == false && PlayerPrefs.GetString("winner") == string.Empty)
 		{
 			PlayerPrefs.SetInt("matchPlayesInSession", PlayerPrefs.GetInt("matchPlayesInSession")+1);
 			StartGen ();

@@ -32,6 +32,7 @@ public class div2nockout : AllTeam {
 		
 		PlayerPrefs.SetString("myCountryDress","nil");
 		PlayerPrefs.SetString("oppCountryDress","nil");
+		PlayerPrefs.SetString("myTeam",myTeamname);
 
 		lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 		matchStr = "DIV Knockout R "+(lastmatch_self+1);
@@ -66,7 +67,7 @@ public class div2nockout : AllTeam {
 				count_next++;
 			}
 		}
-		else if(PlayerPrefs.GetString("winner")!=string.Empty)
+		else if(PlayerPrefs.GetString("winner")==string.Empty)
 		{
 			float stand = standchk[lastmatch_self];
 			
@@ -118,17 +119,17 @@ public class div2nockout : AllTeam {
 			}
 			else
 			{
-				if(PlayerPrefs.GetString("winner") != string.Empty)
+				if(PlayerPrefs.GetString("winner") == string.Empty)
 				{   
 					countinueProcess = true; 
-					PlayerPrefs.SetString("winner",PlayerPrefs.GetString("div2knockoutRes"+lastmatch_self+""+team_idx_next));
+					PlayerPrefs.SetString("winner",PlayerPrefs.GetString("div2knockoutRes"+(lastmatch_self-1)+""+team_idx_next));
 					print("winner :"+PlayerPrefs.GetString("div2knockoutRes"+(lastmatch_self-1)+""+team_idx_next));
 					GameObject.Find("matchDecider").SendMessage("Start_tour");
 				}
 			}
 		}
 		
-		if(!countinueProcess && PlayerPrefs.GetString("winner")!=string.Empty)
+		if(!countinueProcess && PlayerPrefs.GetString("winner")==string.Empty)
 		{   
 			PlayerPrefs.SetInt("matchPlayesInSession", PlayerPrefs.GetInt("matchPlayesInSession")+1);
 			StartGen();

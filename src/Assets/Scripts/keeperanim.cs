@@ -142,17 +142,20 @@ public class keeperanim : MonoBehaviour
         isMove = val;
     }
 
+    // A wide: across to take the ball.
     public void wide_start()
     {
         isCollect = true;
         isMove = true;
     }
 
+    // Leg byes are run: up to the stumps, or to the ball if it is his.
     public void legbye_start()
     {
         ActivateKeeperToComeForward();
     }
 
+    // Off the bat: up from the crouch, no longer keeping to the line of the delivery.
     public void bathitted()
     {
         KeeperAnimation("movetoready");

@@ -20,6 +20,7 @@ public class stateknock : AllTeam {
 
 		PlayerPrefs.SetString ("myCountryDress", "nil");
 		PlayerPrefs.SetString ("oppCountryDress", "nil");
+		PlayerPrefs.SetString ("myTeam", myTeamname);
 
 		lastmatch_self = PlayerPrefs.GetInt ("matchPlayesInSession");
 		matchStr = "DIV Knockout R " + (lastmatch_self + 1);
@@ -42,7 +43,7 @@ public class stateknock : AllTeam {
 				}
 				tk++;
 			}
-		} else if(PlayerPrefs.GetString("winner")!=""){
+		} else if(PlayerPrefs.GetString("winner")==""){
 			float tk2=standchk[lastmatch_self];
 			print(tk2+" total stand in knock out");
 			int tk = 1;
@@ -73,15 +74,15 @@ public class stateknock : AllTeam {
 					}
 					tk++;
 				}
-			} else if(PlayerPrefs.GetString("winner")!="")
+			} else if(PlayerPrefs.GetString("winner")=="")
 			{
 				countinueProcess = true;
-				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("stateknock"+(lastmatch_self)+""+(tk)));
+				PlayerPrefs.SetString("winner",PlayerPrefs.GetString("stateknock"+(lastmatch_self-1)+""+(tk)));
 				print("winner :"+PlayerPrefs.GetString("stateknock"+(lastmatch_self-1)+""+tk));
 				GameObject.Find("matchDecider").SendMessage("Start_tour");
 			}
 		}
-		if (!countinueProcess && PlayerPrefs.GetString ("winner") != "") {
+		if (!countinueProcess && PlayerPrefs.GetString ("winner") == "") {
 			PlayerPrefs.SetInt ("matchPlayesInSession", 1+ PlayerPrefs.GetInt ("matchPlayesInSession"));
 			StartGen ();
 		}

@@ -13,7 +13,7 @@ public class nationleaugematch : MonoBehaviour {
 		"Gold standard cricket Club", "21th Century Club", "Madras United Club", "Winning 11s", "ICI Cricket Club", "DSS Club", "Gold standard cricket Club", "Friends Cricket Club",
 		"Galaxy Sports", "Piston Cricket Club", "Madras United Club", "Winning 11s", "ICI Cricket Club", "University Union", "Piston Cricket Club", "DSS Club",
 		"Madras United Club", "21th Century Club", "Gold standard cricket Club", "Friends Cricket Club", "ICI Cricket Club", "University Union", "Piston Cricket Club",
-		"Galaxy Sports", "Friends Cricket Club", "DSS Club", "ICI Cricket Club", "Winning 11s "
+		"Galaxy Sports", "Friends Cricket Club", "DSS Club", "ICI Cricket Club", "Winning 11s"
 		, "Madras United Club", "21th Century Club", "Piston Cricket Club", "Galaxy Sports", "Friends Cricket Club", "Gold standard cricket Club", "21th Century Club",
 		"DSS Club", "Piston Cricket Club", "University Union", "ICI Cricket Club", "Winning 11s", "Friends Cricket Club", "Gold standard cricket Club", "21th Century Club",
 		"Madras United Club", "Winning 11s", "DSS Club", "Friends Cricket Club", "Galaxy Sports", "Piston Cricket Club", "University Union", "21th Century Club",
@@ -28,12 +28,12 @@ public class nationleaugematch : MonoBehaviour {
 		"University Union", "ICI Cricket Club", "Winning 11s", "Friends Cricket Club", "Gold standard cricket Club", "21th Century Club", "Madras United Club", "Winning 11s",
 		"DSS Club", "Friends Cricket Club", "Galaxy Sports", "Piston Cricket Club", "University Union", "21th Century Club", "Madras United Club", "Winning 11s", "ICI Cricket Club",
 		"University Union", "DSS Club", "21th Century Club", "Gold standard cricket Club", "Friends Cricket Club", "Galaxy Sports", "Winning 11s", "ICI Cricket Club", "University Union",
-		"Piston Cricket Club", "Galaxy Sports", "DSS Club", "Winning 11s", "Madras United Club", "v 21th Century Club", "Gold standard cricket Club", "University Union", "Piston Cricket Club",
-		"Galaxy Sports", "Friends Cricket Club", "Gold standard cricket Club", "v DSS Club", "University Union", "ICI Cricket Club", "Winning 11s", "Madras United Club", "Galaxy Sports",
+		"Piston Cricket Club", "Galaxy Sports", "DSS Club", "Winning 11s", "Madras United Club", "21th Century Club", "Gold standard cricket Club", "University Union", "Piston Cricket Club",
+		"Galaxy Sports", "Friends Cricket Club", "Gold standard cricket Club", "DSS Club", "University Union", "ICI Cricket Club", "Winning 11s", "Madras United Club", "Galaxy Sports",
 		"Friends Cricket Club", "Gold standard cricket Club", "21th Century Club", "Madras United Club", "DSS Club", "Galaxy Sports", "Piston Cricket Club", "University Union",
 		"ICI Cricket Club", "Gold standard cricket Club", "21th Century Club", "Madras United Club", "Winning 11s", "ICI Cricket Club", "DSS Club", "Gold standard cricket Club",
 		"Friends Cricket Club", "Galaxy Sports", "Piston Cricket Club", "Madras United Club", "Winning 11s", "ICI Cricket Club", "University Union", "Piston Cricket Club",
-		"DSS Club", "Madras United Club", "21th Century Club", "Gold standard cricket Club ", "Friends Cricket Club", "ICI Cricket Club", "University Union", "Piston Cricket Club",
+		"DSS Club", "Madras United Club", "21th Century Club", "Gold standard cricket Club", "Friends Cricket Club", "ICI Cricket Club", "University Union", "Piston Cricket Club",
 		"Galaxy Sports", "Friends Cricket Club", "DSS Club", "ICI Cricket Club", "Winning 11s", "Madras United Club", "21th Century Club"
 
 	};
@@ -117,7 +117,7 @@ public class nationleaugematch : MonoBehaviour {
 		}
 		if(matchNotToday){
 			
-			if(PlayerPrefs.GetString("semifinal"+1) != string.Empty){
+			if(PlayerPrefs.GetString("semifinal"+1) == string.Empty){
 				
 				int[] teamLosResults = new int[teamNames.Length];
 				for (int i = 0; i < teamNames.Length; i++) {
@@ -178,7 +178,6 @@ public class nationleaugematch : MonoBehaviour {
 				}
 				
 				if(finalString == "final2"){
-					PlayerPrefs.SetInt("matchPlayesInSession",0);
 					StartGen();
 				}else{
 					simulateFinals();
@@ -202,7 +201,7 @@ public class nationleaugematch : MonoBehaviour {
 	
 	private void simulateFinals(){
 		
-		if(PlayerPrefs.GetString("final2") != string.Empty){//final
+		if(PlayerPrefs.GetString("final2") == string.Empty){//final
 			if(PlayerPrefs.GetString("semifinal"+2) == myTeamname || PlayerPrefs.GetString("semifinal"+4) == myTeamname){
 				if(PlayerPrefs.GetString("semifinal"+2) != myTeamname){
 					curr_team = PlayerPrefs.GetString("semifinal"+2);

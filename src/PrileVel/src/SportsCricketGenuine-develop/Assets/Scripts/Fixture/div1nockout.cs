@@ -46,6 +46,7 @@ public class div1nockout : AllTeam
 		}
 		PlayerPrefs.SetString("myCountryDress", "nil");
 		PlayerPrefs.SetString("oppCountryDress", "nil");
+		PlayerPrefs.SetString("myTeam", this.myTeamname);
 		this.lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 		this.matchStr = "DIV Knockout R " + (this.lastmatch_self + 1);
 		if (this.lastmatch_self == 0)
@@ -99,7 +100,7 @@ public class div1nockout : AllTeam
 				num++;
 			}
 		}
-		else if (PlayerPrefs.GetString("winner") != string.Empty)
+		else if (PlayerPrefs.GetString("winner") == string.Empty)
 		{
 			float num3 = (float)this.standchk[this.lastmatch_self];
 			global::UnityEngine.MonoBehaviour.print(num3 + " total stand in knock out");
@@ -207,13 +208,13 @@ public class div1nockout : AllTeam
 					num4++;
 				}
 			}
-			else if (PlayerPrefs.GetString("winner") != string.Empty)
+			else if (PlayerPrefs.GetString("winner") == string.Empty)
 			{
 				this.countinueProcess = true;
 				PlayerPrefs.SetString("winner", PlayerPrefs.GetString(string.Concat(new object[]
 				{
 					"div1knockoutRes",
-					this.lastmatch_self,
+					this.lastmatch_self - 1,
 					string.Empty,
 					num4
 				})));
@@ -227,7 +228,7 @@ public class div1nockout : AllTeam
 				GameObject.Find("matchDecider").SendMessage("Start_tour");
 			}
 		}
-		if (!this.countinueProcess && PlayerPrefs.GetString("winner") != string.Empty)
+		if (!this.countinueProcess && PlayerPrefs.GetString("winner") == string.Empty)
 		{
 			PlayerPrefs.SetInt("matchPlayesInSession", PlayerPrefs.GetInt("matchPlayesInSession") + 1);
 			this.StartGen();
