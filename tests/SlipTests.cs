@@ -50,7 +50,7 @@ public class SlipTests
     }
 
     [Fact]
-    public void CloudRestore_WritesTheWholeSavedCareerBack()
+    public void CloudRestore_BringsBackTheLifestyleItemsAndTheKitPower()
     {
         Environment.SetEnvironmentVariable("FIREBASE_DIR", Path.Combine(Path.GetTempPath(), "cricket-tests-fb-" + Environment.ProcessId));
         var fb = Go("Sound_Obj").AddComponent<FBScript>();
@@ -58,17 +58,14 @@ public class SlipTests
         var db = Scene.Add<startDatabase>("database");
         db.saveAndLoadAlort = Go("alort"); db.Desc_saveandLoad = Txt("desc");
         Engine.Frame();
-        // the career as the cloud holds it: every field of User, as JsonUtility writes them
-        PlayerPrefs.SetInt("life2", 1);
-        PlayerPrefs.SetFloat("currentkitPower", 35f);
-        var saved = Scene.Add<User>("saved");
-        saved.collect_User_data();
-        var fields = typeof(User).GetFields().Where(f => f.DeclaringType == typeof(User)).ToDictionary(f => f.Name, f => f.GetValue(saved));
-        Firebase.Database.FirebaseDatabase.DefaultInstance.GetReference("CC2016").Child("users").Child("u10").Child("savedData")
-            .SetRawJsonValueAsync(System.Text.Json.JsonSerializer.Serialize(fields));
+        PlayerPrefs.SetString("player_Name", "Kris");
+        PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
+        PlayerPrefs.SetInt("life2", 1); // a lifestyle item bought
+        PlayerPrefs.SetFloat("currentkitPower", 35f); // the kit equipped
+        db.saveData();
         PlayerPrefs.DeleteAll();
 
-        Firebase.FirebaseApp.RunContinuationsInline(() => db.getdata());
+        Firebase.FirebaseApp.RunContinuationsInline(db.getdata);
 
         Assert.Equal("Successfully Retrive your Career.", db.Desc_saveandLoad.text);
         Assert.Equal(1, PlayerPrefs.GetInt("life2"));
@@ -251,7 +248,7 @@ public class SlipTests
         foreach (var type in new[] { "fast", "spin" })
         {
             Scene.Fresh();
-            MonoBehaviour b = type == "fast" ? (MonoBehaviour)Bowler<bowlrmove>() : Bowler<Spinbowlrmove>();
+            if (type == "fast") Bowler<bowlrmove>(); else Bowler<Spinbowlrmove>();
             GameObject.Find("Main Camera").GetComponent<Camera>().enabled = false; // the umpire's reaction is on screen
             GameObject.Find("Bowl").SendMessage("loosingenergy");
             Assert.True(GameObject.Find("Main Camera").GetComponent<Camera>().enabled, type);
@@ -327,7 +324,7 @@ public class SlipTests
         sim.SendMessage("AllfielderNames", Enumerable.Range(0, 11).Select(i => "f" + i).ToArray());
         sim.SendMessage("getWicketcount", 9);
         for (int i = 0; i < 300; i++) sim.SendMessage("runCalculation");
-        Assert.InRange(seen.wickets.Count, 40, 300); // one ball in five; one in thirteen before the ninth wicket
+        Assert.InRange(seen.wickets.Count, 40, 300); // after eight down a wicket falls one ball in five, not one in thirteen
     }
 
     [Fact]
@@ -336,14 +333,14 @@ public class SlipTests
         var sound = Go("Sound_Obj").AddComponent<Sound_Play>();
         sound.maidensound = Enumerable.Range(0, 4).Select(i => { var g = Go("maiden" + i); g.SetActive(false); return g; }).ToArray();
         var score = Scene.Add<gameScoreui>("GameScoreui");
-        var balls = new[] { "0", "0", "0", "0", "1", "0" };
-        for (int i = 0; i < 6; i++) typeof(gameScoreui).GetField("bal" + (i + 1)).SetValue(score, Txt("bal" + (i + 1)));
-        void Over(string[] runs) { for (int i = 0; i < 6; i++) ((Text)typeof(gameScoreui).GetField("bal" + (i + 1)).GetValue(score)).text = runs[i]; }
+        var bals = Enumerable.Range(1, 6).Select(i => Txt("bal" + i)).ToArray();
+        score.bal1 = bals[0]; score.bal2 = bals[1]; score.bal3 = bals[2]; score.bal4 = bals[3]; score.bal5 = bals[4]; score.bal6 = bals[5];
+        void Over(string runs) { for (int i = 0; i < 6; i++) bals[i].text = runs[i].ToString(); }
 
-        Over(balls);
-        score.SendMessage("checkballs");
+        Over("000010");
+        score.SendMessage("checkballs"); // the over ends
         Assert.DoesNotContain(sound.maidensound, g => g.activeSelf);
-        Over(new[] { "0", "0", "0", "0", "0", "0" });
+        Over("000000");
         score.SendMessage("checkballs");
         Assert.Contains(sound.maidensound, g => g.activeSelf);
     }

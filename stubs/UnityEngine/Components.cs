@@ -31,7 +31,6 @@ namespace UnityEngine
         string state = "";
         float stateStart;
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
         public RuntimeAnimatorController runtimeAnimatorController
         {
             get { return controller; }
@@ -51,16 +50,12 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { values[name] = value; }
         public void SetFloat(string name, float value) { values[name] = value; }
         public void SetInteger(string name, int value) { values[name] = value; }
-        public void SetTrigger(string name) { values[name] = true; }
-        public void ResetTrigger(string name) { values[name] = false; }
         public bool GetBool(string name) { return values.TryGetValue(name, out var v) && v is bool b && b; }
         public float GetFloat(string name) { return values.TryGetValue(name, out var v) && v is float f ? f : 0f; }
         public int GetInteger(string name) { return values.TryGetValue(name, out var v) && v is int i ? i : 0; }
         public void Play(string stateName) { SetState(stateName); }
         public void Play(string stateName, int layer) { SetState(stateName); }
         public void Play(string stateName, int layer, float normalizedTime) { SetState(stateName); stateStart -= normalizedTime; }
-        public void CrossFade(string stateName, float transitionDuration) { SetState(stateName); }
-        public void Rebind() { values.Clear(); SetState(""); }
         void SetState(string name) { state = name; stateStart = Time.time; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
@@ -77,7 +72,6 @@ namespace UnityEngine
     }
 
     public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-    public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 
     // No simulation: AddForce changes the velocity as one physics step of the given mode would.
     public class Rigidbody : Component
@@ -87,10 +81,6 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
         public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
-        public bool detectCollisions { get; set; } = true;
-        public RigidbodyConstraints constraints { get; set; }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
@@ -106,17 +96,12 @@ namespace UnityEngine
                 default: velocity += force; break;
             }
         }
-        public void AddTorque(Vector3 torque) { if (!isKinematic) angularVelocity += torque * (Time.fixedDeltaTime / mass); }
         public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
-        public void MovePosition(Vector3 position) { transform.position = position; }
     }
 
     public class PhysicMaterial : Object
     {
         public float bounciness { get; set; }
-        public float dynamicFriction { get; set; }
-        public float staticFriction { get; set; }
     }
 
     public class Collider : Component
@@ -124,22 +109,16 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public PhysicMaterial material { get; set; }
-        public PhysicMaterial sharedMaterial { get { return material; } set { material = value; } }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
     }
     public class BoxCollider : Collider
     {
-        public Vector3 center { get; set; }
-        public Vector3 size { get; set; } = Vector3.one;
     }
     public class SphereCollider : Collider
     {
-        public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
     }
     public class CapsuleCollider : Collider
     {
-        public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
     }
@@ -152,8 +131,6 @@ namespace UnityEngine
         public Collider collider { get; }
         public GameObject gameObject { get { return collider.gameObject; } }
         public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-        public Vector3 relativeVelocity { get; set; }
     }
 
     public class Texture : Object
@@ -164,7 +141,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public void Apply() { }
     }
     public class Sprite : Object
     {
@@ -181,9 +157,6 @@ namespace UnityEngine
         public Shader shader { get; set; }
         public Color color { get; set; } = Color.white;
         public Texture mainTexture { get; set; }
-        public Vector2 mainTextureOffset { get; set; }
-        public void SetColor(string name, Color value) { color = value; }
-        public void SetTexture(string name, Texture value) { mainTexture = value; }
         public void SetFloat(string name, float value) { }
     }
 
@@ -191,12 +164,8 @@ namespace UnityEngine
     {
         Material[] mats = { new Material() };
         public bool enabled { get; set; } = true;
-        public bool receiveShadows { get; set; } = true;
-        public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
         public Material material { get { return mats[0]; } set { mats[0] = value; } }
-        public Material sharedMaterial { get { return mats[0]; } set { mats[0] = value; } }
         public Material[] materials { get { return mats; } set { mats = value; } }
-        public Material[] sharedMaterials { get { return mats; } set { mats = value; } }
         public bool isVisible { get { return enabled; } }
     }
     public class MeshRenderer : Renderer { }
@@ -209,15 +178,11 @@ namespace UnityEngine
     }
     public class LineRenderer : Renderer
     {
-        readonly List<Vector3> points = new List<Vector3>();
-        public int positionCount { get { return points.Count; } set { while (points.Count < value) points.Add(Vector3.zero); if (points.Count > value) points.RemoveRange(value, points.Count - value); } }
+        readonly Vector3[] points = new Vector3[2];
         public void SetPosition(int index, Vector3 position) { points[index] = position; }
-        public Vector3 GetPosition(int index) { return points[index]; }
-        public void SetVertexCount(int count) { positionCount = count; }
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public float startWidth { get; set; }
         public float endWidth { get; set; }
-        public bool useWorldSpace { get; set; } = true;
     }
     public class TrailRenderer : Renderer
     {
@@ -225,7 +190,6 @@ namespace UnityEngine
         public void Clear() { }
     }
 
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
     public class Camera : Behaviour
     {
         static readonly List<Camera> all = new List<Camera>();
@@ -234,26 +198,16 @@ namespace UnityEngine
         public static int allCamerasCount { get { all.RemoveAll(c => !c); return all.Count(c => c.enabled && c.gameObject.activeInHierarchy); } }
         public float fieldOfView { get; set; } = 60f;
         public float depth { get; set; }
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; }
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Vector3 ScreenToWorldPoint(Vector3 position) { return transform.TransformPoint(position); }
         public Vector3 WorldToScreenPoint(Vector3 position) { return transform.InverseTransformPoint(position); }
     }
     public class RenderTexture : Texture { public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; } }
     public class Skybox : Behaviour { public Material material { get; set; } }
-    public class Light : Behaviour { public float intensity { get; set; } = 1f; public Color color { get; set; } = Color.white; }
     public static class RenderSettings
     {
         public static Material skybox { get; set; }
         public static float ambientIntensity { get; set; } = 1f;
-        public static bool fog { get; set; }
     }
 
     public class AudioClip : Object { public float length { get; set; } = 1f; }
@@ -264,25 +218,15 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool mute { get; set; }
         public bool loop { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public bool isPlaying { get; private set; }
         public float time { get; set; }
         public AudioClip lastPlayed { get; private set; }
         public void Play() { isPlaying = clip != null; lastPlayed = clip; }
-        public void PlayOneShot(AudioClip clip) { lastPlayed = clip; }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { lastPlayed = clip; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
-        public void UnPause() { isPlaying = clip != null; }
     }
     public class AudioListener : Behaviour
     {
         public static float volume { get; set; } = 1f;
         public static bool pause { get; set; }
     }
-}
-
-namespace UnityEngine.Rendering
-{
-    public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
 }

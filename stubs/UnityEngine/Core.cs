@@ -16,7 +16,6 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get; set; } = 1f;
         public static float timeSinceLevelLoad { get; internal set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static int frameCount { get; private set; }
         internal static void Advance(float dt)
         {
@@ -37,10 +36,8 @@ namespace UnityEngine
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         public static Vector3 mousePosition { get; set; }
 
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetMouseButton(int button) { return mouseHeld[button]; }
         public static bool GetMouseButtonDown(int button) { return mouseDown[button]; }
         public static bool GetMouseButtonUp(int button) { return mouseUp[button]; }
         public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out var v) ? v : 0f; }
@@ -96,7 +93,6 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Store.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue; }
         public static bool HasKey(string key) { return Store.ContainsKey(key); }
-        public static void DeleteKey(string key) { dirty |= Store.Remove(key); }
         public static void DeleteAll() { Store.Clear(); dirty = true; }
         public static void Save() { dirty = true; Flush(); }
         internal static void Flush()
@@ -106,8 +102,6 @@ namespace UnityEngine
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
             File.WriteAllText(FilePath, JsonSerializer.Serialize(Store));
         }
-        // Drops what is held in memory, so the next read comes from the file (a restart of the program).
-        public static void Reload() { store = null; dirty = false; }
         class FloatBox { public float f { get; set; } }
     }
 
@@ -117,7 +111,6 @@ namespace UnityEngine
     {
         public static void Log(object message) { Write(LogType.Log, message); }
         public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
-        public static void LogWarning(object message) { Write(LogType.Warning, message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
         public static void LogException(Exception exception) { Engine.LastException = exception; Write(LogType.Exception, exception); }
         static void Write(LogType type, object message)
@@ -196,8 +189,6 @@ namespace UnityEngine.SceneManagement
         internal Scene(string name, int index) { this.name = name; buildIndex = index; }
         public string name { get; }
         public int buildIndex { get; }
-        public bool isLoaded { get { return true; } }
-        public GameObject[] GetRootGameObjects() { return Engine.RootObjects(); }
     }
 
     public static class SceneManager
@@ -209,7 +200,6 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() { return active; }
         public static void LoadScene(string sceneName) { Engine.pendingScene = sceneName; }
         public static void LoadScene(int sceneBuildIndex) { Engine.pendingScene = sceneBuildIndex < buildScenes.Count ? buildScenes[sceneBuildIndex] : "scene" + sceneBuildIndex; }
-        public static AsyncOperation LoadSceneAsync(string sceneName) { LoadScene(sceneName); return new AsyncOperation { isDone = true }; }
         internal static int IndexOf(string name) { return buildScenes.IndexOf(name); }
         internal static void RaiseLoaded() { sceneLoaded?.Invoke(active, LoadSceneMode.Single); }
     }

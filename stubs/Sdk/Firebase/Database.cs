@@ -83,7 +83,6 @@ namespace Firebase.Database
         readonly JsonNode node;
         internal DataSnapshot(JsonNode node) { this.node = node; }
         public bool Exists { get { return node != null; } }
-        public string GetRawJsonValue() { return node?.ToJsonString(); }
         // Objects come as Dictionary<string, object>, arrays as List<object>, numbers as long or double.
         public object Value { get { return Convert(node); } }
 
