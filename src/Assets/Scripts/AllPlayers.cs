@@ -1212,6 +1212,7 @@ public partial class AllPlayers : AllTeam
 					BowlerStyle = statet12_playerRes;
 					BowlerHand = statet12_playerBowl_hand;
 					allrounderList = statet12_allrounder;
+					bowlerStyle_selection = statet1_bowlStyle_selection;
 					break;
 				default:
 					/*Perth Scorchers state team*/

@@ -10,7 +10,8 @@ public class GameDetails : MonoBehaviour
 	private string bowlTeam = string.Empty;		// team bowling now
 	private int target;							// first innings total: the chasing side needs one more
 	private int currentRun;						// current innings total
-	private int wicketCount;					// wickets of the simulated innings
+	private int wicketCount;					// wickets of the current innings
+	private int ballsLeft;						// balls left in the current innings
 	private int overCount;						// overs of the match
 	private string[] playerNames, playerBathand;	// the XI chosen before the match, in batting order
 	private string[] playerNames_bowl, playerBowlhand, playerBowlstyle, playerRes_display, player_allround_State;	// the same XI as fielders and bowlers
@@ -79,6 +80,14 @@ public class GameDetails : MonoBehaviour
 
 	public void autoSimulatorWk (int val) {
 		wicketCount = val;
+	}
+
+	public void setcurrentWicket (int val) {
+		wicketCount = val;
+	}
+
+	public void overleft (int val) {
+		ballsLeft = val;
 	}
 
 	public void GetOverCount () {
