@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -35,5 +36,46 @@ public static class Scene
         var go = new GameObject(name);
         go.transform.SetParent(parent.transform, false);
         return go.AddComponent<T>();
+    }
+
+    // GameDetail as the boot scene makes it: the object off while its script goes on, then on.
+    public static GameObject BootGameDetail()
+    {
+        var go = new GameObject("GameDetail");
+        go.SetActive(false);
+        go.AddComponent<GameDetails>();
+        go.SetActive(true);
+        return go;
+    }
+
+    // A script on an object as a scene holds it: empty inspector references get blank objects of their kind (arrays get n).
+    public static T Held<T>(T c, int n = 60) where T : Component
+    {
+        for (Type t = typeof(T); t != typeof(MonoBehaviour); t = t.BaseType)
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+            {
+                Type k = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+                if (f.GetValue(c) != null || !typeof(UnityEngine.Object).IsAssignableFrom(k) || k.Assembly == typeof(T).Assembly) continue;
+                var v = Array.CreateInstance(k, f.FieldType.IsArray ? n : 1);
+                for (int i = 0; i < v.Length; i++)
+                {
+                    var o = new GameObject(f.Name);
+                    o.AddComponent<AudioSource>();
+                    v.SetValue(k == typeof(GameObject) ? o : typeof(Component).IsAssignableFrom(k) ? o.AddComponent(k) : Activator.CreateInstance(k, true), i);
+                }
+                f.SetValue(c, f.FieldType.IsArray ? v : v.GetValue(0));
+            }
+        return c;
+    }
+
+    // What the batsmen's script beside the match director is sent: the batting order, the hands, the batting team, the target.
+    public class BattingOrder : MonoBehaviour
+    {
+        public string[] names;
+        public string team;
+        void getBatsmanNames(string[] val) { names = val; }
+        void getBatsmanControl(string[] val) { }
+        void batingteamname(string val) { team = val; }
+        void battingTarget(int val) { }
     }
 }

@@ -7,47 +7,16 @@ using Xunit;
 
 public class SquadTests
 {
-    // A script on an object as a scene holds it: empty inspector references get blank objects of their kind (arrays get 60).
-    static T Held<T>(T c) where T : Component
-    {
-        for (Type t = typeof(T); t != typeof(MonoBehaviour); t = t.BaseType)
-            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
-            {
-                Type k = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-                if (f.GetValue(c) != null || !typeof(UnityEngine.Object).IsAssignableFrom(k) || k.Assembly == typeof(T).Assembly) continue;
-                var v = Array.CreateInstance(k, f.FieldType.IsArray ? 60 : 1);
-                for (int i = 0; i < v.Length; i++)
-                {
-                    var o = new GameObject(f.Name);
-                    o.AddComponent<AudioSource>();
-                    v.SetValue(k == typeof(GameObject) ? o : typeof(Component).IsAssignableFrom(k) ? o.AddComponent(k) : Activator.CreateInstance(k, true), i);
-                }
-                f.SetValue(c, f.FieldType.IsArray ? v : v.GetValue(0));
-            }
-        return c;
-    }
-
-    // What the batsmen's script beside the match director is sent.
-    class BattingOrder : MonoBehaviour
-    {
-        public string[] names;
-        void getBatsmanNames(string[] val) { names = val; }
-        void getBatsmanControl(string[] val) { }
-    }
-
     // What the match scene holds beside the director: the GameDetail kept from the loading screen, the sound, the effects canvas.
     static void MatchScene()
     {
-        var detail = new GameObject("GameDetail");
-        detail.SetActive(false);
-        detail.AddComponent<GameDetails>();
-        detail.SetActive(true);
-        var sound = Held(Scene.Add<Sound_Play>("Sound_Obj"));
+        Scene.BootGameDetail();
+        var sound = Scene.Held(Scene.Add<Sound_Play>("Sound_Obj"));
         sound.enabled = false;
         sound.krish_clipArray = new string[60];
         var effects = new GameObject("Canvas_SpecialEffect");
         effects.SetActive(false);
-        Held(effects.AddComponent<Special_Effects>());
+        Scene.Held(effects.AddComponent<Special_Effects>());
         effects.SetActive(true);
     }
 
@@ -75,8 +44,8 @@ public class SquadTests
             director.SetActive(false);
             director.AddComponent<FielderCreation>().enabled = false;
             director.AddComponent<ChangeGameSkybox>();
-            var order = director.AddComponent<BattingOrder>();
-            Held(director.AddComponent<CreateGameObject>()).canvas_Obj.AddComponent<Canvas>();
+            var order = director.AddComponent<Scene.BattingOrder>();
+            Scene.Held(director.AddComponent<CreateGameObject>()).canvas_Obj.AddComponent<Canvas>();
             director.SetActive(true);
 
             Engine.Frame();
@@ -105,7 +74,7 @@ public class SquadTests
         squad.batsmanList.SetActive(false);
         squad.batsmanList.AddComponent<BatsmanSelectController>();
         squad.BowlerList.AddComponent<BowlerSelectController>();
-        Held(squad).tossPannel.SetActive(false);
+        Scene.Held(squad).tossPannel.SetActive(false);
 
         Engine.Frame();
 
