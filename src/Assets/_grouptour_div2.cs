@@ -28,6 +28,7 @@ public class grouptour_div2 : AllTeam
         teamNames = new string[teamNames_id.Length];
         teamNames_other = new string[teamNames_id.Length];
         myTeamname = PlayerPrefs.GetString("offers_team");
+        PlayerPrefs.SetString("myTeam" , myTeamname);
         int i;
         for (i = 0; i < (int)teamNames_id.Length; i++)
         {
@@ -283,7 +284,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal4");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal1");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal4"));
             }
@@ -291,7 +291,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal1");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal1");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal1"));
             }
@@ -318,7 +317,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal3");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal2");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal3"));
             }
@@ -326,7 +324,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal2");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal2");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal2"));
             }
@@ -353,7 +350,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal8");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal3");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal8"));
             }
@@ -361,7 +357,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal5");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal3");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal5"));
             }
@@ -388,7 +383,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal7");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal4");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal7"));
             }
@@ -396,7 +390,6 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Quater";
                 curr_team = PlayerPrefs.GetString("quaterfinal6");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "semifinal4");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("quaterfinal6"));
             }
@@ -423,15 +416,13 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString("semifinal4");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "final1");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal4"));
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString("semifinal1");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "final1");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal1"));
             }
@@ -458,15 +449,13 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString("semifinal3");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "final2");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal3"));
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString("semifinal2");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "final2");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("semifinal2"));
             }
@@ -491,7 +480,7 @@ public class grouptour_div2 : AllTeam
             ischkLeagueEnd = false;
             if (PlayerPrefs.GetString("final1") == myTeamname)
             {
-                matchStr = "DIV Group Semi";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final2");
                 PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
@@ -499,7 +488,7 @@ public class grouptour_div2 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final1");
                 PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");

@@ -158,6 +158,7 @@ public class div1tur1 : AllTeam {
 
         }
 
+        CalculatePoints ();
         if (playgroupmatch) {
 
             //pointstable:-
@@ -166,7 +167,7 @@ public class div1tur1 : AllTeam {
 
                 for (int i = 0; i < 10; i++) {
 
-                    for (int j = 0; j < 10; j++) {
+                    for (int j = i + 1; j < 10; j++) {
 
                         int a = PlayerPrefs.GetInt ("iplteam_tie" + i) + PlayerPrefs.GetInt ("iplteam_win" + i) * 2;
                         int b = PlayerPrefs.GetInt ("iplteam_tie" + j) + PlayerPrefs.GetInt ("iplteam_win" + j) * 2;
@@ -229,7 +230,6 @@ public class div1tur1 : AllTeam {
             }
         }
 
-        CalculatePoints ();
         GameObject.Find ("flagdecider").SendMessage ("setTurnament", matchStr);
         PlayerPrefs.SetString ("groupstageDesc", matchStr);
     }

@@ -105,9 +105,12 @@ public class div2u19wct50 : AllTeam
                     StartGen();
                 }
             }
-            else if (PlayerPrefs.GetString("final1") == string.Empty)
+            else if (PlayerPrefs.GetString("winner") == string.Empty)
             {
-                finalmatch();
+                setfinal("final1", "semifinal1", "semifinal3");
+                setfinal("final2", "semifinal2", "semifinal4");
+                if (ischkLeagueEnd)
+                    finalmatch();
             }
         }
         GameObject.Find("flagdecider").SendMessage("setTurnament" , matchStr);
@@ -188,6 +191,22 @@ public class div2u19wct50 : AllTeam
             PlayerPrefs.SetString("semifinal4" , g2Team[1]);
         }
     }
+    private void setfinal(string final, string semi1, string semi2)
+    {
+        if (PlayerPrefs.GetString(final) != string.Empty)
+            return;
+        if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            matchStr = "U19 WC Semi";
+            curr_team = PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1);
+            PlayerPrefs.SetString("currentresultsetprefab", final);
+            PlayerPrefs.SetString("myOpp", curr_team);
+        }
+        else
+            PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
+    }
+
     private void  finalmatch ()
     {
         if (PlayerPrefs.GetString("final1") == myTeamname || PlayerPrefs.GetString("final2") == myTeamname)
@@ -195,7 +214,7 @@ public class div2u19wct50 : AllTeam
             ischkLeagueEnd = false;
             if (PlayerPrefs.GetString("final1") == myTeamname)
             {
-                matchStr = "U19 WC Semi";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final2");
                 PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
@@ -203,7 +222,7 @@ public class div2u19wct50 : AllTeam
             }
             else
             {
-                matchStr = "U19 WC Quater";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final1");
                 PlayerPrefs.SetInt("matchPlayesInSession" , 2);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");

@@ -333,7 +333,7 @@ public class div3ipl1 : AllTeam {
 					// find top 4 teams
 					for(int i=0;i<8;i++)
 					{
-						for(int j=0;j<8;j++)
+						for(int j=i+1;j<8;j++)
 						{
 							int chk1 = PlayerPrefs.GetInt("iplteam_tie"+i) + PlayerPrefs.GetInt("iplteam_win"+i)*2;
 							int chk2 = PlayerPrefs.GetInt("iplteam_tie"+j) + PlayerPrefs.GetInt("iplteam_win"+j)*2;

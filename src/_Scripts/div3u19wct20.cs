@@ -449,7 +449,7 @@ public class div3u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString(profile_id + "semifinal1");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab", profile_id + "final1");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -486,7 +486,7 @@ public class div3u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString(profile_id + "semifinal4");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab", profile_id + "final2");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -514,7 +514,7 @@ public class div3u19wct20 : AllTeam
             ischkLeagueEnd = false;
             if (PlayerPrefs.GetString(profile_id + "final1") == myTeamname)
             {
-                matchStr = "DIV Group Semi";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString(profile_id + "final2");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab", profile_id + "winner");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -523,7 +523,7 @@ public class div3u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString(profile_id + "final1");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab", profile_id + "winner");
                 PlayerPrefs.SetString("skybox", "sun");

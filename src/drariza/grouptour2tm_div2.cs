@@ -84,8 +84,11 @@ public class grouptour2tm_div2 : AllTeam {
 				if (ischkLeagueEnd) {
 					StartGen ();
 				}
-			} else if (PlayerPrefs.GetString ("final1") == string.Empty) {
-				finalmatch ();
+			} else if (PlayerPrefs.GetString ("winner") == string.Empty) {
+				setfinal ("final1", "semifinal1", "semifinal3");
+				setfinal ("final2", "semifinal2", "semifinal4");
+				if (ischkLeagueEnd)
+					finalmatch ();
 			}
 		}		
 		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
@@ -140,17 +143,33 @@ public class grouptour2tm_div2 : AllTeam {
 		PlayerPrefs.SetString("semifinal3",g2Team[0]);
 		PlayerPrefs.SetString("semifinal4",g2Team[1]);
 	}
+	void setfinal(string final, string semi1, string semi2)
+	{
+		if (PlayerPrefs.GetString(final) != string.Empty)
+			return;
+		if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+		{
+			ischkLeagueEnd = false;
+			matchStr = "DIV Group Semi";
+			curr_team = PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1);
+			PlayerPrefs.SetString("currentresultsetprefab", final);
+			PlayerPrefs.SetString("myOpp", curr_team);
+		}
+		else
+			PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
+	}
+
 	void finalmatch(){
 		if ((PlayerPrefs.GetString ("final1") == myTeamname)|| (PlayerPrefs.GetString ("final2") == myTeamname)) {
 			ischkLeagueEnd=false;
 			if(PlayerPrefs.GetString ("final1") == myTeamname){
-				matchStr="DIV Group Semi";
+				matchStr="Final";
 				curr_team=PlayerPrefs.GetString ("final2");
 				PlayerPrefs.SetInt ("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString ("final2"));
 			}else{
-				matchStr="DIV Group Quater";
+				matchStr="Final";
 				curr_team=PlayerPrefs.GetString ("final1");
 				PlayerPrefs.SetInt ("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");

@@ -109,9 +109,12 @@ public class grouptour2tm : AllTeam
 			}
 			else
 			{
-				if(PlayerPrefs.GetString("final1") == string.Empty)
+				if(PlayerPrefs.GetString("winner") == string.Empty)
 				{
-					finalmatch();
+					setfinal("final1", "semifinal1", "semifinal3");
+					setfinal("final2", "semifinal2", "semifinal4");
+					if (ischkLeagueEnd)
+						finalmatch();
 				}
 				
 			}
@@ -188,6 +191,22 @@ public class grouptour2tm : AllTeam
 		PlayerPrefs.SetString("semifinal4", g2Team[1]);
 	}
 	
+	void setfinal(string final, string semi1, string semi2)
+	{
+		if (PlayerPrefs.GetString(final) != string.Empty)
+			return;
+		if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+		{
+			ischkLeagueEnd = false;
+			matchStr = "DIV Group Semi";
+			curr_team = PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1);
+			PlayerPrefs.SetString("currentresultsetprefab", final);
+			PlayerPrefs.SetString("myOpp", curr_team);
+		}
+		else
+			PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
+	}
+
 	void finalmatch()
 	{
 		string winfn = PlayerPrefs.GetString("final1");
@@ -199,7 +218,7 @@ public class grouptour2tm : AllTeam
 			
 			if(winfn == myTeamname)
 			{
-				matchStr = "DIV Group Semi";
+				matchStr = "Final";
 				curr_team = winfn2;
 				PlayerPrefs.SetInt("matchPlayesInSession", 2);
 				PlayerPrefs.SetString("currentresultsetprefab", "winner");
@@ -207,7 +226,7 @@ public class grouptour2tm : AllTeam
 			}
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "Final";
 				curr_team = winfn;
 				PlayerPrefs.SetInt("matchPlayesInSession", 2);
 				PlayerPrefs.SetString("currentresultsetprefab", "winner");

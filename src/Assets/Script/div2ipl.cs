@@ -255,7 +255,7 @@ public class div2ipl : AllTeam
 					
 					for(int i=0; i<8; i++)
 					{
-						for(int j=0; j<8; j++)
+						for(int j=i+1; j<8; j++)
 						{										
 							int point_pevious =  PlayerPrefs.GetInt("iplteam_tie"+i) + PlayerPrefs.GetInt("iplteam_win"+i)*2; 
 							int point_next =  PlayerPrefs.GetInt("iplteam_tie"+j) + PlayerPrefs.GetInt("iplteam_win"+j)*2; 

@@ -133,10 +133,13 @@ public class div3u19wct50 : AllTeam
                     StartGen();
                 }
             }
-            else if (PlayerPrefs.GetString("final1") == string.Empty)
+            else if (PlayerPrefs.GetString("winner") == string.Empty)
             {
                 //检查决赛
-                finalmatch();
+                setfinal("final1", "semifinal1", "semifinal3");
+                setfinal("final2", "semifinal2", "semifinal4");
+                if (ischkLeagueEnd)
+                    finalmatch();
             }
         }
 
@@ -218,6 +221,22 @@ public class div3u19wct50 : AllTeam
     }
 
 
+    private void setfinal(string final, string semi1, string semi2)
+    {
+        if (PlayerPrefs.GetString(final) != string.Empty)
+            return;
+        if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+        {
+            ischkLeagueEnd = false;
+            matchStr = "U19 WC Semi";
+            curr_team = PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1);
+            PlayerPrefs.SetString("currentresultsetprefab", final);
+            PlayerPrefs.SetString("myOpp", curr_team);
+        }
+        else
+            PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
+    }
+
     private void finalmatch()
     {
         if (PlayerPrefs.GetString("final1") == myTeamname ||
@@ -228,7 +247,7 @@ public class div3u19wct50 : AllTeam
 
             if (PlayerPrefs.GetString("final1") == myTeamname)
             {
-                matchStr = "U19 WC Semi";
+                matchStr = "Final";
 
                 curr_team = PlayerPrefs.GetString("final2");
 
@@ -239,7 +258,7 @@ public class div3u19wct50 : AllTeam
             }
             else
             {
-                matchStr = "U19 WC Quater";
+                matchStr = "Final";
 
                 curr_team = PlayerPrefs.GetString("final1");
 

@@ -39,6 +39,7 @@ public class grouptour : AllTeam
         teamNames_other = new string[teamNames_id.Length];
 
         myTeamname = PlayerPrefs.GetString("offers_team");
+        PlayerPrefs.SetString("myTeam", myTeamname);
         for (int i = 0; i < teamNames_id.Length; i++)
         {
             teamNames[i] = getCorrectTeamName(teamNames_id[i]);
@@ -336,7 +337,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal4");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal1");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal4"));
 
@@ -347,7 +347,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal1");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal1");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal1"));
             }
@@ -381,7 +380,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal3");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal2");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal3"));
 
@@ -392,7 +390,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal2");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal2");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal2"));
             }
@@ -425,7 +422,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal8");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal3");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal8"));
 
@@ -436,7 +432,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal5");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal3");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal5"));
             }
@@ -469,7 +464,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal7");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal4");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal7"));
 
@@ -480,7 +474,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("quaterfinal6");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "semifinal4");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("quaterfinal6"));
             }
@@ -513,7 +506,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("semifinal4");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "final1");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("semifinal4"));
 
@@ -524,7 +516,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("semifinal1");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "final1");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("semifinal1"));
             }
@@ -557,7 +548,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("semifinal3");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "final2");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("semifinal3"));
 
@@ -568,7 +558,6 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("semifinal2");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
                 PlayerPrefs.SetString("currentresultsetprefab", "final2");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("semifinal2"));
             }
@@ -597,7 +586,7 @@ public class grouptour : AllTeam
 
             if (PlayerPrefs.GetString("final1") == myTeamname)
             {
-                matchStr = "DIV Group Semi";
+                matchStr = "Final";
 
                 curr_team = PlayerPrefs.GetString("final2");
 
@@ -608,7 +597,7 @@ public class grouptour : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "Final";
 
                 curr_team = PlayerPrefs.GetString("final1");
 

@@ -35,6 +35,7 @@ public class grouptour_div1 : AllTeam {
 		teamNames = new string[teamNames_id.Length];
 		teamNames_other = new string[teamNames_id.Length];
 		myTeamname = PlayerPrefs.GetString ("offers_team");
+		PlayerPrefs.SetString ("myTeam", myTeamname);
 		for(int i=0;i<teamNames_id.Length;i++)
 		{
 			teamNames[i] = getCorrectTeamName(teamNames_id[i]);
@@ -350,7 +351,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team = PlayerPrefs.GetString("quaterfinal4");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal1");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal4"));
@@ -361,7 +361,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team =  PlayerPrefs.GetString("quaterfinal1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal1");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal1"));
@@ -402,7 +401,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team = PlayerPrefs.GetString("quaterfinal3");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal2");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal3"));
@@ -413,7 +411,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team =  PlayerPrefs.GetString("quaterfinal2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal2");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal2"));
@@ -454,7 +451,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team = PlayerPrefs.GetString("quaterfinal8");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal3");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal8"));
@@ -465,7 +461,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team =  PlayerPrefs.GetString("quaterfinal5");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal3");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal5"));
@@ -507,7 +502,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team = PlayerPrefs.GetString("quaterfinal7");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal4");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal7"));
@@ -518,7 +512,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Quater";
 				
 				curr_team =  PlayerPrefs.GetString("quaterfinal6");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal4");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal6"));
@@ -559,7 +552,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Semi";
 				
 				curr_team = PlayerPrefs.GetString("semifinal4");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final1");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal4"));
@@ -567,10 +559,9 @@ public class grouptour_div1 : AllTeam {
 			}
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				
 				curr_team =  PlayerPrefs.GetString("semifinal1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final1");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal1"));
@@ -613,7 +604,6 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "DIV Group Semi";
 				
 				curr_team = PlayerPrefs.GetString("semifinal3");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final2");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal3"));
@@ -621,10 +611,9 @@ public class grouptour_div1 : AllTeam {
 			}
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				
 				curr_team =  PlayerPrefs.GetString("semifinal2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final2");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal2"));
@@ -662,7 +651,7 @@ public class grouptour_div1 : AllTeam {
 			ischkLeagueEnd = false;
 			if(PlayerPrefs.GetString("final1") == myTeamname)
 			{
-				matchStr = "DIV Group Semi";
+				matchStr = "Final";
 				
 				curr_team = PlayerPrefs.GetString("final2");
 				PlayerPrefs.SetInt("matchPlayesInSession",2);
@@ -673,7 +662,7 @@ public class grouptour_div1 : AllTeam {
 			}
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "Final";
 				
 				curr_team =  PlayerPrefs.GetString("final1");
 				PlayerPrefs.SetInt("matchPlayesInSession",2);

@@ -318,7 +318,7 @@ public class nationworldcupt20 : AllTeam {
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal3"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));				
 			}else{
-				matchStr="DIV Group Quater";
+				matchStr="DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal1");
 				PlayerPrefs.SetString("currentresultsetprefab","final1");
 				PlayerPrefs.SetString("skybox","sun");					
@@ -345,7 +345,7 @@ public class nationworldcupt20 : AllTeam {
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal2"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			}else{
-				matchStr="DIV Group Quater";
+				matchStr="DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal4");
 				PlayerPrefs.SetString("currentresultsetprefab","final2");
 				PlayerPrefs.SetString("skybox","sun");
@@ -365,14 +365,14 @@ public class nationworldcupt20 : AllTeam {
 		if(PlayerPrefs.GetString("final1") == myTeamname ||  PlayerPrefs.GetString("final2")== myTeamname){
 			ischkLeagueEnd=false;
 			if(PlayerPrefs.GetString("final1")==myTeamname){
-				matchStr="DIV Group Semi";
+				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final2");
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("skybox","sun");	
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			}else{
-				matchStr="DIV Group Quater";
+				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final1");
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("skybox","sun");	

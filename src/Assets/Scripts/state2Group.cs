@@ -24,7 +24,7 @@ public class state2Group : AllTeam
 	
 	void CalculatePoints()
 	{
-		for(int row=0;row<16;row++)
+		for(int row=0;row<6;row++)
 		{
 			PlayerPrefs.SetString("iplteam"+row,getCorrectTeamName(row));
 			PlayerPrefs.SetInt("iplteam_win"+row,0);
@@ -34,7 +34,7 @@ public class state2Group : AllTeam
 		}
 		for(int matchc=0;matchc<teamNames.Length;matchc++)
 		{
-			if(PlayerPrefs.GetString("div2tur1"+matchc)!="nil")
+			if(PlayerPrefs.GetString("state2Group"+matchc)!="nil")
 			{
 				for(int row=0;row<10;row++)
 				{
@@ -43,7 +43,7 @@ public class state2Group : AllTeam
 						if(PlayerPrefs.GetString("iplteam"+row)==PlayerPrefs.GetString("state2Group"+matchc))
 						{
 							PlayerPrefs.SetInt("iplteam_win"+row,PlayerPrefs.GetInt("iplteam_win"+row)+1);
-						}else if(PlayerPrefs.GetString("div2tur1"+matchc)=="tie")
+						}else if(PlayerPrefs.GetString("state2Group"+matchc)=="tie")
 						{
 							PlayerPrefs.SetInt("iplteam_tie"+row,PlayerPrefs.GetInt("iplteam_tie"+row)+1);
 						}else
@@ -57,7 +57,7 @@ public class state2Group : AllTeam
 						if(PlayerPrefs.GetString("iplteam"+row)==PlayerPrefs.GetString("state2Group"+matchc))
 						{
 							PlayerPrefs.SetInt("iplteam_win"+row,PlayerPrefs.GetInt("iplteam_win"+row)+1);
-						}else if(PlayerPrefs.GetString("div2tur1"+matchc)=="tie")
+						}else if(PlayerPrefs.GetString("state2Group"+matchc)=="tie")
 						{
 							PlayerPrefs.SetInt("iplteam_tie"+row,PlayerPrefs.GetInt("iplteam_tie"+row)+1);
 						}else
@@ -100,8 +100,8 @@ public class state2Group : AllTeam
 		g1Team = new string[g1Team_id.Length];g2Team = new string[g1Team_id.Length];
 		for(int id=0;id<g1Team_id.Length;id++)
 		{
-			g1Team[id] = base.getCorrectTeamName(g1Team_id[id]);
-			g2Team[id] = base.getCorrectTeamName(g2Team_id[id]);
+			g1Team[id] = base.getCorrectTeamName(g1Team_id[id]-1);
+			g2Team[id] = base.getCorrectTeamName(g2Team_id[id]-1);
 		}
 		
 		

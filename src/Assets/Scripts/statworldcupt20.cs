@@ -44,14 +44,14 @@ public class statworldcupt20 : AllTeam {
 		for (int i = 0; i < teamNames.Length; i++) {
 
 
-			if (PlayerPrefs.GetString ("div2tur1" + i) != "nil") {
+			if (PlayerPrefs.GetString ("div3grouptur1" + i) != "nil") {
 
 
-				for (int j = 0; j < 10; j++) {
+				for (int j = 0; j < 16; j++) {
 					if (getCorrectTeamName (teamNames_id [i] - 1) == PlayerPrefs.GetString ("iplteam" + j)) {
 						if (PlayerPrefs.GetString ("iplteam" + j) == PlayerPrefs.GetString ("div3grouptur1" + i)) {
 							PlayerPrefs.SetInt ("iplteam_win" + j, PlayerPrefs.GetInt ("iplteam_win" + j) + 1);
-						} else if (PlayerPrefs.GetString ("div2tur1" + i) == "tie") {
+						} else if (PlayerPrefs.GetString ("div3grouptur1" + i) == "tie") {
 							PlayerPrefs.SetInt ("iplteam_tie" + j, PlayerPrefs.GetInt ("iplteam_tie" + j) + 1);
 						} else {
 							PlayerPrefs.SetInt ("iplteam_loss" + j, PlayerPrefs.GetInt ("iplteam_loss" + j) + 1);
@@ -63,7 +63,7 @@ public class statworldcupt20 : AllTeam {
 					if (getCorrectTeamName(teamNames_other_id[i]-1) == PlayerPrefs.GetString ("iplteam" + j)) {
 						if (PlayerPrefs.GetString ("iplteam" + j) == PlayerPrefs.GetString ("div3grouptur1" + i)) {
 							PlayerPrefs.SetInt ("iplteam_win" + j, PlayerPrefs.GetInt ("iplteam_win" + j) + 1);
-						} else if (PlayerPrefs.GetString ("div2tur1" + i) == "tie") {
+						} else if (PlayerPrefs.GetString ("div3grouptur1" + i) == "tie") {
 							PlayerPrefs.SetInt ("iplteam_tie" + j, PlayerPrefs.GetInt ("iplteam_tie" + j) + 1);
 						} else {
 							PlayerPrefs.SetInt ("iplteam_loss" + j, PlayerPrefs.GetInt ("iplteam_loss" + j) + 1);
@@ -397,7 +397,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal4");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal1");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal4"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -407,7 +406,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr = "DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal1");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal1"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -441,7 +439,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal3");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal2");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal3"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -451,7 +448,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr = "DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal2");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal2"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -486,7 +482,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal8");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal3");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal8"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -496,7 +491,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr = "DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal5");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal3");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal5"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -530,7 +524,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal7");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal4");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal7"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -540,7 +533,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr = "DIV Group Quater";
 				curr_team=PlayerPrefs.GetString("quaterfinal6");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","semifinal4");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("quaterfinal6"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -574,7 +566,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal4");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final1");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal4"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -582,9 +573,8 @@ public class statworldcupt20 : AllTeam {
 
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final1");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal1"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -618,7 +608,6 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal3");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final2");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal3"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -626,9 +615,8 @@ public class statworldcupt20 : AllTeam {
 
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				curr_team=PlayerPrefs.GetString("semifinal2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","final2");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal2"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -660,7 +648,7 @@ public class statworldcupt20 : AllTeam {
 
 			if(PlayerPrefs.GetString("final1")==myTeamname)
 			{
-				matchStr="DIV Group Semi";
+				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final2");
 				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
@@ -670,7 +658,7 @@ public class statworldcupt20 : AllTeam {
 
 			else
 			{
-				matchStr = "DIV Group Quater";
+				matchStr = "Final";
 				curr_team=PlayerPrefs.GetString("final1");
 				PlayerPrefs.SetInt("matchPlayesInSession",2);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");

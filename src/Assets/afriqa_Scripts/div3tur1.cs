@@ -193,6 +193,7 @@ public class div3tur1 : AllTeam
 
 
 		}
+		CalculatePoints();
 		if (isGL) {
 			if(PlayerPrefs.GetString("final"+1)==string.Empty)
 			{    
@@ -256,7 +257,6 @@ public class div3tur1 : AllTeam
 
 			}
 		}
-		CalculatePoints();
 		GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
 		PlayerPrefs.SetString("groupstageDesc",matchStr);
 	}

@@ -95,7 +95,7 @@ PlayerPrefs.SetString("myCountryDress" , myTeamname);
     
 }
 
-if(check && PlayerPrefs.GetString("final"+1) != string.Empty){
+if(check && PlayerPrefs.GetString("final"+1) == string.Empty){
 
 int[] wincounter = new int[teamNames.Length];
 

@@ -433,7 +433,7 @@ public class div1u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString(profile_id+"semifinal1");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab", profile_id+"final1");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -470,7 +470,7 @@ public class div1u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "DIV Group Semi";
                 curr_team = PlayerPrefs.GetString(profile_id+"semifinal4");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab",profile_id+"final2");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -498,7 +498,7 @@ public class div1u19wct20 : AllTeam
             ischkLeagueEnd = false;
             if (PlayerPrefs.GetString(profile_id+"final1") == myTeamname)
             {
-                matchStr = "DIV Group Semi";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString(profile_id+"final2");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab",profile_id+"winner");
                 PlayerPrefs.SetString("skybox", "sun");
@@ -507,7 +507,7 @@ public class div1u19wct20 : AllTeam
             }
             else
             {
-                matchStr = "DIV Group Quater";
+                matchStr = "Final";
                 curr_team = PlayerPrefs.GetString(profile_id+"final1");
                 PlayerPrefs.SetString(profile_id + "currentresultsetprefab",profile_id+"winner");
                 PlayerPrefs.SetString("skybox", "sun");

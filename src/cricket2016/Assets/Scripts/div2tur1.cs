@@ -350,6 +350,7 @@ public class div2tur1 : AllTeam
             lastmatch_self = i+1;
         }
 
+        CalculatePoints();
         if(isAway)
         {
             if(PlayerPrefs.GetString(profile_id+"final"+1) == string.Empty)
@@ -423,7 +424,6 @@ public class div2tur1 : AllTeam
                 }
             }
         }
-        CalculatePoints();
         GameObject.Find("flagdecider").SendMessage("setTurnament",matchStr);
         PlayerPrefs.SetString("groupstageDesc",matchStr);
     }

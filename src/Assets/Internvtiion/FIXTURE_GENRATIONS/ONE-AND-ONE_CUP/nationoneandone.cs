@@ -159,8 +159,8 @@ public class nationoneandone : AllTeam {
 			PlayerPrefs.SetString (profile_id + "final" + 2, teamNames_opp [0]);
 		}
 		CalculatePoints ();
-		PlayerPrefs.SetInt (PlayerPrefs.GetString ("iplteam" + 0 + "_win"), PlayerPrefs.GetInt ("iplteam_win" + 0));
-		PlayerPrefs.SetInt (PlayerPrefs.GetString ("iplteam" + 1 + "_win"), PlayerPrefs.GetInt ("iplteam_win" + 1));
+		PlayerPrefs.SetInt (PlayerPrefs.GetString ("iplteam" + 0) + "_win", PlayerPrefs.GetInt ("iplteam_win" + 0));
+		PlayerPrefs.SetInt (PlayerPrefs.GetString ("iplteam" + 1) + "_win", PlayerPrefs.GetInt ("iplteam_win" + 1));
 		GameObject.Find ("flagdecider").SendMessage ("setTurnament", matchStr);
 		PlayerPrefs.SetString ("groupstageDesc", matchStr);  
 	}

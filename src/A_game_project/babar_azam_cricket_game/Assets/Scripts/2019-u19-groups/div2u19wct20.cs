@@ -358,7 +358,7 @@ public class div2u19wct20 : AllTeam
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString(profile_id+"semifinal3"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			} else {
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				curr_team = PlayerPrefs.GetString(profile_id+"semifinal1");
 				PlayerPrefs.SetString (profile_id+"currentresultsetprefab",profile_id+"final1");
 				PlayerPrefs.SetString("skybox","sun");
@@ -386,7 +386,7 @@ public class div2u19wct20 : AllTeam
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString(profile_id+"semifinal2"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			} else {
-				matchStr = "DIV Group Quater";
+				matchStr = "DIV Group Semi";
 				curr_team = PlayerPrefs.GetString(profile_id+"semifinal4");
 				PlayerPrefs.SetString (profile_id+"currentresultsetprefab",profile_id+"final2");
 				PlayerPrefs.SetString("skybox","sun");
@@ -407,14 +407,14 @@ public class div2u19wct20 : AllTeam
 		if (PlayerPrefs.GetString(profile_id+"final1") == myTeamname || PlayerPrefs.GetString(profile_id+"final2") == myTeamname) {
 			ischkLeagueEnd = false;
 			if (PlayerPrefs.GetString(profile_id+"final1") == myTeamname) {
-				matchStr = "DIV Group Semi";
+				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString(profile_id+"final2");
 				PlayerPrefs.SetString (profile_id+"currentresultsetprefab",profile_id+"winner");
 				PlayerPrefs.SetString("skybox","sun");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString(profile_id+"final2"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			} else {
-				matchStr = "DIV Group Quater";
+				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString(profile_id+"final1");
 				PlayerPrefs.SetString (profile_id+"currentresultsetprefab",profile_id+"winner");
 				PlayerPrefs.SetString("skybox","sun");

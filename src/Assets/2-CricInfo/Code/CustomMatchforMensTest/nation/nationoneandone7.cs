@@ -270,9 +270,9 @@ public class nationoneandone7 : AllTeam
         }
 
         CalculatePoints();
-        PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 0 + "_win"),
+        PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 0) + "_win",
             PlayerPrefs.GetInt("iplteam_win" + 0));
-        PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 1 + "_win"),
+        PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 1) + "_win",
             PlayerPrefs.GetInt("iplteam_win" + 1));
 
         GameObject.Find("flagdecider")

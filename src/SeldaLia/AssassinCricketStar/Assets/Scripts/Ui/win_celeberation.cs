@@ -135,14 +135,14 @@ public class win_celeberation : ChangeTexture {
 				{
 					if (PlayerPrefs.GetString("iplteam" + 0) == PlayerPrefs.GetString(profile_id + "winner"))
 					{
-						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 0 + "_win"), PlayerPrefs.GetInt("iplteam_win" + 0) + 1);
+						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 0) + "_win", PlayerPrefs.GetInt("iplteam_win" + 0) + 1);
 					}
 					else if (PlayerPrefs.GetString("iplteam" + 1) == PlayerPrefs.GetString("winner"))
 					{
-						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 1 + "_win"), PlayerPrefs.GetInt("iplteam_win" + 1) + 1);
+						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 1) + "_win", PlayerPrefs.GetInt("iplteam_win" + 1) + 1);
 					}
 
-					if ((PlayerPrefs.GetInt(PlayerPrefs.GetString("iplteam" + 1 + "_win"))) > (PlayerPrefs.GetInt(PlayerPrefs.GetString("iplteam" + 0 + "_win"))))
+					if ((PlayerPrefs.GetInt(PlayerPrefs.GetString("iplteam" + 1) + "_win")) > (PlayerPrefs.GetInt(PlayerPrefs.GetString("iplteam" + 0) + "_win")))
 					{
 						PlayerPrefs.SetString(profile_id + "winner", PlayerPrefs.GetString("iplteam" + 1));
 					}
