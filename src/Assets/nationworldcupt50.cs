@@ -171,18 +171,12 @@ public class nationworldcupt50 : AllTeam {
 	}
 	void setfinal(string final, string semi1, string semi2)
 	{
-		if (PlayerPrefs.GetString(final) != string.Empty)
-			return;
-		if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+		if (playSemifinal(final, semi1, semi2, myTeamname))
 		{
 			ischkLeagueEnd = false;
 			matchStr = "U19 WC Semi";
-			curr_team = PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1);
-			PlayerPrefs.SetString("currentresultsetprefab", final);
-			PlayerPrefs.SetString("myOpp", curr_team);
+			curr_team = PlayerPrefs.GetString("myOpp");
 		}
-		else
-			PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
 	}
 
 	void finalmatch(){

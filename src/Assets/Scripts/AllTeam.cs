@@ -207,6 +207,22 @@ public class AllTeam : MonoBehaviour
         return retVal;
     }
 
+    // A semi-final of a group tournament, semi1 v semi2, whose winner goes to final: true when it is the player's
+    // next match (the opponent is myOpp), else it is simulated.
+    public bool playSemifinal(string final, string semi1, string semi2, string myTeamname)
+    {
+        if (PlayerPrefs.GetString(final) != string.Empty)
+            return false;
+        if (PlayerPrefs.GetString(semi1) == myTeamname || PlayerPrefs.GetString(semi2) == myTeamname)
+        {
+            PlayerPrefs.SetString("currentresultsetprefab", final);
+            PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString(PlayerPrefs.GetString(semi1) == myTeamname ? semi2 : semi1));
+            return true;
+        }
+        PlayerPrefs.SetString(final, PlayerPrefs.GetString(UnityEngine.Random.Range(0, 10) > 5 ? semi1 : semi2));
+        return false;
+    }
+
     public string getCorrectTeamName(int id)
     {
         string rVal = "";
