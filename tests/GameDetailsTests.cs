@@ -34,27 +34,9 @@ public class GameDetailsTests
         PlayerPrefs.SetString("myOpp", "Australia");
         PlayerPrefs.SetString("QuickstartStadium_name", "Eden Gardens");   // quick play: CreateGameObject takes the XI from GameDetail
         PlayerPrefs.SetInt("user_bat_id", 11);
-        Scene.BootGameDetail();
-        var squad = Scene.Add<PlayerSelectionControler>("squad selection panel");
-        squad.batsmanList = squad.BowlerList = new GameObject("batsmanSelect");
-        squad.batsmanList.SetActive(false);
-        var batsmen = squad.batsmanList.AddComponent<BatsmanSelectController>();
-        squad.BowlerList.AddComponent<BowlerSelectController>();
-        Scene.Held(squad);
-        var sound = Scene.Held(Scene.Add<Sound_Play>("Sound_Obj"));
-        sound.enabled = false;
-        sound.krish_clipArray = new string[60];
-        var effects = new GameObject("Canvas_SpecialEffect");
-        effects.SetActive(false);
-        Scene.Held(effects.AddComponent<Special_Effects>());
-        effects.SetActive(true);
-        var director = new GameObject("GameController");
-        director.SetActive(false);
-        director.AddComponent<FielderCreation>().enabled = false;
-        director.AddComponent<ChangeGameSkybox>();
-        var order = director.AddComponent<Scene.BattingOrder>();
-        Scene.Held(director.AddComponent<CreateGameObject>()).canvas_Obj.AddComponent<Canvas>();
-        director.SetActive(true);
+        Scene.MatchScene();
+        var batsmen = Scene.SquadSelection().batsmanList.GetComponent<BatsmanSelectController>();
+        var order = Scene.MatchDirector();
 
         Engine.Frame();
 

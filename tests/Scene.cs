@@ -68,6 +68,43 @@ public static class Scene
         return c;
     }
 
+    // What the match scene holds beside the director: the GameDetail kept from the loading screen, the sound, the effects canvas.
+    public static void MatchScene()
+    {
+        BootGameDetail();
+        var sound = Held(Add<Sound_Play>("Sound_Obj"));
+        sound.enabled = false;
+        sound.krish_clipArray = new string[60];
+        var effects = new GameObject("Canvas_SpecialEffect");
+        effects.SetActive(false);
+        Held(effects.AddComponent<Special_Effects>());
+        effects.SetActive(true);
+    }
+
+    // The squad selection panel with its batsmen and bowlers lists.
+    public static PlayerSelectionControler SquadSelection()
+    {
+        var squad = Add<PlayerSelectionControler>("squad selection panel");
+        squad.batsmanList = squad.BowlerList = new GameObject("batsmanSelect");
+        squad.batsmanList.SetActive(false);
+        squad.batsmanList.AddComponent<BatsmanSelectController>();
+        squad.BowlerList.AddComponent<BowlerSelectController>();
+        return Held(squad);
+    }
+
+    // The match director "GameController" (its Start runs on the next frame), with a recorder of what its batsmen's script is sent.
+    public static BattingOrder MatchDirector()
+    {
+        var director = new GameObject("GameController");
+        director.SetActive(false);
+        director.AddComponent<FielderCreation>().enabled = false;
+        director.AddComponent<ChangeGameSkybox>();
+        var order = director.AddComponent<BattingOrder>();
+        Held(director.AddComponent<CreateGameObject>()).canvas_Obj.AddComponent<Canvas>();
+        director.SetActive(true);
+        return order;
+    }
+
     // What the batsmen's script beside the match director is sent: the batting order, the hands, the batting team, the target.
     public class BattingOrder : MonoBehaviour
     {

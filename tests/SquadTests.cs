@@ -7,19 +7,6 @@ using Xunit;
 
 public class SquadTests
 {
-    // What the match scene holds beside the director: the GameDetail kept from the loading screen, the sound, the effects canvas.
-    static void MatchScene()
-    {
-        Scene.BootGameDetail();
-        var sound = Scene.Held(Scene.Add<Sound_Play>("Sound_Obj"));
-        sound.enabled = false;
-        sound.krish_clipArray = new string[60];
-        var effects = new GameObject("Canvas_SpecialEffect");
-        effects.SetActive(false);
-        Scene.Held(effects.AddComponent<Special_Effects>());
-        effects.SetActive(true);
-    }
-
     [Fact]
     public void CareerMatchBattingOrderHasThePlayerAtHisSlotForEveryKindOfTeam()
     {
@@ -39,14 +26,8 @@ public class SquadTests
             PlayerPrefs.SetString("isCapton4", "n");   // the season's captain is not the player: the XI comes from the squad
             PlayerPrefs.SetInt("myplayingplace", 3);
             PlayerPrefs.SetInt("user_bat_id", slot);
-            MatchScene();
-            var director = new GameObject("GameController");
-            director.SetActive(false);
-            director.AddComponent<FielderCreation>().enabled = false;
-            director.AddComponent<ChangeGameSkybox>();
-            var order = director.AddComponent<Scene.BattingOrder>();
-            Scene.Held(director.AddComponent<CreateGameObject>()).canvas_Obj.AddComponent<Canvas>();
-            director.SetActive(true);
+            Scene.MatchScene();
+            var order = Scene.MatchDirector();
 
             Engine.Frame();
 
@@ -68,13 +49,9 @@ public class SquadTests
         PlayerPrefs.SetString("QuickstartStadium_name", "Trentbridge");
         PlayerPrefs.SetInt("mid", 150);
         PlayerPrefs.SetString("isCapton150", "n");
-        MatchScene();
-        var squad = Scene.Add<PlayerSelectionControler>("squad selection panel");
-        squad.batsmanList = squad.BowlerList = new GameObject("batsmanSelect");
-        squad.batsmanList.SetActive(false);
-        squad.batsmanList.AddComponent<BatsmanSelectController>();
-        squad.BowlerList.AddComponent<BowlerSelectController>();
-        Scene.Held(squad).tossPannel.SetActive(false);
+        Scene.MatchScene();
+        var squad = Scene.SquadSelection();
+        squad.tossPannel.SetActive(false);
 
         Engine.Frame();
 
