@@ -1,6 +1,4 @@
 // GameDetails on "GameDetail": the loading-screen route (J03) and the match details it keeps (J28, J37).
-using System;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 // The squads AllPlayers reads: the career match's batting order (J28) and the squad selection screen.
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
