@@ -30,12 +30,16 @@ public static class Program
         PlayerPrefs.Save();
     }
 
+    // The boot scene's effect sounds, named after the effects the game plays (a blank last one: CheckRollMusi sets the 14th).
+    static readonly string[] effects = { "menutrans", "click", "clap", "chear", "croud_entry", "Player celebration", "bat_select", "50&100", "wave", "spin", "run", "type", "catch", "" };
+
     // The boot scene: Sound_Obj with Sound_Play and the scripts the game expects beside it, its sound sources, and GameDetail.
     public static void Boot()
     {
         Add("GameDetail", new[] { "GameDetails" }, new string[0]);
-        Add("Sound_Obj", new[] { "Sound_Play", "inapppurchase_and", "sendValuestoGamecenter", "FBScript" },
-            new[] { "Effects_clip=14", "detail=GameDetail" }, typeof(AudioSource));
+        var sound = Add("Sound_Obj", new[] { "Sound_Play", "inapppurchase_and", "sendValuestoGamecenter", "FBScript" },
+            new[] { "Effects_clip=" + effects.Length, "detail=GameDetail" }, typeof(AudioSource));
+        sound.GetComponent<Sound_Play>().Effects_clipArray = effects;
         Engine.Run(3);
     }
 

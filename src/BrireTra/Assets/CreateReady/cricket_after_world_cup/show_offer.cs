@@ -39,8 +39,8 @@ public class show_offer : changeFlag {
 			this.offerTeams = new string[10];
 			this.offerValues = new float[10];
 			for (int k = 0; k < 10; k++) {
-				this.offerTeams[k] = getNewName (this.divTeams [k+9]);
-				this.offerValues[k] = this.divOfferVal[k+9];
+				this.offerTeams[k] = getNewName (this.divTeams [k+10]);
+				this.offerValues[k] = this.divOfferVal[k+10];
 				this.offerTeams_div[k] = "2ndDivision";
 			}
 		}else if (PlayerPrefs.GetString(profile_id + "myCurrentStand") == "1stDivition") {
@@ -48,8 +48,8 @@ public class show_offer : changeFlag {
 			this.offerTeams = new string[10];
 			this.offerValues = new float[10];
 			for (int l = 0; l < 10; l++) {
-				this.offerTeams[l] = getNewName (this.divTeams [l+19]);
-				this.offerValues[l] = this.divOfferVal[l+19];
+				this.offerTeams[l] = getNewName (this.divTeams [l+20]);
+				this.offerValues[l] = this.divOfferVal[l+20];
 				this.offerTeams_div[l] = "1stDivision";
 			}
 		}else if(PlayerPrefs.GetString(profile_id + "myCurrentStand") == "ipl")
