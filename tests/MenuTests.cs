@@ -19,7 +19,6 @@ public class MenuTests
         Scene.Fresh();
         Program.Boot();
         Engine.Run(30); // the boot scene goes on to MainMenu, with Sound_Obj kept
-        GameObject.Find("Sound_Obj").GetComponent<Sound_Play>().Effects_clipArray = new string[14]; // its clips' names, as the scene holds them
         PlayerPrefs.SetString("player_Name", "Kris");
         PlayerPrefs.SetInt("CashInHand", 5000);
         var alort = Go("alort_delete");

@@ -74,7 +74,7 @@ public static class Scene
         BootGameDetail();
         var sound = Held(Add<Sound_Play>("Sound_Obj"));
         sound.enabled = false;
-        sound.krish_clipArray = new string[60];
+        sound.krish_clipArray = sound.Effects_clipArray = new string[60];   // the clips' names, as the scene gives them
         var effects = new GameObject("Canvas_SpecialEffect");
         effects.SetActive(false);
         Held(effects.AddComponent<Special_Effects>());

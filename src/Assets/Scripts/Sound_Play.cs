@@ -836,7 +836,7 @@ public class Sound_Play : MonoBehaviour
             great100[count].SetActive(true);
             lastObj = great100[count];
         }
-        if (PlayerPrefs.GetInt(profile_id + "playercurrentrun") >= 100)
+        else if (PlayerPrefs.GetInt(profile_id + "playercurrentrun") >= 100)
 		{
             int count=UnityEngine.Random.Range(0,2);
 			great100[count].SetActive(true);
