@@ -32,8 +32,7 @@ public class CareerTests
     public void NextMatchOfTheThirdDivisionLeague()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Asha");
+        Scene.NewCareer("Asha");
         PlayerPrefs.SetString("offers_team", "Gold Eleven");
         PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
         PlayerPrefs.SetString("currentTurnament", "Div3Tur1");

@@ -95,8 +95,7 @@ public class FacebookTests
     {
         FB.SetTestUser("1001", "Ravi");
         SavePanel(out FBScript fb);
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Ravi Kumar");
+        Scene.NewCareer("Ravi Kumar");
         PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
         PlayerPrefs.SetInt("CashInHand", 12345);
         PlayerPrefs.SetInt("runscount2", 87);

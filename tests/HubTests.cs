@@ -19,8 +19,7 @@ public class HubTests
     public void SponsorSignedIsShownInTheHubAndDroppedAfterFiveMatchesOfPoorRelations()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Asha");
+        Scene.NewCareer("Asha");
         PlayerPrefs.SetInt("myStarLevel", 5);
         var panel = Scene.Add<EndrosementProgress>("EndorsementPanel");
         panel.wages = new[] { 1000, 2000, 3000, 4000, 5000, 6000, 7000, 8000, 9000, 10000 };
@@ -57,8 +56,7 @@ public class HubTests
     public void ActivityRaisesTheRelationAndCostsEnergy()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Asha");
+        Scene.NewCareer("Asha");
         PlayerPrefs.SetInt("relaction_activity", 1);       // an activity earned in the shop
         PlayerPrefs.SetFloat("fitnessValue", 50);
         var go = new GameObject("RelationshipPanel");

@@ -100,8 +100,7 @@ public class MenuTests
     public void Offers_SigningTheOfferMakesThatTeamTheCareersTeamAndSetsItsNextMatch()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData(); // a new career: no team yet, its first offer
-        PlayerPrefs.SetString("player_Name", "Kris");
+        Scene.NewCareer("Kris"); // a new career: no team yet, its first offer
         var hub = CareerTests.CareerHub();
         var offer = hub.offers_pannel.AddComponent<NewOfferScreen>();
         offer.matchDetail = hub.gameObject;

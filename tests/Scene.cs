@@ -28,6 +28,13 @@ public static class Scene
         Errors.Clear();
     }
 
+    // A new career as the new-career form leaves it: the save reset, the player named (else the reset's Start wipes it again).
+    public static void NewCareer(string playerName)
+    {
+        Add<resetAllPrefab>("reset").resetAllData();
+        PlayerPrefs.SetString("player_Name", playerName);
+    }
+
     public static T Add<T>(string name) where T : Component { return new GameObject(name).AddComponent<T>(); }
 
     // A scene object that an inspector reference would name: a blank child with the given component.

@@ -73,8 +73,7 @@ public class ShopAndTutorialTests
     public void Tutorial_StepsThroughToTheEnd_AndGivesTheStartingKit()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Asha");
+        Scene.NewCareer("Asha");
         PlayerPrefs.SetString("isTutoriel", "y");
         PlayerPrefs.SetString("tutname", "Asha");
         PlayerPrefs.SetString("offers_team", "Gold Eleven");
@@ -125,8 +124,7 @@ public class ShopAndTutorialTests
     public void PointsTable_ShowsTheStandingsTheLeagueWrote()
     {
         Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
-        PlayerPrefs.SetString("player_Name", "Asha");
+        Scene.NewCareer("Asha");
         PlayerPrefs.SetString("offers_team", "Gold Eleven");
         PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
         PlayerPrefs.SetString("currentTurnament", "Div3Tur1");
