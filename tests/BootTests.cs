@@ -1,3 +1,4 @@
+// The boot (J01), through the start's own boot scene (Program.Boot).
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -1,3 +1,4 @@
+// The career's next match (J19, J20): the career hub schedules the 3rd-division league's next fixture.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

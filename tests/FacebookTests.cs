@@ -1,3 +1,4 @@
+// Facebook (J16): the login-gated cloud-save buttons and gifts; the cloud save and restore of the career (J17).
 using System;
 using System.IO;
 using Facebook.Unity;

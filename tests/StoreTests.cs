@@ -1,3 +1,4 @@
+// In-app purchases answered by the billing stand-in (J13) and rewarded ads (J14).
 using System;
 using System.Net;
 using System.Net.Sockets;
