@@ -29,8 +29,8 @@ public class CareerTests
         return fixture;
     }
 
-    [Fact]
-    public void NextMatchOfTheThirdDivisionLeague()
+    // A new career signed with Gold Eleven in the 3rd division, at the career hub once it has scheduled the next match.
+    public static void ThirdDivisionCareer()
     {
         Scene.Fresh();
         Scene.NewCareer("Asha");
@@ -39,6 +39,12 @@ public class CareerTests
         PlayerPrefs.SetString("currentTurnament", "Div3Tur1");
         CareerHub();
         Engine.Run(2);
+    }
+
+    [Fact]
+    public void NextMatchOfTheThirdDivisionLeague()
+    {
+        ThirdDivisionCareer();
 
         string opponent = PlayerPrefs.GetString("myOpp");
         Assert.Contains(opponent, Div3Teams);

@@ -123,13 +123,7 @@ public class ShopAndTutorialTests
     [Fact]
     public void PointsTable_ShowsTheStandingsTheLeagueWrote()
     {
-        Scene.Fresh();
-        Scene.NewCareer("Asha");
-        PlayerPrefs.SetString("offers_team", "Gold Eleven");
-        PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
-        PlayerPrefs.SetString("currentTurnament", "Div3Tur1");
-        CareerTests.CareerHub();
-        Engine.Run(2);
+        CareerTests.ThirdDivisionCareer();
         string opp = PlayerPrefs.GetString("myOpp");
         PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), "Gold Eleven");
         PlayerPrefs.SetInt("matchPlayesInSession", PlayerPrefs.GetInt("matchPlayesInSession") + 1);
