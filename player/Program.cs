@@ -5,13 +5,14 @@ using System.Collections;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public static class Program
 {
-    static readonly Assembly game = typeof(Sound_Play).Assembly, engine = typeof(GameObject).Assembly;
+    static readonly Assembly game = typeof(Sound_Play).Assembly, engine = typeof(GameObject).Assembly, sdk = typeof(UnityEngine.Purchasing.IAPButton).Assembly;
 
     static void Main()
     {
@@ -21,7 +22,8 @@ public static class Program
         while ((line = Console.ReadLine()) != null)
         {
             int hash = line.IndexOf('#');
-            string[] words = (hash >= 0 ? line.Substring(0, hash) : line).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            // words split on spaces; a name in double quotes may hold spaces
+            string[] words = Regex.Matches(hash >= 0 ? line.Substring(0, hash) : line, "(?:\"[^\"]*\"|[^\\s\"])+").Select(m => m.Value.Replace("\"", "")).ToArray();
             if (words.Length == 0) continue;
             if (words[0] == "quit") break;
             try { Run(words); }
@@ -30,16 +32,26 @@ public static class Program
         PlayerPrefs.Save();
     }
 
-    // The boot scene's effect sounds, named after the effects the game plays (a blank last one: CheckRollMusi sets the 14th).
-    static readonly string[] effects = { "menutrans", "click", "clap", "chear", "croud_entry", "Player celebration", "bat_select", "50&100", "wave", "spin", "run", "type", "catch", "" };
+    // The boot scene's sound sources, named after what the game plays: its effects (a blank last one: CheckRollMusi sets the 14th),
+    // sounds, music (2: the ground ambience, 3: the crowd's chant) and the commentator's lines; the voice arrays sized as Sound_Play indexes them.
+    static readonly string[] sounds =
+    {
+        "Effects_clip=14", "Effects_clipArray=menutrans,click,clap,chear,croud_entry,Player celebration,bat_select,50&100,wave,spin,run,type,catch,",
+        "sound_clip=22", "sound_clipArray=Logo,tabbat,ballpitch,Bowler run up 2,Bat Tap 2 times 1,Edge New 1,Well connected Shot,Ball hits pad,Thats Four,Thats Six," +
+            "No ball,Free hit,No ball  Four Free hit,No ball  Six Free hit,Byes,Leg byes,out,Not out,Bowled Fast,Keeper catch 4 New,Drinking water,levelup",
+        "music_clip=4", "music_clipArray=menu,,Ground Ampience  loop everytime,Sachin Sachin Crowd Shouting new",
+        "krish_clip=29", "krish_clipArray=speach_0,speach_1,speach_2,speach_3,100_0,100_1,100_2,100_3,100_4,50_0,50_1,150&200_0,150&200_1,150&200_2," +
+            "out,lbw,runout,bold,wide,wide_0,wide_1,wide_2,beten,beten_0,beten_1,field,catch,body,4",
+        "bowledsound=9", "runoutsound=5", "lbwsound=6", "caughteasysound=1", "caughttoughsound=1", "maidensound=4", "caughbehindsound=1", "ducksound=3",
+        "less20=2", "less49=5", "less99=5", "great100=5", "summaryvoice=3", "beatenvoice=9", "straightfieldvoice=6", "strokeshot=4", "nottimedwell=9",
+        "foursoundout=7", "sixsoundout=6", "Pullfoursound=2", "DebuSounds=22", "detail=GameDetail"
+    };
 
-    // The boot scene: Sound_Obj with Sound_Play and the scripts the game expects beside it, its sound sources, and GameDetail.
+    // The boot scene: Sound_Obj with Sound_Play, the scripts the game expects beside it, its listener and sound sources, and GameDetail.
     public static void Boot()
     {
         Add("GameDetail", new[] { "GameDetails" }, new string[0]);
-        var sound = Add("Sound_Obj", new[] { "Sound_Play", "inapppurchase_and", "sendValuestoGamecenter", "FBScript" },
-            new[] { "Effects_clip=" + effects.Length, "detail=GameDetail" }, typeof(AudioSource));
-        sound.GetComponent<Sound_Play>().Effects_clipArray = effects;
+        Add("Sound_Obj", new[] { "Sound_Play", "inapppurchase_and", "sendValuestoGamecenter", "FBScript", "AudioListener" }, sounds, typeof(AudioSource));
         Engine.Run(3);
     }
 
@@ -48,20 +60,29 @@ public static class Program
         switch (w[0])
         {
             case "add": Add(w[1], w[2].Split(','), w.Skip(3).ToArray()); break;
+            case "assign": foreach (var c in Named(w[1]).GetComponents<Component>()) Set(c, w.Skip(2).ToArray(), null, true); break;
             case "tap":
                 var target = Find(w[1]);
-                if (w.Length > 3) target.SendMessage(w[2], Parse(string.Join(" ", w.Skip(3))));
+                if (w.Length > 3) target.SendMessage(w[2], Arg(target, w[2], string.Join(" ", w.Skip(3))));
                 else target.SendMessage(w[2]);
                 break;
             case "frames": Engine.Run(int.Parse(w[1])); break;
             case "wait": Engine.Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
-            case "show": Show(Find(w[1])); break;
+            case "show": Show(Named(w[1])); break;
             case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
             case "set":
                 object v = Parse(string.Join(" ", w.Skip(2)));
                 if (v is int i) PlayerPrefs.SetInt(w[1], i); else if (v is float f) PlayerPrefs.SetFloat(w[1], f); else PlayerPrefs.SetString(w[1], (string)v);
                 break;
             case "touch": Engine.Touch(Find(w[1]), Find(w[2])); break;
+            case "input":
+                if (w[1] == "mouse") Input.mousePosition = new Vector3(float.Parse(w[2], CultureInfo.InvariantCulture), float.Parse(w[3], CultureInfo.InvariantCulture), 0f);
+                else if (w[1] == "button") Input.SetMouseButton(int.Parse(w[2]), w[3] == "down");
+                else if (w[1] == "key") Input.SetKey(Enum.Parse<KeyCode>(w[2]), w[3] == "down");
+                else Input.SetAxis(w[2], float.Parse(w[3], CultureInfo.InvariantCulture));
+                break;
+            case "anim": Named(w[1]).GetComponent<Animator>().Play(w[2]); break;
+            case "prefab": Resources.SetTemplate(w[1], Named(w[2])); break;
             case "scene":
                 Console.WriteLine("scene: " + SceneManager.GetActiveScene().name);
                 foreach (var root in Engine.RootObjects()) Tree(root.transform, "  ");
@@ -77,12 +98,30 @@ public static class Program
         return s;
     }
 
+    // A tap's argument: true/false as a bool, a scene object by name where the method takes a GameObject, else a number or text.
+    static object Arg(GameObject target, string method, string s)
+    {
+        if (s == "true" || s == "false") return s == "true";
+        bool takesObject = target.GetComponents<MonoBehaviour>().SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            .Any(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(GameObject));
+        return takesObject ? Named(s) : Parse(s);
+    }
+
     static GameObject Find(string name)
     {
         var go = GameObject.Find(name);
         if (go == null) throw new Exception("no active object named " + name);
         return go;
     }
+
+    // A scene object by name or path (a/b), active or not, as an inspector reference may name it.
+    static GameObject Named(string name)
+    {
+        var found = Engine.RootObjects().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).FirstOrDefault(t => t.name == name || PathOf(t).EndsWith("/" + name));
+        if (found == null) throw new Exception("no object named " + name);
+        return found.gameObject;
+    }
+    static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
     static string Pref(string key)
     {
@@ -92,47 +131,64 @@ public static class Program
         return PlayerPrefs.GetFloat(key).ToString(CultureInfo.InvariantCulture) + " (float)";
     }
 
-    // Puts the game's scripts on a new object as a scene would hold them: inspector references that are still null get
-    // blank placeholders named after the field (arrays get N where field=N is given); field=OBJECT names a scene object.
-    static GameObject Add(string name, string[] classes, string[] settings, Type placeholderComponent = null)
+    // Puts the game's, the engine's or an SDK's scripts on a new object (PARENT/NAME: under an existing one) as a scene would hold them;
+    // the word "hidden" leaves it inactive, as a scene holds a panel that the game's code turns on.
+    static GameObject Add(string path, string[] classes, string[] settings, Type placeholderComponent = null)
     {
-        var go = new GameObject(name);
+        int slash = path.LastIndexOf('/');
+        var go = new GameObject(path.Substring(slash + 1));
         go.SetActive(false);
+        if (slash > 0) go.transform.SetParent(Named(path.Substring(0, slash)).transform, false);
         foreach (var cls in classes)
         {
-            var type = game.GetType(cls) ?? engine.GetType("UnityEngine." + cls) ?? engine.GetType("UnityEngine.UI." + cls);
+            var type = new[] { game, engine, sdk }.SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == cls && typeof(Component).IsAssignableFrom(t));
             if (type == null) { Console.WriteLine("no script named " + cls); continue; }
-            var c = go.AddComponent(type);
-            for (Type t = type; t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if ((f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) && f.GetValue(c) == null)
-                        Fill(c, f, settings, go.transform, placeholderComponent);
+            Set(go.AddComponent(type), settings, placeholderComponent, false);
         }
-        go.SetActive(true);
-        Console.WriteLine("added " + name);
+        go.SetActive(!settings.Contains("hidden"));
+        Console.WriteLine("added " + path);
         return go;
     }
 
-    static void Fill(Component owner, FieldInfo f, string[] settings, Transform parent, Type placeholderComponent)
+    // Sets a script's inspector fields: field=VALUE where given (a number, flag or text; a,b,c for an array; a scene object's name for a
+    // reference; N for an array of N blank placeholders). Unless only the given ones are asked for, the rest get what Unity's serializer
+    // gives a scene object: strings "", arrays empty, references still empty blank placeholders named after the field.
+    static void Set(Component c, string[] settings, Type placeholderComponent, bool onlyGiven)
     {
-        string setting = settings.FirstOrDefault(s => s.StartsWith(f.Name + "="));
-        string value = setting?.Substring(f.Name.Length + 1);
-        Type type = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-        if (!typeof(UnityEngine.Object).IsAssignableFrom(type) || (type.Assembly == game && !f.FieldType.IsArray && value == null)) return;
-        if (value != null && !int.TryParse(value, out _))
+        for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+                string setting = settings.FirstOrDefault(s => s.StartsWith(f.Name + "="));
+                if (setting != null) f.SetValue(c, Value(f.FieldType, setting.Substring(f.Name.Length + 1), f.Name, c.transform, placeholderComponent));
+                else if (!onlyGiven && f.GetValue(c) == null) f.SetValue(c, Unset(f.FieldType, f.Name, c.transform, placeholderComponent));
+            }
+    }
+
+    static object Value(Type type, string value, string name, Transform parent, Type placeholderComponent)
+    {
+        if (type.IsArray)
         {
-            var named = GameObject.Find(value);
-            f.SetValue(owner, type == typeof(GameObject) ? (object)named : named?.GetComponent(type));
-            return;
+            Type k = type.GetElementType();
+            bool count = typeof(UnityEngine.Object).IsAssignableFrom(k) && int.TryParse(value, out _);
+            string[] items = count ? new string[int.Parse(value)] : value == "" ? new string[0] : value.Split(',');
+            var array = Array.CreateInstance(k, items.Length);
+            for (int i = 0; i < items.Length; i++)
+                array.SetValue(count ? Placeholder(k, name + i, parent, placeholderComponent) : Value(k, items[i], name, parent, placeholderComponent), i);
+            return array;
         }
-        if (f.FieldType.IsArray)
-        {
-            int n = value == null ? 0 : int.Parse(value);
-            var array = Array.CreateInstance(type, n);
-            for (int i = 0; i < n; i++) array.SetValue(Placeholder(type, f.Name + i, parent, placeholderComponent), i);
-            f.SetValue(owner, array);
-        }
-        else f.SetValue(owner, Placeholder(type, f.Name, parent, placeholderComponent));
+        if (type == typeof(GameObject)) return Named(value);
+        if (typeof(Component).IsAssignableFrom(type)) return Named(value).GetComponent(type) ?? throw new Exception(value + " has no " + type.Name);
+        if (type.IsEnum) return Enum.Parse(type, value);
+        return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+    }
+
+    static object Unset(Type type, string name, Transform parent, Type placeholderComponent)
+    {
+        if (type == typeof(string)) return "";
+        if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+        if (!typeof(UnityEngine.Object).IsAssignableFrom(type) || type.Assembly == game) return null;
+        return Placeholder(type, name, parent, placeholderComponent);
     }
 
     static object Placeholder(Type type, string name, Transform parent, Type placeholderComponent)
@@ -151,13 +207,25 @@ public static class Program
         return asset;
     }
 
+    // The object's active flag and position, then each component: a script's texts, numbers and flags; an engine component's state.
     static void Show(GameObject go)
     {
+        Console.WriteLine(go.name + (go.activeSelf ? " (active)" : " (inactive)") + " at " + go.transform.position);
         foreach (var c in go.GetComponents<Component>())
         {
+            if (c is Transform) continue;
             Console.WriteLine(c.GetType().Name + ":");
-            if (c is Text text) Console.WriteLine("  text = " + text.text);
-            if (c.GetType().Assembly != game) continue;
+            if (c.GetType().Assembly != game)
+            {
+                for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
+                {
+                    foreach (var p in t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                        if (p.GetIndexParameters().Length == 0) Print(p.Name, p.GetValue(c));
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.Name.Contains("<")) Print(f.Name, f.GetValue(c));   // the Animator's state and parameters
+                }
+                continue;
+            }
             for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
@@ -166,6 +234,14 @@ public static class Program
                     else if (v is Text t2 && t2 != null) Console.WriteLine("  " + f.Name + ".text = " + t2.text);
                 }
         }
+    }
+
+    static void Print(string name, object v)
+    {
+        if (v is IDictionary d) v = string.Join(", ", d.Keys.Cast<object>().Select(k => k + "=" + d[k]));
+        else if (v is UnityEngine.Object o) v = o ? o.name : null;
+        else if (v is IEnumerable && !(v is string)) return;
+        Console.WriteLine("  " + name + " = " + (v ?? "none"));
     }
 
     static void Tree(Transform t, string indent)

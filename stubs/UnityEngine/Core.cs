@@ -147,10 +147,18 @@ namespace UnityEngine
         public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); } }
     }
 
-    // Missing art and prefabs: Load returns a blank placeholder asset of the requested kind.
+    // Missing art and prefabs: Load returns a blank placeholder asset of the requested kind, or the template the host names for the path.
     // The non-generic Load tells the kind by folder, as the project's Resources folders hold them.
     public static class Resources
     {
+        internal static readonly Dictionary<string, GameObject> templates = new Dictionary<string, GameObject>();
+        // The host's stand-in for a prefab: a scene object taken out of the scene, that Load(path) gives and Instantiate copies.
+        public static void SetTemplate(string path, GameObject template)
+        {
+            foreach (var t in template.GetComponentsInChildren<Transform>(true)) t.gameObject.isAsset = true;
+            template.active = true;
+            templates[path] = template;
+        }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path)
         {
@@ -160,6 +168,7 @@ namespace UnityEngine
         }
         public static Object Load(string path, Type type)
         {
+            if (templates.TryGetValue(path, out var template) && type.IsInstanceOfType(template)) return template;
             string name = path.Substring(path.LastIndexOf('/') + 1);
             if (type == typeof(GameObject)) return new GameObject(name, true);
             var asset = (Object)Activator.CreateInstance(type, true);

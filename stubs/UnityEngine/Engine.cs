@@ -31,11 +31,11 @@ namespace UnityEngine
         {
             foreach (var go in RootObjects()) DestroyNow(go);
             objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); pendingScene = null;
-            Time.Reset(); Input.Reset(); SceneManager.active = new Scene("boot", 0); LastException = null;
+            Time.Reset(); Input.Reset(); Resources.templates.Clear(); SceneManager.active = new Scene("boot", 0); LastException = null;
         }
 
         public static void Run(int frames) { for (int i = 0; i < frames; i++) Frame(); }
-        public static void Wait(float seconds) { float end = Time.time + seconds; while (Time.time < end) Frame(); }
+        public static void Wait(float seconds) { float end = Time.unscaledTime + seconds; while (Time.unscaledTime < end) Frame(); }
 
         public static void Frame()
         {

@@ -67,7 +67,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool isAsset;
-        bool active = true;
+        internal bool active = true;
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
         public Transform transform { get; private set; }
