@@ -2,7 +2,6 @@
 using System;
 using System.IO;
 using Facebook.Unity;
-using Firebase;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -92,28 +91,36 @@ public class FacebookTests
     }
 
     [Fact]
-    public void CareerSavedToTheCloudComesBackAfterTheLocalSaveIsWiped()
+    public void CareerSavedToTheCloudComesBackWholeOnTheNextFrame_TwiceInOneVisit()
     {
         FB.SetTestUser("1001", "Ravi");
         SavePanel(out FBScript fb);
         Scene.NewCareer("Ravi Kumar");
         PlayerPrefs.SetString("myCurrentStand", "3rdDivition");
-        PlayerPrefs.SetInt("CashInHand", 12345);
-        PlayerPrefs.SetInt("runscount2", 87);
         var db = Scene.Add<startDatabase>("database");
         db.saveAndLoadAlort = new GameObject("saveAndLoadAlort");
         db.Desc_saveandLoad = Scene.Child<Text>(db, "Desc_saveandLoad");
         Engine.Run(1);
 
-        db.saveData();
-        Assert.Equal("Successfully save your Career.", db.Desc_saveandLoad.text);
+        for (int save = 1; save <= 2; save++)
+        {
+            PlayerPrefs.SetInt("CashInHand", 12345 * save);
+            PlayerPrefs.SetInt("kids" + save, 1); // a kit bought before each save
+            PlayerPrefs.SetInt("runscount2", 87 * save);
+            db.saveData();
+            Assert.Equal("Successfully save your Career.", db.Desc_saveandLoad.text);
 
-        PlayerPrefs.DeleteAll();
-        FirebaseApp.RunContinuationsInline(db.getdata);
-        Assert.Equal("Successfully Retrive your Career.", db.Desc_saveandLoad.text);
-        Assert.Equal("Ravi Kumar", PlayerPrefs.GetString("player_Name"));
-        Assert.Equal("3rdDivition", PlayerPrefs.GetString("myCurrentStand"));
-        Assert.Equal(12345, PlayerPrefs.GetInt("CashInHand"));
-        Assert.Equal(87, PlayerPrefs.GetInt("runscount2"));
+            PlayerPrefs.DeleteAll();
+            db.getdata();
+            Assert.Equal("Successfully save your Career.", db.Desc_saveandLoad.text); // the restore waits for the frame loop
+            Engine.Run(1);
+            Assert.Equal("Successfully Retrive your Career.", db.Desc_saveandLoad.text);
+            Assert.Equal("Ravi Kumar", PlayerPrefs.GetString("player_Name"));
+            Assert.Equal("3rdDivition", PlayerPrefs.GetString("myCurrentStand"));
+            Assert.Equal(12345 * save, PlayerPrefs.GetInt("CashInHand"));
+            Assert.True(PlayerPrefs.GetInt("kids1") == 1 && PlayerPrefs.GetInt("kids" + save) == 1); // every kit bought
+            Assert.Equal(87 * save, PlayerPrefs.GetInt("runscount2"));
+        }
+        Assert.Empty(Scene.Errors);
     }
 }

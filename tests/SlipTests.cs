@@ -65,7 +65,8 @@ public class SlipTests
         db.saveData();
         PlayerPrefs.DeleteAll();
 
-        Firebase.FirebaseApp.RunContinuationsInline(db.getdata);
+        db.getdata();
+        Engine.Frame();
 
         Assert.Equal("Successfully Retrive your Career.", db.Desc_saveandLoad.text);
         Assert.Equal(1, PlayerPrefs.GetInt("life2"));

@@ -16,6 +16,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, MethodInfo[]> methodCache = new Dictionary<string, MethodInfo[]>();
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
         internal static string pendingScene;
         public static float FrameTime = 1f / 30f;
         public static Exception LastException;
@@ -30,12 +31,15 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var go in RootObjects()) DestroyNow(go);
-            objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); pendingScene = null;
+            objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); posted.Clear(); pendingScene = null;
             Time.Reset(); Input.Reset(); SceneManager.active = new Scene("boot", 0); LastException = null;
         }
 
         public static void Run(int frames) { for (int i = 0; i < frames; i++) Frame(); }
         public static void Wait(float seconds) { float end = Time.time + seconds; while (Time.time < end) Frame(); }
+
+        // Work sent to the main thread from any thread, as Unity's main-thread dispatcher takes it: run in the next frame, after Update.
+        public static void Post(Action action) { posted.Enqueue(action); }
 
         public static void Frame()
         {
@@ -51,6 +55,7 @@ namespace UnityEngine
                 if (inv.owner) { var m = FindMethod(inv.owner.GetType(), inv.name); if (m != null) Invoke(inv.owner, m, null); }
             }
             Resume(y => y == null || y is WaitForSeconds || y is Coroutine || y is CustomYieldInstruction || y is AsyncOperation || !(y is YieldInstruction));
+            for (int n = posted.Count; n > 0 && posted.TryDequeue(out var work); n--) work();
             foreach (var b in live) if (b.started && Live(b)) Call(b, "LateUpdate");
             Resume(y => y is WaitForEndOfFrame);
             foreach (var d in destroys.Where(d => d.Value <= Time.time).ToArray()) { destroys.Remove(d); DestroyNow(d.Key); }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Firebase.Extensions;
 using UnityEngine;
 
 public class startDatabase : MonoBehaviour
@@ -57,7 +58,7 @@ public class startDatabase : MonoBehaviour
         auth = Firebase.Auth.FirebaseAuth.DefaultInstance;
 
         Firebase.Auth.Credential credential = Firebase.Auth.FacebookAuthProvider.GetCredential(Facebook.Unity.AccessToken.CurrentAccessToken.TokenString);
-        auth.SignInWithCredentialAsync(credential).ContinueWith(task =>
+        auth.SignInWithCredentialAsync(credential).ContinueWithOnMainThread(task =>
         {
             if (task.IsCanceled)
             {
@@ -115,6 +116,7 @@ public class startDatabase : MonoBehaviour
 
     public void datasaveSuccess()
     {
+        user = new User();
         user.fbuser = Sound_Obj.GetComponent<FBScript>().userName;
         user.collect_User_data();
 
@@ -145,7 +147,7 @@ public class startDatabase : MonoBehaviour
     public void retriveData()
     {
         Debug.Log(Sound_Obj.GetComponent<FBScript>().user_id + " : " + Sound_Obj.GetComponent<FBScript>().userName + " for retrive data");
-        reference.Child("users").Child(Sound_Obj.GetComponent<FBScript>().user_id).Child("savedData").GetValueAsync().ContinueWith(task =>
+        reference.Child("users").Child(Sound_Obj.GetComponent<FBScript>().user_id).Child("savedData").GetValueAsync().ContinueWithOnMainThread(task =>
         {
             Debug.Log("task compleated " + task.Result);
             if (task.IsFaulted)
