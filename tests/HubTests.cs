@@ -1,4 +1,5 @@
-// The career hub's own panels: sponsors (J07), relationships (J08), the newspaper (J09), energy over time (J10), the post-match pop-ups (J11).
+// The career hub's own panels: sponsors (J07), relationships (J08), the newspaper (J09), energy over time (J10), the post-match pop-ups (J11),
+// with the fame a career match adds (J39) and the profile's fame meter (J05).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -168,6 +169,63 @@ public class HubTests
         Engine.Frame();
         Assert.True(hub.playingplace_alort.activeSelf);
         Assert.Equal("You have been dropped due to bad performance ", hub.place_change_desc.text);
+        Assert.Null(Engine.LastException);
+        Assert.Empty(Scene.Errors);
+    }
+
+    // A career match's end as the result canvas runs it: the director's Start left isFameCalculate "y", the player scored `runs`.
+    static void MatchEnd(int runs)
+    {
+        PlayerPrefs.SetString("isFameCalculate", "y");
+        PlayerPrefs.SetInt("playercurrentrun", runs);
+        var panel = new GameObject("inn1_summary");
+        panel.SetActive(false);
+        var summary = panel.AddComponent<ShowText>();
+        summary.CurrInn = 1;
+        summary.generateResult = GameObject.Find("GameDetail");
+        summary.achievementObj = GameObject.Find("Sound_Obj");
+        Scene.Held(summary, 4);
+        panel.SetActive(true);
+        summary.showSummary();
+        Engine.Wait(0.5f);
+    }
+
+    [Fact]
+    public void RunsInCareerMatchesRaiseTheFameThenTheStarLevelAndTheHubShowsTheLevelUpAndItsUnlock()
+    {
+        Scene.Fresh();
+        Scene.NewCareer("Asha");
+        SoundObj();
+        GameObject.Find("Sound_Obj").AddComponent<sendValuestoGamecenter>().gameObject.AddComponent<FBScript>();
+        Scene.Add<storeScore>("GameDetail");
+        Engine.Frame();
+
+        MatchEnd(120);                                        // 120 of the 100 level 1 needs: level 2, 20 of 200
+        Assert.Equal("n", PlayerPrefs.GetString("isFameCalculate"));
+        Assert.Equal(120f, PlayerPrefs.GetFloat("starMeter_inc"));
+        Assert.Equal(2, PlayerPrefs.GetInt("myStarLevel"));
+        Assert.Equal(20, PlayerPrefs.GetInt("myFameLevel"));
+        Assert.Equal(200, PlayerPrefs.GetInt("maxfameByLevel"));
+        var info = Scene.Held(Scene.Add<matchInfo>("matchInfo"), 1);
+        Engine.Wait(1f);
+        Assert.Equal("+120", info.star_inc.text);
+        Assert.Equal(0.1f, info.star_slide.value);
+
+        MatchEnd(210);                                        // 230 of 200: level 3, 30 of 300
+        var hub = Scene.Held(Scene.Add<unlockItemShower>("unlockShower"));
+        foreach (var p in new[] { hub.condrectPannel, hub.item_unlockpannel, hub.playingplace_alort }) p.SetActive(false);
+        var profile = Scene.Add<FHRS>("profile");
+        profile.famelevel = Scene.Child<UnityEngine.UI.Slider>(profile, "famelevel");
+        profile.fam_txt = Scene.Child<UnityEngine.UI.Text>(profile, "fam_txt");
+        Engine.Frame();
+        Assert.True(hub.condrectPannel.activeSelf);
+        Assert.Equal("3", hub.start_level.text);
+        Assert.Equal("10%", profile.fam_txt.text);
+
+        hub.closeitemunlockpannel();
+        Engine.Frame();
+        Assert.True(hub.item_unlockpannel.activeSelf);
+        Assert.Equal("Amazor", hub.item_unlock_item_name.text);
         Assert.Null(Engine.LastException);
         Assert.Empty(Scene.Errors);
     }

@@ -207,6 +207,7 @@ public class matchFixure : matchResultFixing
 	public void resetPlayerDetail()
 	{
 		PlayerPrefs.SetInt(profile_id + "myFameLevel", 1);
+		PlayerPrefs.SetInt(profile_id + "maxfameByLevel", 100);
 		PlayerPrefs.SetInt(profile_id + "mycontract_amd", 100);
 		PlayerPrefs.SetInt(profile_id + "CashInHand", 100);
 		PlayerPrefs.SetInt(profile_id + "myStarLevel", 1);

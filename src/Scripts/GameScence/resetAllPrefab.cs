@@ -96,6 +96,7 @@ public class resetAllPrefab : MonoBehaviour {
 		PlayerPrefs.SetInt(profile_id+"happinessValue",50);
 		PlayerPrefs.SetInt(profile_id+"staminaValue",50);
 		PlayerPrefs.SetInt(profile_id+"myFameLevel",0);
+		PlayerPrefs.SetInt(profile_id+"maxfameByLevel",100);
 		PlayerPrefs.SetInt(profile_id+"currentYear",0);
 		PlayerPrefs.SetInt(profile_id+"score_store_player",0);
 		PlayerPrefs.SetInt(profile_id+"score_store_player_ausLeague",0);

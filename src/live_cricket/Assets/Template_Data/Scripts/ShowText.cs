@@ -247,6 +247,19 @@ public class ShowText : relationshipupgrade
             {
                 PlayerPrefs.SetInt(profile_id + "SeasonScore", PlayerPrefs.GetInt(profile_id + "SeasonScore") + PlayerPrefs.GetInt(profile_id + "playercurrentrun"));
                 PlayerPrefs.SetInt(profile_id + "Seasonballfaced", PlayerPrefs.GetInt(profile_id + "Seasonballfaced") + PlayerPrefs.GetInt(profile_id + "playercurrentballfaced"));
+                if (PlayerPrefs.GetString(profile_id + "isFameCalculate") == "y")
+                {
+                    PlayerPrefs.SetString(profile_id + "isFameCalculate", "n");
+                    // fame: one point for each run the player scored in the match; star level N needs N*100 points
+                    PlayerPrefs.SetFloat(profile_id + "starMeter_inc", PlayerPrefs.GetInt(profile_id + "playercurrentrun"));
+                    PlayerPrefs.SetInt(profile_id + "myFameLevel", PlayerPrefs.GetInt(profile_id + "myFameLevel") + PlayerPrefs.GetInt(profile_id + "playercurrentrun"));
+                    if (PlayerPrefs.GetInt(profile_id + "myFameLevel") >= PlayerPrefs.GetInt(profile_id + "maxfameByLevel"))
+                    {
+                        PlayerPrefs.SetInt(profile_id + "myFameLevel", PlayerPrefs.GetInt(profile_id + "myFameLevel") - PlayerPrefs.GetInt(profile_id + "maxfameByLevel"));
+                        PlayerPrefs.SetInt(profile_id + "myStarLevel", PlayerPrefs.GetInt(profile_id + "myStarLevel") + 1);
+                        PlayerPrefs.SetInt(profile_id + "maxfameByLevel", PlayerPrefs.GetInt(profile_id + "myStarLevel") * 100);
+                    }
+                }
             }
             if (PlayerPrefs.GetString(profile_id + "player_Name") == playername)
             {
