@@ -23,10 +23,11 @@ public class TournamentTests
     // match (or `startGen` runs a generator nothing dispatches), the match is counted as CreateGameObject counts it and
     // its winner is written where the generator asked, as win_celeberation writes it. Returns (result key, opponent, stage label).
     static List<(string Key, string Opp, string Label)> Season(string tournament, string team, Func<int, bool> playerWins,
-        string country = "Australia", Action<GameObject> startGen = null, bool stopAtFinal = false)
+        string country = "Australia", Action<GameObject> startGen = null, bool stopAtFinal = false, bool nextSeason = false)
     {
-        Scene.Fresh();
-        Scene.Add<resetAllPrefab>("reset").resetAllData();
+        if (!nextSeason) { Scene.Fresh(); Scene.Add<resetAllPrefab>("reset").resetAllData(); }
+        PlayerPrefs.SetInt("matchPlayesInSession", 0);   // as winner.Click_Ok starts the next season
+        PlayerPrefs.SetString("winner", "");
         PlayerPrefs.SetString("currentTurnament", tournament);
         PlayerPrefs.SetString("offers_team", team);
         PlayerPrefs.SetString("player_Country", country);
@@ -110,11 +111,11 @@ public class TournamentTests
     [Theory]
     [InlineData("Div3grouptour", "South Cricket team", null)]
     [InlineData("Div1grouptour", "South Cricket team", null)]
-    [InlineData("grouptour_div2", "South Cricket team", null)]
+    [InlineData("Div2grouptour", "South Cricket team", null)]
     [InlineData("stateworldcupt20", "India", "India")]
     public void GroupTournament_TheTeamThatWinsEveryMatch_GoesThroughQuarterSemiAndFinal(string tournament, string team, string country)
     {
-        var played = Season(tournament, team, m => true, country ?? "Australia", tournament == "grouptour_div2" ? Gen<grouptour_div2>() : null);
+        var played = Season(tournament, team, m => true, country ?? "Australia");
 
         Assert.Equal(6, played.Count);
         Assert.Equal(new[] { "semifinal", "final", "winner" }, played.Skip(3).Select(p => p.Key.TrimEnd('1', '2', '3', '4')));
@@ -124,7 +125,7 @@ public class TournamentTests
     [Theory]
     [InlineData("Div3grouptour2tm")]
     [InlineData("Div2grouptour2tm")]
-    [InlineData("grouptour2tm_div1")]
+    [InlineData("Div1grouptour2tm")]
     [InlineData("div1u19wct50")]
     [InlineData("div2u19wct50")]
     [InlineData("div3u19wct50")]
@@ -132,7 +133,7 @@ public class TournamentTests
     [InlineData("stateworldcupt50")]
     public void TwoGroupTournament_PlaysTheSemiFinalThenTheFinal(string tournament)
     {
-        var played = Season(tournament, "South Cricket team", m => true, startGen: tournament == "grouptour2tm_div1" ? Gen<grouptour2tm_div1>() : null);
+        var played = Season(tournament, "South Cricket team", m => true);
 
         Assert.Equal(new[] { "final1", "winner" }, played.Skip(3).Select(p => p.Key));
         Assert.Equal("South Cricket team", Winner);
@@ -185,9 +186,10 @@ public class TournamentTests
     [InlineData("Div2nockout", "div2knockoutRes")]
     [InlineData("Div3nockout", "div3knockoutRes")]
     [InlineData("stateknock", "stateknock")]
-    public void Knockout_OnceThePlayerIsOut_TheWinnerIsTheWinnerOfTheFinal(string tournament, string results)
+    public void Knockout_NextSeason_OnceThePlayerIsOutInRoundOne_TheWinnerIsTheWinnerOfTheFinal(string tournament, string results)
     {
-        var played = Season(tournament, "Gold Eleven", m => false);
+        Season(tournament, "Gold Eleven", m => true);
+        var played = Season(tournament, "Gold Eleven", m => false, nextSeason: true);
 
         Assert.Single(played);
         Assert.NotEqual("", Winner);
@@ -220,17 +222,17 @@ public class TournamentTests
     // ---- J24 bilateral and tri series ----
 
     [Theory]
-    [InlineData("nationoneandone")]
-    [InlineData("nationoneandone1")]
-    [InlineData("nationoneandone2")]
-    [InlineData("nationoneandone3")]
-    [InlineData("nationoneandone4")]
-    [InlineData("nationoneandone5")]
-    [InlineData("nationoneandone6")]
-    [InlineData("nationoneandone7")]
-    public void Series_IsWonByTheTeamWithMoreWins(string tournament)
+    [InlineData("nationoneandone", 1)]
+    [InlineData("nationoneandone1", 1)]
+    [InlineData("nationoneandone2", 0)]
+    [InlineData("nationoneandone3", 0)]
+    [InlineData("nationoneandone4", 0)]
+    [InlineData("nationoneandone5", 1)]
+    [InlineData("nationoneandone6", 0)]
+    [InlineData("nationoneandone7", 0)]
+    public void Series_WonByOneMatch_IsWonByTheTeamWithMoreWins(string tournament, int playerWinsFirst)
     {
-        var played = Season(tournament, "India", m => false, "India", stopAtFinal: true);
+        var played = Season(tournament, "India", m => m < playerWinsFirst, "India", stopAtFinal: true);   // 3-2 or 2-1 to the opponent
         string opponent = played.Last().Opp;
 
         // the last match, which the player wins, ends as the celebration screen ends it
@@ -243,6 +245,7 @@ public class TournamentTests
         PlayerPrefs.SetString("inn_1_score", "160/4");
         PlayerPrefs.SetString("inn_2_score", "150/9");
         celebration.SimulationContinue();
+        Engine.Wait(5);   // the result screen
 
         Assert.Equal(opponent, Winner);
     }

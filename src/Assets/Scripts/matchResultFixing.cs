@@ -173,6 +173,14 @@ public class matchResultFixing : MonoBehaviour {
 
                 }
                 break;
+            case "Div2grouptour":
+                {
+                    gameObject.AddComponent<grouptour_div2>();
+                    gameObject.GetComponent<grouptour_div2>().StartGen();
+                    opp_team = gameObject.GetComponent<grouptour_div2>().curr_team;
+                    PlayerPrefs.SetString(captonVal, "n");
+                }
+                break;
             case "under19div2":
                 {
                     gameObject.AddComponent<under19div2>();
@@ -234,6 +242,14 @@ public class matchResultFixing : MonoBehaviour {
                     gameObject.AddComponent<under19div1>();
                     gameObject.GetComponent<under19div1>().StartGen();
                     opp_team = gameObject.GetComponent<under19div1>().curr_team;
+                    PlayerPrefs.SetString(captonVal, "n");
+                }
+                break;
+            case "Div1grouptour2tm":
+                {
+                    gameObject.AddComponent<grouptour2tm_div1>();
+                    gameObject.GetComponent<grouptour2tm_div1>().StartGen();
+                    opp_team = gameObject.GetComponent<grouptour2tm_div1>().curr_team;
                     PlayerPrefs.SetString(captonVal, "n");
                 }
                 break;

@@ -356,7 +356,6 @@ public class win_celeberation : ChangeTexture {
 		if (GameObject.Find ("overend(Clone)")) {
 			GameObject.Find ("overend(Clone)").SetActive (false);
 		}
-		Update_wincalculate();
 	}
 
 
