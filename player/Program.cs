@@ -59,7 +59,7 @@ public static class Program
     {
         switch (w[0])
         {
-            case "add": Add(w[1], w[2].Split(','), w.Skip(3).ToArray()); break;
+            case "add": Add(w[1], w.Length > 2 ? w[2].Split(',') : new string[0], w.Skip(3).ToArray()); break;
             case "assign": foreach (var c in Named(w[1]).GetComponents<Component>()) Set(c, w.Skip(2).ToArray(), null, true); break;
             case "tap":
                 var target = Find(w[1]);
@@ -117,7 +117,7 @@ public static class Program
     // A scene object by name or path (a/b), active or not, as an inspector reference may name it.
     static GameObject Named(string name)
     {
-        var found = Engine.RootObjects().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).FirstOrDefault(t => t.name == name || PathOf(t).EndsWith("/" + name));
+        var found = Engine.RootObjects().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).FirstOrDefault(t => t.name == name || ("/" + PathOf(t)).EndsWith("/" + name));
         if (found == null) throw new Exception("no object named " + name);
         return found.gameObject;
     }
@@ -136,9 +136,10 @@ public static class Program
     static GameObject Add(string path, string[] classes, string[] settings, Type placeholderComponent = null)
     {
         int slash = path.LastIndexOf('/');
+        var parent = slash > 0 ? Named(path.Substring(0, slash)).transform : null;
         var go = new GameObject(path.Substring(slash + 1));
         go.SetActive(false);
-        if (slash > 0) go.transform.SetParent(Named(path.Substring(0, slash)).transform, false);
+        go.transform.SetParent(parent, false);
         foreach (var cls in classes)
         {
             var type = new[] { game, engine, sdk }.SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == cls && typeof(Component).IsAssignableFrom(t));
@@ -150,7 +151,7 @@ public static class Program
         return go;
     }
 
-    // Sets a script's inspector fields: field=VALUE where given (a number, flag or text; a,b,c for an array; a scene object's name for a
+    // Sets a script's inspector fields: field=VALUE where given (a number, flag or text; "x y z" for a Vector3; a,b,c for an array; a scene object's name for a
     // reference; N for an array of N blank placeholders). Unless only the given ones are asked for, the rest get what Unity's serializer
     // gives a scene object: strings "", arrays empty, references still empty blank placeholders named after the field.
     static void Set(Component c, string[] settings, Type placeholderComponent, bool onlyGiven)
@@ -180,6 +181,7 @@ public static class Program
         if (type == typeof(GameObject)) return Named(value);
         if (typeof(Component).IsAssignableFrom(type)) return Named(value).GetComponent(type) ?? throw new Exception(value + " has no " + type.Name);
         if (type.IsEnum) return Enum.Parse(type, value);
+        if (type == typeof(Vector3)) { var x = value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray(); return new Vector3(x[0], x[1], x[2]); }
         return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
