@@ -133,7 +133,7 @@ public class UserSimulation : TextCommendry {
 			userbatsman_id = PlayerPrefs.GetInt("user_bat_id_challange");
 		}else{
 			userbatsman_id = PlayerPrefs.GetInt("user_bat_id");
-			if(PlayerPrefs.GetInt(profile_id+"dropcount") > 0){
+			if(PlayerPrefs.GetInt(profile_id+"dropcount"+PlayerPrefs.GetInt("mid")) > 0){
 				userbatsman_id = 11;
 			}
 		}

@@ -1,4 +1,4 @@
-// GameDetails on "GameDetail": the loading-screen route (J03) and the match details it keeps (J28, J37).
+// GameDetails on "GameDetail": the loading-screen route (J03), the match details it keeps (J28, J37) and the result panel it opens (J39).
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -59,5 +59,49 @@ public class GameDetailsTests
         sim.SendMessage("Start_usersimulation");
 
         Assert.Equal("144", board.targetscr.text);
+    }
+
+    // J39: the second innings all out: GameDetail opens the result panel; after a league match's celebration its summary
+    // updates the career, a tournament's deciding match shows the tournament win instead.
+    [Theory]
+    [InlineData("Div3Tur1_3", 64)]
+    [InlineData("winner", 0)]
+    public void SecondInningsAllOutOpensTheResultPanel(string match, int seasonRuns)
+    {
+        Scene.Fresh();
+        Scene.NewCareer("Asha");
+        PlayerPrefs.SetString("myTeam", "Chennai");
+        PlayerPrefs.SetString("myOpp", "Delhi");
+        PlayerPrefs.SetString("currentresultsetprefab", match);
+        PlayerPrefs.SetInt("MyInnings", 1);
+        PlayerPrefs.SetInt("currentInnings", 2);
+        PlayerPrefs.SetString("inn_1_score", "160/4");
+        PlayerPrefs.SetString("inn_2_score", "150");
+        PlayerPrefs.SetInt("playercurrentrun", 64);
+        Scene.MatchScene();
+        var director = new GameObject("GameController");
+        director.AddComponent<FielderCreation>().enabled = false;
+        var game = Scene.Held(director.AddComponent<CreateGameObject>());
+        game.enabled = false;
+        game.canvas_Obj.AddComponent<Canvas>();
+        Scene.Held(game.logo_Canvas.AddComponent<removeCanvas_blocker>());
+        var sim = Scene.Held(director.AddComponent<UserSimulation>());
+        Scene.Held(sim.simulationpannel.AddComponent<displaySimulations>());
+        var panel = new GameObject("Result_pannel");
+        panel.SetActive(false);
+        var result = panel.AddComponent<win_celeberation>();
+        var inn1 = Scene.Held(Scene.Child<ShowText>(result, "inn1"));
+        inn1.CurrInn = 1;
+        result.inn1_obj = inn1.gameObject;
+        result.inn2_obj = Scene.Held(Scene.Child<ShowText>(result, "inn2")).gameObject;
+        Scene.Held(result);
+
+        sim.SendMessage("getWicketcount", 10);
+        Engine.Wait(9f);
+
+        Assert.True(panel.activeSelf);
+        Assert.Equal("Chennai", PlayerPrefs.GetString(match));
+        Assert.Equal(seasonRuns, PlayerPrefs.GetInt("SeasonScore"));
+        Assert.Null(Engine.LastException);
     }
 }

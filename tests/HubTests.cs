@@ -171,4 +171,31 @@ public class HubTests
         Assert.Null(Engine.LastException);
         Assert.Empty(Scene.Errors);
     }
+
+    // J11, J19: the drop and the captaincy the fixture writes for the match's division give the hub's badge and the coach's message.
+    [Fact]
+    public void DroppedPlayerGetsTheDroppedBadgeAndTheCoachsMessage_TheCaptainHisBadge()
+    {
+        Scene.Fresh();
+        SoundObj();
+        PlayerPrefs.SetInt("mid", 4);
+        PlayerPrefs.SetFloat("fitnessValue", 60);
+        PlayerPrefs.SetString("currentkit", "kids0");
+        PlayerPrefs.SetInt("dropcount4", 1);
+        var badge = Scene.Add<Animator>("matchinfo").gameObject.AddComponent<matchinfo_playerDetail>();
+        badge.kits = Scene.Add<Animator>("kits").gameObject;
+        badge.fitness = Scene.Add<Animator>("fitness").gameObject;
+        Scene.Held(badge, 3);
+        var play = Scene.Held(Scene.Add<playmatch>("playmatch"));
+        Engine.Frame();
+        Assert.Equal("Dropped", badge.myRole.text);
+        play.ShowDesc();
+        Assert.Equal("Your Coach has not picked you in the playing XI due to your poor form", play.desc.text);
+
+        PlayerPrefs.SetInt("dropcount4", 0);
+        PlayerPrefs.SetString("isCapton4", "y");
+        Engine.Frame();
+        Assert.Equal("Captain", badge.myRole.text);
+        Assert.Null(Engine.LastException);
+    }
 }

@@ -197,4 +197,27 @@ public class MissingClassesTests
         // the batsmen's script that takes the batsman back after a cut-scene (Batsmancontrol_opp) is left out of this scene
         Assert.All(Scene.Errors, e => Assert.StartsWith("SendMessage unloadWalkScriptToBatsman has no receiver", e));
     }
+
+    // J41: the partnership cut-scene while the player bowls takes the start button away and gives it back.
+    [Fact]
+    public void PartnershipCutSceneWhileBowlingGivesTheStartButtonBack()
+    {
+        Scene.Fresh();
+        SoundObj();
+        var start = Go("Gamestart_opp");
+        var director = Scene.Add<creategameobject_opp>("autosimulator");
+        director.gameObject.AddComponent<UmbireCreation_new_mod>().enabled = false;
+        director.partnership_Show = Scene.Add<Image>("partnership_Show").gameObject;
+        director.canvas_Obj = Scene.Add<Canvas>("Canvas_main").gameObject;
+        Scene.Held(director);
+        Scene.Held(director.logo_Canvas.AddComponent<removeCanvas_blocker>());
+        Engine.Frame();
+
+        director.SendMessage("LoadCutScene", "partnership");
+        Assert.False(start.activeSelf);
+        Engine.Wait(3.1f);
+
+        Assert.True(start.activeSelf);
+        Assert.Null(Engine.LastException);
+    }
 }

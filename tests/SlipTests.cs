@@ -116,8 +116,11 @@ public class SlipTests
     }
 
     [Fact]
-    public void Stats_ShowTheHighestScoreOfTheDivisions()
+    public void Stats_ShowTheHighestScoreOfTheDivisionsAndTheAverage()
     {
+        PlayerPrefs.SetInt("runscount0", 210);          // five matches, four innings, out in all four
+        PlayerPrefs.SetInt("matchCount0", 5);
+        PlayerPrefs.SetInt("innsCount0", 4);
         PlayerPrefs.SetInt("highestrun0", 40);
         PlayerPrefs.SetInt("highestrun1", 75);
         PlayerPrefs.SetInt("highestrun2", 20);
@@ -125,6 +128,7 @@ public class SlipTests
         foreach (var f in typeof(stats_show).GetFields().Where(f => f.FieldType == typeof(Text))) f.SetValue(stats, Txt(f.Name));
         Engine.Frame();
         Assert.Equal("75", stats.highest.text);
+        Assert.Equal("52.5", stats.avg.text);
     }
 
     // ---- quick play ----

@@ -167,6 +167,7 @@ namespace UnityEngine
             return asset;
         }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Engine.SceneObjects().SelectMany(o => o.GetComponents<T>()).ToArray(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }

@@ -94,20 +94,13 @@ public class GameDetails : MonoBehaviour
 		overCount = PlayerPrefs.GetInt ("OverCount");
 	}
 
-	// the second innings is over: the side batting second wins past the target, the side batting first wins short of it
+	// the second innings is over: the result panel opens; a match that decides the tournament shows its winner
 	public void resultShow () {
-		string batFirst = PlayerPrefs.GetString ("myOpp"), batSecond = PlayerPrefs.GetString ("myTeam");
-		if (PlayerPrefs.GetInt ("MyInnings") == 1) {
-			batFirst = PlayerPrefs.GetString ("myTeam");
-			batSecond = PlayerPrefs.GetString ("myOpp");
+		win_celeberation result = Resources.FindObjectsOfTypeAll<win_celeberation> () [0];
+		if (!result.gameObject.activeSelf) {
+			result.gameObject.SetActive (true);
+			result.StartSimulation (PlayerPrefs.GetString (PlayerPrefs.GetString ("Profile_id") + "currentresultsetprefab") == "winner" ? 1 : 0);
 		}
-		string winner = "tie";
-		if (currentRun > target) {
-			winner = batSecond;
-		} else if (currentRun < target) {
-			winner = batFirst;
-		}
-		PlayerPrefs.SetString (PlayerPrefs.GetString (PlayerPrefs.GetString ("Profile_id") + "currentresultsetprefab"), winner);
 	}
 
 	public void setPlayerNames (string[] val) {

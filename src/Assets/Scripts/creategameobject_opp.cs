@@ -177,6 +177,7 @@ public class creategameobject_opp : MonoBehaviour
             {
                  sideChange_btn = GameObject.Find("sideChange");
             }
+            if (!gamestart_obj) { gamestart_obj = GameObject.Find("Gamestart_opp"); }
             if (isCutsceneRun == true)
             {
                 canvas_active_state(false);
@@ -238,6 +239,7 @@ public class creategameobject_opp : MonoBehaviour
         }
         if (GameObject.Find("Gamestart_opp"))
         {
+            gamestart_obj = GameObject.Find("Gamestart_opp");
             GameObject.Find("Gamestart_opp").SetActive(false);
         }
         if (GameObject.Find("acc_pannal"))
@@ -768,6 +770,11 @@ public class creategameobject_opp : MonoBehaviour
     {
         yield return new WaitForSeconds(1);
         val.GetComponent<Image>().enabled = true;
+    }
+
+    IEnumerator loaduitime()
+    {
+        yield return new WaitForSeconds(3f);
     }
 
     int last_ball_for_ads;

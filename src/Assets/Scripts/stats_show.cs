@@ -33,10 +33,10 @@ public class stats_show : MonoBehaviour {
 			fours.text = (PlayerPrefs.GetInt (profile_id + "4s" + 0) + PlayerPrefs.GetInt (profile_id + "4s" + 1) + PlayerPrefs.GetInt (profile_id + "4s" + 2)) + string.Empty;
 			sixs.text = (PlayerPrefs.GetInt (profile_id + "6s" + 0) + PlayerPrefs.GetInt (profile_id + "6s" + 1) + PlayerPrefs.GetInt (profile_id + "6s" + 2)) + string.Empty;
 			int inns_id = PlayerPrefs.GetInt (profile_id + "innsCount" + PlayerPrefs.GetInt ("mid"));
-			int match_id = PlayerPrefs.GetInt (profile_id + "matchCount" + PlayerPrefs.GetInt ("mid"));
+			int notout_id = PlayerPrefs.GetInt (profile_id + "notout" + PlayerPrefs.GetInt ("mid"));
 			float runs_new = PlayerPrefs.GetInt (profile_id + "runscount" + PlayerPrefs.GetInt ("mid"));
-			if (match_id > inns_id) {
-				runs_new = (int)((runs_new * 100) / (match_id - inns_id)) / 100;
+			if (inns_id > notout_id) {
+				runs_new = (int)((runs_new * 100) / (inns_id - notout_id)) / 100f;
 			}
 			avg.text = runs_new + string.Empty;
 			float sr_f = 0;

@@ -108,7 +108,7 @@ public class playmatch : MonoBehaviour {
 		GameObject.Find ("Sound_Obj").SendMessage ("PlayEffect","menutrans");
 
 
-		if(PlayerPrefs.GetFloat(profile_id +"fitnessValue")>=40 && PlayerPrefs.GetInt(profile_id +"dropcount")<=0 && PlayerPrefs.GetString(profile_id +"currentkit")!=string.Empty)
+		if(PlayerPrefs.GetFloat(profile_id +"fitnessValue")>=40 && PlayerPrefs.GetInt(profile_id +"dropcount"+PlayerPrefs.GetInt("mid"))<=0 && PlayerPrefs.GetString(profile_id +"currentkit")!=string.Empty)
 		{
 			back_btn.SetActive(true);
 			continue_btn.SetActive(true);
@@ -117,7 +117,7 @@ public class playmatch : MonoBehaviour {
 			buy_bat_btn.SetActive(false);
 			desc.text = "Are You Ready to Play the Match" ;
 		}
-		else if( PlayerPrefs.GetInt(profile_id+"dropcount") > 0 )
+		else if( PlayerPrefs.GetInt(profile_id+"dropcount"+PlayerPrefs.GetInt("mid")) > 0 )
 		{
 			back_btn.SetActive(true);
 			continue_btn.SetActive(true);

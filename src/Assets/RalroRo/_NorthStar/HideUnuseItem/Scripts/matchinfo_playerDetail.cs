@@ -41,13 +41,13 @@ public class matchinfo_playerDetail : MonoBehaviour
         }
 
         if (PlayerPrefs.GetString(profile_id + "isTutoriel").ToLower()!= "y") {
-            if (PlayerPrefs.GetFloat(profile_id + "fitnessValue") < 50 || PlayerPrefs.GetString(profile_id + "currentkit") == string.Empty || PlayerPrefs.GetInt(profile_id + "dropcount") > 0)
+            if (PlayerPrefs.GetFloat(profile_id + "fitnessValue") < 50 || PlayerPrefs.GetString(profile_id + "currentkit") == string.Empty || PlayerPrefs.GetInt(profile_id + "dropcount" + PlayerPrefs.GetInt("mid")) > 0)
             {
 
                 isblink = true;
                 myRole.text = "Substitute";
                 icon.sprite = icon_sprite[2];
-                if (PlayerPrefs.GetInt(profile_id + "dropcount") > 0)
+                if (PlayerPrefs.GetInt(profile_id + "dropcount" + PlayerPrefs.GetInt("mid")) > 0)
                 {
                     myRole.text = "Dropped";
 
@@ -63,7 +63,7 @@ public class matchinfo_playerDetail : MonoBehaviour
                 myRole.text = "Playing XI";
                 blinkObj.SetActive(false);
 
-                if (PlayerPrefs.GetString(profile_id + "isCapton") == "y")
+                if (PlayerPrefs.GetString(profile_id + "isCapton" + PlayerPrefs.GetInt("mid")) == "y")
                 {
                     myRole.text = "Captain";
                     icon.sprite = icon_sprite[0];
@@ -110,7 +110,7 @@ public class matchinfo_playerDetail : MonoBehaviour
 
     public void ShowAlort()
     {
-        if (PlayerPrefs.GetInt(profile_id + "dropcount") > 0)
+        if (PlayerPrefs.GetInt(profile_id + "dropcount" + PlayerPrefs.GetInt("mid")) > 0)
         {
             alort_obj.SetActive(true);
             alort_msg.text = "Your Coach has not picked you in the playing XI because of your bad form";
