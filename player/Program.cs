@@ -59,7 +59,9 @@ public static class Program
     {
         switch (w[0])
         {
-            case "add": Add(w[1], w.Length > 2 ? w[2].Split(',') : new string[0], w.Skip(3).ToArray()); break;
+            case "add":   // the class list is optional: a third word that is "hidden" or a field=VALUE is a setting
+                bool noClass = w.Length < 3 || w[2] == "hidden" || w[2].Contains('=');
+                Add(w[1], noClass ? new string[0] : w[2].Split(','), w.Skip(noClass ? 2 : 3).ToArray()); break;
             case "assign": foreach (var c in Named(w[1]).GetComponents<Component>()) Set(c, w.Skip(2).ToArray(), null, true); break;
             case "tap":
                 var target = Find(w[1]);

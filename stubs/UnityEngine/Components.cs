@@ -34,7 +34,7 @@ namespace UnityEngine
         public RuntimeAnimatorController runtimeAnimatorController
         {
             get { return controller; }
-            set { controller = value; values.Clear(); SetState(""); }
+            set { if (value == controller) return; controller = value; values.Clear(); SetState(""); }   // the controller already in place: left as it is
         }
         public AnimatorControllerParameter[] parameters
         {
@@ -108,7 +108,9 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public PhysicMaterial material { get; set; }
+        PhysicMaterial physicMaterial;
+        // As Unity's: a collider with no material of its own gives one (its instance of the default) rather than null.
+        public PhysicMaterial material { get { return physicMaterial ?? (physicMaterial = new PhysicMaterial { name = "Default (Instance)" }); } set { physicMaterial = value; } }
     }
     public class BoxCollider : Collider
     {
