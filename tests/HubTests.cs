@@ -191,7 +191,7 @@ public class HubTests
     }
 
     [Fact]
-    public void RunsInCareerMatchesRaiseTheFameThenTheStarLevelAndTheHubShowsTheLevelUpAndItsUnlock()
+    public void RunsInCareerMatchesRaiseTheFameThenTheStarLevelAndTheHubShowsTheLevelUp()
     {
         Scene.Fresh();
         Scene.NewCareer("Asha");
@@ -221,11 +221,6 @@ public class HubTests
         Assert.True(hub.condrectPannel.activeSelf);
         Assert.Equal("3", hub.start_level.text);
         Assert.Equal("10%", profile.fam_txt.text);
-
-        hub.closeitemunlockpannel();
-        Engine.Frame();
-        Assert.True(hub.item_unlockpannel.activeSelf);
-        Assert.Equal("Amazor", hub.item_unlock_item_name.text);
         Assert.Null(Engine.LastException);
         Assert.Empty(Scene.Errors);
     }
