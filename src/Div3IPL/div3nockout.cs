@@ -32,9 +32,7 @@ public class div3nockout : AllTeam {
 		matchStr="DIV Knockout R "+(lastmatch_self+1);
 		if(lastmatch_self==0)
 		{
-			for(int r=0;r<3;r++)
-				for(int t=1;t<=4;t++)
-					PlayerPrefs.SetString("div3knockoutRes"+r+string.Empty+t, string.Empty);
+			clearRounds("div3knockoutRes");
 			int k=1;
 			for(int i=0;i<teamNames.Length;i+=2)
 			{

@@ -39,9 +39,7 @@ public class div2nockout : AllTeam {
 
 		if(lastmatch_self == 0)
 		{ 
-			for(int r=0; r<3; r++)
-				for(int t=1; t<=4; t++)
-					PlayerPrefs.SetString("div2knockoutRes"+r+""+t, string.Empty);
+			clearRounds("div2knockoutRes");
 			int count_next=1;
 			for(int i=0; i<teamNames.Length; i=i+2){
 				

@@ -223,6 +223,14 @@ public class AllTeam : MonoBehaviour
         return false;
     }
 
+    // A knockout started afresh: the results of its three rounds (key + round + slot 1-4) from the last session cleared.
+    public void clearRounds(string key)
+    {
+        for (int r = 0; r < 3; r++)
+            for (int t = 1; t <= 4; t++)
+                PlayerPrefs.SetString(key + r + t, string.Empty);
+    }
+
     public string getCorrectTeamName(int id)
     {
         string rVal = "";

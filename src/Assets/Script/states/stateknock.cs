@@ -25,9 +25,7 @@ public class stateknock : AllTeam {
 		lastmatch_self = PlayerPrefs.GetInt ("matchPlayesInSession");
 		matchStr = "DIV Knockout R " + (lastmatch_self + 1);
 		if (lastmatch_self==0) {
-			for (int r=0; r<3; r++)
-				for (int t=1; t<=4; t++)
-					PlayerPrefs.SetString ("stateknock"+r+""+t, "");
+			clearRounds ("stateknock");
 			int tk = 1;
 			for (int i=0; i<teamNames.Length; i+=2) {
 				if(teamNames[i]==myTeamname || teamNames[i+1]==myTeamname)

@@ -51,13 +51,7 @@ public class div1nockout : AllTeam
 		this.matchStr = "DIV Knockout R " + (this.lastmatch_self + 1);
 		if (this.lastmatch_self == 0)
 		{
-			for (int r = 0; r < 3; r++)
-			{
-				for (int t = 1; t <= 4; t++)
-				{
-					PlayerPrefs.SetString("div1knockoutRes" + r + t, string.Empty);
-				}
-			}
+			clearRounds("div1knockoutRes");
 			int num = 1;
 			for (int j = 0; j < this.teamNames.Length; j += 2)
 			{
