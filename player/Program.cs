@@ -62,7 +62,10 @@ public static class Program
             case "add":   // the class list is optional: a third word that is "hidden" or a field=VALUE is a setting
                 bool noClass = w.Length < 3 || w[2] == "hidden" || w[2].Contains('=');
                 Add(w[1], noClass ? new string[0] : w[2].Split(','), w.Skip(noClass ? 2 : 3).ToArray()); break;
-            case "assign": foreach (var c in Named(w[1]).GetComponents<Component>()) Set(c, w.Skip(2).ToArray(), null, true); break;
+            case "assign":
+                Tag(Named(w[1]), w);
+                foreach (var c in Named(w[1]).GetComponents<Component>()) Set(c, w.Skip(2).ToArray(), null, true);
+                break;
             case "tap":
                 var target = Find(w[1]);
                 if (w.Length > 3) target.SendMessage(w[2], Arg(target, w[2], string.Join(" ", w.Skip(3))));
@@ -77,6 +80,8 @@ public static class Program
                 if (v is int i) PlayerPrefs.SetInt(w[1], i); else if (v is float f) PlayerPrefs.SetFloat(w[1], f); else PlayerPrefs.SetString(w[1], (string)v);
                 break;
             case "touch": Engine.Touch(Find(w[1]), Find(w[2])); break;
+            case "untouch": Engine.Touch(Find(w[1]), Find(w[2]), true); break;
+            case "move": Named(w[1]).transform.position = (Vector3)Value(typeof(Vector3), w[2], null, null, null); break;
             case "input":
                 if (w[1] == "mouse") Input.mousePosition = new Vector3(float.Parse(w[2], CultureInfo.InvariantCulture), float.Parse(w[3], CultureInfo.InvariantCulture), 0f);
                 else if (w[1] == "button") Input.SetMouseButton(int.Parse(w[2]), w[3] == "down");
@@ -100,13 +105,14 @@ public static class Program
         return s;
     }
 
-    // A tap's argument: true/false as a bool, a scene object by name where the method takes a GameObject, else a number or text.
+    // A tap's argument, read as the method's parameter takes it: text, a number, true/false, a scene object by name; where no script
+    // names the parameter's type, true/false as a bool, else a number or text.
     static object Arg(GameObject target, string method, string s)
     {
-        if (s == "true" || s == "false") return s == "true";
-        bool takesObject = target.GetComponents<MonoBehaviour>().SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-            .Any(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(GameObject));
-        return takesObject ? Named(s) : Parse(s);
+        Type type = target.GetComponents<MonoBehaviour>().SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == 1)?.GetParameters()[0].ParameterType;
+        if (type != null && type != typeof(object)) return Value(type, s, method, null, null);
+        return s == "true" || s == "false" ? s == "true" : Parse(s);
     }
 
     static GameObject Find(string name)
@@ -141,6 +147,7 @@ public static class Program
         var parent = slash > 0 ? Named(path.Substring(0, slash)).transform : null;
         var go = new GameObject(path.Substring(slash + 1));
         go.SetActive(false);
+        Tag(go, settings);
         go.transform.SetParent(parent, false);
         foreach (var cls in classes)
         {
@@ -153,11 +160,25 @@ public static class Program
         return go;
     }
 
+    // tag=NAME: the object's tag, as the scene gives it.
+    static void Tag(GameObject go, string[] settings)
+    {
+        string tag = settings.FirstOrDefault(s => s.StartsWith("tag="));
+        if (tag != null) go.tag = tag.Substring(4);
+    }
+
     // Sets a script's inspector fields: field=VALUE where given (a number, flag or text; "x y z" for a Vector3; a,b,c for an array; a scene object's name for a
     // reference; N for an array of N blank placeholders). Unless only the given ones are asked for, the rest get what Unity's serializer
     // gives a scene object: strings "", arrays empty, references still empty blank placeholders named after the field.
+    // An engine component's settings (isTrigger, enabled, text ...) are its public settable properties, set where given.
     static void Set(Component c, string[] settings, Type placeholderComponent, bool onlyGiven)
     {
+        if (c.GetType().Assembly != game && !(c is Transform))
+            foreach (var p in c.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(p => p.SetMethod != null && p.SetMethod.IsPublic && p.GetIndexParameters().Length == 0))
+            {
+                string setting = settings.FirstOrDefault(s => s.StartsWith(p.Name + "="));
+                if (setting != null) p.SetValue(c, Value(p.PropertyType, setting.Substring(p.Name.Length + 1), p.Name, c.transform, placeholderComponent));
+            }
         for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
             foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
@@ -183,7 +204,9 @@ public static class Program
         if (type == typeof(GameObject)) return Named(value);
         if (typeof(Component).IsAssignableFrom(type)) return Named(value).GetComponent(type) ?? throw new Exception(value + " has no " + type.Name);
         if (type.IsEnum) return Enum.Parse(type, value);
-        if (type == typeof(Vector3)) { var x = value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray(); return new Vector3(x[0], x[1], x[2]); }
+        var x = type == typeof(Vector3) || type == typeof(Color) ? value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray() : null;
+        if (type == typeof(Vector3)) return new Vector3(x[0], x[1], x[2]);
+        if (type == typeof(Color)) return new Color(x[0], x[1], x[2], x[3]);
         return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
@@ -192,7 +215,9 @@ public static class Program
         if (type == typeof(string)) return "";
         if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
         if (!typeof(UnityEngine.Object).IsAssignableFrom(type) || type.Assembly == game) return null;
-        return Placeholder(type, name, parent, placeholderComponent);
+        object placeholder = Placeholder(type, name, parent, placeholderComponent);
+        if (placeholder is GameObject || placeholder is Component) Engine.Unset(placeholder is Component pc ? pc.gameObject : (GameObject)placeholder);   // not a scene object to Find
+        return placeholder;
     }
 
     static object Placeholder(Type type, string name, Transform parent, Type placeholderComponent)

@@ -38,11 +38,15 @@ namespace UnityEngine
         public static void Run(int frames) { for (int i = 0; i < frames; i++) Frame(); }
         public static void Wait(float seconds) { float end = Time.unscaledTime + seconds; while (Time.unscaledTime < end) Frame(); }
 
+        // The host's stand-in for a reference the scene leaves unset: a blank object that is not a scene object to GameObject.Find.
+        public static void Unset(GameObject go) { go.unset = true; }
+
         // Work sent to the main thread from any thread, as Unity's main-thread dispatcher takes it: run in the next frame, after Update.
         public static void Post(Action action) { posted.Enqueue(action); }
 
         public static void Frame()
         {
+            DestroyDue();   // what was destroyed between frames (a tap) goes before this frame's coroutines resume, as at the end of Unity's frame
             Time.Advance(FrameTime);
             var live = Behaviours();
             foreach (var b in live) if (!b.started && Live(b)) { b.started = true; Call(b, "Start"); }
@@ -58,11 +62,13 @@ namespace UnityEngine
             for (int n = posted.Count; n > 0 && posted.TryDequeue(out var work); n--) work();
             foreach (var b in live) if (b.started && Live(b)) Call(b, "LateUpdate");
             Resume(y => y is WaitForEndOfFrame);
-            foreach (var d in destroys.Where(d => d.Value <= Time.time).ToArray()) { destroys.Remove(d); DestroyNow(d.Key); }
+            DestroyDue();
             if (pendingScene != null) LoadPendingScene();
             Input.EndFrame();
             PlayerPrefs.Flush();
         }
+
+        static void DestroyDue() { foreach (var d in destroys.Where(d => d.Value <= Time.time).ToArray()) { destroys.Remove(d); DestroyNow(d.Key); } }
 
         static List<MonoBehaviour> Behaviours()
         {
@@ -73,8 +79,9 @@ namespace UnityEngine
         }
         static bool Live(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
-        // What the physics engine would report when two objects meet: OnTriggerEnter when either collider is a trigger, else OnCollisionEnter, to both.
-        public static void Touch(GameObject a, GameObject b)
+        // What the physics engine would report when two objects meet: OnTriggerEnter when either collider is a trigger, else OnCollisionEnter, to both
+        // (when they part, leaving: OnTriggerExit / OnCollisionExit).
+        public static void Touch(GameObject a, GameObject b, bool leaving = false)
         {
             Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
             bool trigger = (ca != null && ca.isTrigger) || (cb != null && cb.isTrigger);
@@ -82,7 +89,7 @@ namespace UnityEngine
                 foreach (var c in pair.Item1.components.ToArray())
                     if (c is MonoBehaviour mb && !mb.destroyed)
                     {
-                        var m = FindMethods(mb.GetType(), trigger ? "OnTriggerEnter" : "OnCollisionEnter").FirstOrDefault(x => x.GetParameters().Length == 1);
+                        var m = FindMethods(mb.GetType(), (trigger ? "OnTrigger" : "OnCollision") + (leaving ? "Exit" : "Enter")).FirstOrDefault(x => x.GetParameters().Length == 1);
                         if (m != null) Invoke(mb, m, new object[] { trigger ? (object)pair.Item2 : new Collision(pair.Item2) });
                     }
         }

@@ -66,7 +66,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool isAsset;
+        internal bool isAsset, unset;
         internal bool active = true;
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
@@ -157,7 +157,7 @@ namespace UnityEngine
             string[] parts = name.Trim('/').Split('/');
             foreach (var go in Engine.SceneObjects())
             {
-                if (!go.activeInHierarchy || go.name != parts[parts.Length - 1]) continue;
+                if (!go.activeInHierarchy || go.unset || go.name != parts[parts.Length - 1]) continue;
                 Transform t = go.transform;
                 bool match = true;
                 for (int i = parts.Length - 2; i >= 0 && match; i--) { t = t.parent; match = t != null && t.name == parts[i]; }
