@@ -602,6 +602,8 @@ for(int i=0; i<11;i++){
 				myPlayerBowlstyle[0] = tmp3;
 				myPlayerAllrounterstyle[0] = tmp4;
 				myPlayerBowlingStyle_select[0] = tmp5;
+				if(PlayerPrefs.GetInt("user_bat_id") <= captonPos)
+					PlayerPrefs.SetInt("user_bat_id", PlayerPrefs.GetInt("user_bat_id") == captonPos ? 0 : PlayerPrefs.GetInt("user_bat_id")+1);
 			
 				ShowAllPlayers();
 		}

@@ -1,4 +1,4 @@
-// Issue 5: the wicket-keeper (keeperanim), the keeper's part of J35, through FielderCreation and Ballscript.
+// Issue 5: the wicket-keeper (keeperanim), the keeper's part of J35, through FielderCreation and Ballscript; the slip fielders (FielderControlScript).
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -56,6 +56,22 @@ public class KeeperTests
         b.SendMessage("setKeeper", keeper);
         Engine.Frame();
         return b;
+    }
+
+    // The fielder FielderCreation puts at first slip is a slip from the first ball: he takes a ball off the pitch that reaches him.
+    [Fact]
+    public void FirstBall_TheFielderAtSlipTakesTheBallOffThePitch()
+    {
+        var prefab = Scene.Add<Animator>("fielder_sa");
+        prefab.gameObject.AddComponent<Rigidbody>(); prefab.gameObject.AddComponent<BoxCollider>();
+        Scene.Child<MeshRenderer>(prefab, "Fielder_ball");
+        Resources.SetTemplate("Prefabs/fielder_sa", prefab.gameObject);
+        Field();
+        Engine.Wait(0.1f); // the reset puts the fielders in their places
+        var slip = GameObject.Find("GameController").GetComponent<FielderCreation>().setAllFielders()[0];
+        Assert.Equal("Fast_slip1st_Option1_A", slip.name);
+        slip.SendMessage("triggertochangeanim", "slip_middle"); // what his catch zone sends
+        Assert.True(slip.GetComponent<Animator>().GetBool("isSlipCollect"));
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // The classes of issue 6 in the jobs that wait on them: the toss (J29), the after-match relationships (J39),
-// the effects canvas (J40), the milestone panel and the skip button (J41).
+// the effects canvas and the over's Hawk-Eye (J40), the milestone panel and the skip button (J41).
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -144,6 +144,24 @@ public class MissingClassesTests
         Engine.Wait(0.6f);
         Assert.False(six.activeSelf);
         Assert.Empty(Scene.Errors);
+    }
+
+    // J40: the over's Hawk-Eye, opened from the over-end panel, draws the tracked ball and five seconds on removes its drawing.
+    [Fact]
+    public void HawkEyeOfTheOverRemovesItsDrawingWhenItCloses()
+    {
+        Scene.Fresh();
+        var hawk = Scene.Held(Scene.Add<HawkEye>("GameController"));
+        Go("striker"); Go("nonstriker");
+        var ball = Go("Spheres(Clone)");
+        hawk.startHawk(ball);
+        for (int i = 0; i < 4; i++) { ball.transform.position = new Vector3(i, 1f, 0f); Engine.Wait(0.05f); }
+        hawk.endHawk();
+        hawk.showHawkFewSec();
+        Engine.Wait(1f);
+        Assert.Contains(hawk._parent.GetComponentsInChildren<Transform>(), t => t.name == "HawkEye_child");
+        Engine.Wait(5f);
+        Assert.DoesNotContain(hawk._parent.GetComponentsInChildren<Transform>(true), t => t.name == "HawkEye_child");
     }
 
     [Fact]

@@ -68,7 +68,7 @@ public class PlayTests
         Assert.Empty(Scene.Errors);
     }
 
-    // J33: with the ball on its way, a downward swipe on the joystick plays the straight drive on the striker.
+    // J33: with the ball on its way (pitched full), a downward swipe on the joystick plays the front-foot straight drive on the striker.
     [Fact]
     public void Batting_SwipeDown_PlaysTheStraightDrive()
     {
@@ -80,7 +80,7 @@ public class PlayTests
         gc.AddComponent<FielderCreation>().enabled = false;
         gc.SetActive(true);
         Scene.Add<Sound_Play>("Sound_Obj").enabled = false;
-        Scene.Add<ChangePos>("Position");
+        Scene.Add<ChangePos>("Position").transform.position = new Vector3(7.7f, 0f, 0f); // a full ball
         Scene.Add<Camera>("umpireCamera");
         var anim = Scene.Add<Animator>("striker");
         var striker = anim.gameObject.AddComponent<Batinganimation>();
@@ -102,12 +102,13 @@ public class PlayTests
         Input.mousePosition = new Vector3(410f, 200f, 0f);
         joystick.startBattingAnimation(); // the drag ends on the joystick
 
-        Assert.True(anim.GetBool("backfootstdrground")); // the pitch spot short of a length: the back foot
+        Assert.True(anim.GetBool("frontfootstground")); // the pitch spot read: the front foot to a full ball
+        Assert.False(anim.GetBool("backfootstdrground"));
         Assert.Empty(Scene.Errors);
     }
 
     // J27: in the nets the start button sends the bowler in, the release brings the joystick, a downward swipe plays
-    // the straight drive, and six seconds on the nets are laid again with the ball counted.
+    // the straight drive, and six seconds on the nets are laid again with the ball counted; then a spin ball's swipe plays the spin shot.
     [Fact]
     public void Nets_BowlSwipeAndReset_CountsTheBall()
     {
@@ -141,6 +142,16 @@ public class PlayTests
 
         Engine.Wait(6f);
         Assert.Equal("0.1", control.overCount.text);
+
+        control.isBowl_type_fast(false); // the spin button: the joystick plays the spin shots
+        Engine.Run(2);
+        control.StartBowl();
+        bowlerAnim.Play("spinstart");
+        Engine.Wait(1f);
+        stick.SendMessage("OnMouseDown");
+        Input.mousePosition = new Vector3(500f, 300f, 0f); // up and to the right
+        Engine.Run(6);
+        Assert.True(batsman.GetBool("swp")); // the sweep, not the pace flick
         Assert.Empty(Scene.Errors);
     }
 }

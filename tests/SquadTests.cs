@@ -62,4 +62,24 @@ public class SquadTests
         Assert.True(squad.tossPannel.activeSelf);
         Assert.Null(Engine.LastException);
     }
+
+    [Fact]
+    public void CaptainsOwnCardMovesFirstAndCannotBeSwappedOut()
+    {
+        Scene.Fresh();
+        PlayerPrefs.SetString("playerCurrendStand_for_team", "div");
+        PlayerPrefs.SetString("myTeam", "Gold Eleven");
+        PlayerPrefs.SetString("player_Name", "K Player");
+        PlayerPrefs.SetInt("mid", 4);
+        PlayerPrefs.SetString("isCapton4", "y");
+        PlayerPrefs.SetInt("user_bat_id", 3);
+        Scene.MatchScene();
+        var squad = Scene.SquadSelection();
+        Engine.Frame();
+        Assert.Equal("K Player", squad.playerName_sel[0].text);
+
+        squad.SweepPlayer(0, 12); // the player's card dragged onto a bench card
+        Assert.Equal("K Player", squad.playerName_sel[0].text);
+        Assert.Equal(0, PlayerPrefs.GetInt("user_bat_id"));
+    }
 }

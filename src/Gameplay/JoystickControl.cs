@@ -77,6 +77,7 @@ public class JoystickScript : MonoBehaviour {
 	void sweepDirection()
 	{
 		string currSwi = string.Empty;
+		backfootActive ();
 		if(currentSwipe.y > 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 		{
 			currSwi = "up";

@@ -200,6 +200,7 @@ public class FielderControlScript : fieldermovementSpeed
     public void setFielderPos(string val)
     {
         playerFieldPos = val;
+        isSlipChk = System.Array.IndexOf(slipArray, val) >= 0;
     }
 
 	IEnumerator GobacktoStump(){

@@ -147,6 +147,7 @@ public class PracticsControl : MonoBehaviour {
 
         joystick.GetComponent<practiceJoystick>().Enable();
         joystick.GetComponent<practiceJoystick>().batsmantype = PlayerPrefs.GetString("player_batting_style").ToLower();
+        joystick.GetComponent<practiceJoystick>().ballType = isFast ? "fast" : "spin";
 
         joystick.SetActive(false);
 

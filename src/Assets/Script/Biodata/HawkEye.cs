@@ -178,7 +178,7 @@ public class HawkEye : MonoBehaviour {
 		hawkEyeCam1.SetActive(false);
 		info.SetActive(true);
 		switch_btn.SetActive(false);
-		Transform[] Obj=_parent.GetComponentsInChildren<Transform>();
+		Transform[] Obj=_parent.GetComponentsInChildren<Transform>(true);
 		for(int i=0;i<Obj.Length;i++){
 			if(Obj[i].name=="HawkEye_child"){Destroy(Obj[i].gameObject);}
 		}
@@ -206,7 +206,7 @@ public class HawkEye : MonoBehaviour {
 			hawkEyeCam1.SetActive(false);
 			info.SetActive(true);
 			switch_btn.SetActive(false);
-			Transform[] Obj=_parent.GetComponentsInChildren<Transform>();
+			Transform[] Obj=_parent.GetComponentsInChildren<Transform>(true);
 			for(int i=0;i<Obj.Length;i++){
 				if(Obj[i].name=="HawkEye_child"){Destroy(Obj[i].gameObject);}
 			}

@@ -10,7 +10,7 @@ public class practiceJoystick : MonoBehaviour
     private string animation_name = string.Empty;
     string length_type = string.Empty;
     string animType = string.Empty;
-    string ballType = string.Empty;
+    public string ballType = string.Empty;
     public string batsmantype = string.Empty;
 
     public void Enable()
