@@ -78,6 +78,43 @@ public class GameDetailsTests
         PlayerPrefs.SetString("inn_1_score", "160/4");
         PlayerPrefs.SetString("inn_2_score", "150");
         PlayerPrefs.SetInt("playercurrentrun", 64);
+        var sim = MatchEnd(out var panel);
+
+        sim.SendMessage("getWicketcount", 10);
+        Engine.Wait(9f);
+
+        Assert.True(panel.activeSelf);
+        Assert.Equal("Chennai", PlayerPrefs.GetString(match));
+        Assert.Equal(seasonRuns, PlayerPrefs.GetInt("SeasonScore"));
+        Assert.Null(Engine.LastException);
+    }
+
+    // J37, J39: the chase ends on the ball that passes the target (the first innings' 0 here), that ball on the scorecard: won.
+    [Fact]
+    public void ChasePastTheTargetEndsTheMatchWon()
+    {
+        Scene.Fresh();
+        PlayerPrefs.SetString("myTeam", "Chennai");
+        PlayerPrefs.SetString("currentresultsetprefab", "Div3Tur1_3");
+        PlayerPrefs.SetInt("MyInnings", 2);
+        var sim = MatchEnd(out var panel);
+        panel.transform.Find("inn2").GetComponent<ShowText>().generateResult = sim.scorecard_obj;
+        sim.scorecard_obj.AddComponent<storeScore>();
+        Engine.Frame();
+        PlayerPrefs.SetInt("currentInnings", 1);
+        sim.updateScores();
+        PlayerPrefs.SetInt("currentInnings", 2);
+        sim.updateScores();
+        sim.SendMessage("setCurrentTotalRun", 3);
+        GameObject.Find("GameDetail").SendMessage("setCurrentRun", 3); // the ball's report from the batsmen's script (ResetBatsman)
+        sim.updateScores(); // then the scorecard's
+        Assert.True(panel.activeSelf);
+        Assert.Equal("Chennai", PlayerPrefs.GetString("Div3Tur1_3"));
+    }
+
+    // The match scene at its end: the director with its simulation, GameDetail and the result panel, still shut.
+    static UserSimulation MatchEnd(out GameObject panel)
+    {
         Scene.MatchScene();
         var director = new GameObject("GameController");
         director.AddComponent<FielderCreation>().enabled = false;
@@ -87,7 +124,7 @@ public class GameDetailsTests
         Scene.Held(game.logo_Canvas.AddComponent<removeCanvas_blocker>());
         var sim = Scene.Held(director.AddComponent<UserSimulation>());
         Scene.Held(sim.simulationpannel.AddComponent<displaySimulations>());
-        var panel = new GameObject("Result_pannel");
+        panel = new GameObject("Result_pannel");
         panel.SetActive(false);
         var result = panel.AddComponent<win_celeberation>();
         var inn1 = Scene.Held(Scene.Child<ShowText>(result, "inn1"));
@@ -95,13 +132,6 @@ public class GameDetailsTests
         result.inn1_obj = inn1.gameObject;
         result.inn2_obj = Scene.Held(Scene.Child<ShowText>(result, "inn2")).gameObject;
         Scene.Held(result);
-
-        sim.SendMessage("getWicketcount", 10);
-        Engine.Wait(9f);
-
-        Assert.True(panel.activeSelf);
-        Assert.Equal("Chennai", PlayerPrefs.GetString(match));
-        Assert.Equal(seasonRuns, PlayerPrefs.GetInt("SeasonScore"));
-        Assert.Null(Engine.LastException);
+        return sim;
     }
 }

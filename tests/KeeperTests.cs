@@ -3,12 +3,13 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Takes the catch credit the ball hands to the match director, as the scripts beside FielderCreation on it would.
+// Takes the catch credit and the extras the ball and the keeper hand to the match director, as the scripts beside FielderCreation on it would.
 public class KeeperCredit : MonoBehaviour
 {
-    public string catcher, wicket;
+    public string catcher, wicket, extra;
     void FielderNames_collectBall(string val) { catcher = val; }
     void setWicketType(string val) { wicket = val; }
+    void ExtraCall(string val) { extra = val; }
 }
 
 public class KeeperTests
@@ -80,6 +81,31 @@ public class KeeperTests
         Assert.True(anim.GetBool("reply")); // taken cleanly, no catch
         Engine.Wait(0.1f);
         Assert.False(ball); // and the ball is over
+    }
+
+    [Fact]
+    public void Wide_TheKeepersTakeGivesTheExtra()
+    {
+        var keeper = Field();
+        var credit = GameObject.Find("GameController").AddComponent<KeeperCredit>();
+        var ball = Ball(keeper);
+        keeper.SendMessage("wide_start"); // the wide check as the ball passes the batsman
+        Engine.Touch(ball.gameObject, keeper.transform.Find("KeeperHand").gameObject);
+        Engine.Wait(3f); // past Ballscript.WideCall's 2.8 s
+        Assert.Equal("wd", credit.extra);
+    }
+
+    [Fact]
+    public void NoBall_TheKeepersTakeGivesTheExtra()
+    {
+        PlayerPrefs.SetString("IsBowlingmode", "yes");
+        PlayerPrefs.SetString("noballcontrol", "true");
+        var keeper = Field();
+        var credit = GameObject.Find("GameController").AddComponent<KeeperCredit>();
+        var ball = Ball(keeper);
+        Engine.Touch(ball.gameObject, keeper.transform.Find("KeeperHand").gameObject);
+        Engine.Wait(0.1f);
+        Assert.Equal("nb", credit.extra);
     }
 
     [Fact]

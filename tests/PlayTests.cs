@@ -2,6 +2,7 @@
 // each through the game's own scripts on the scene objects they look up.
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -66,6 +67,21 @@ public class PlayTests
         Assert.Equal(new[] { "ActivateActionReplay" }, control.got);
         Assert.False(starter.startbtn.activeSelf);
         Assert.Empty(Scene.Errors);
+    }
+
+    // J31, J37: the third over is the medium pacer's own, his balls read at his place in the bowlers' list (the fifth of six), not his ninth in the XI.
+    [Fact]
+    public void Bowling_ForcedOver_GoesToThePlayer()
+    {
+        PlayerPrefs.SetString("myBowlingStyle", "medium");
+        PlayerPrefs.SetInt("user_bowl_id", 8);
+        PlayerPrefs.SetInt("OverCount", 10);
+        var field = Scene.Add<Fieldercreation_opp>("autosimulator");
+        field.fielderPlace();
+        field.setfieldername(Enumerable.Range(0, 11).Select(i => "F" + i).ToArray());
+        typeof(Fieldercreation_opp).GetField("Over", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(field, 2); // two overs bowled
+        field.fielderBowl(new[] { "no", "no", "no", "no", "spin", "medium", "spin", "medium", "medium", "medium", "no" }); // the next bowler chosen
+        Assert.Equal(8, field.getCurrentBowler_id());
     }
 
     // J33: with the ball on its way, a downward swipe on the joystick plays the straight drive on the striker.

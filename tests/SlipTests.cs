@@ -274,6 +274,20 @@ public class SlipTests
     }
 
     [Fact]
+    public void NewOver_TheUmpiresFirstCallIsShown()
+    {
+        Scene.Add<Camera>("umpireCamera");
+        var umpires = Scene.Add<UmbireCreation_new_mod>("GameController");
+        umpires.umpireObj1 = Scene.Add<Animator>("umpire1").gameObject;
+        umpires.umpireObj2 = Scene.Add<Animator>("umpire2").gameObject;
+        umpires.GenerateUmbire();
+        umpires.SendMessage("getCurrentOver", 1); // the over's reset
+        umpires.SendMessage("storeUmpireAnim", "four");
+        umpires.SendMessage("callumpireAnim");
+        Assert.True(GameObject.Find("Main Umpire").GetComponent<Animator>().GetBool("four"));
+    }
+
+    [Fact]
     public void Walkout_TheStayingBatsmanTurnsToNonStriker()
     {
         var gc = Scene.Add<BatsmanCreation>("GameController");

@@ -159,7 +159,7 @@ public class UmbireCreation_new_mod : MonoBehaviour
 
 	public void ResetUmbireAnim()
 	{
-		animcount = 0;
+		animcount = -1;
 		if (Anim1 == null)
 		{
 			return;

@@ -307,9 +307,10 @@ public class Fieldercreation_opp : ChangeTexture
 
 
 		if(PlayerPrefs.GetString(profile_id+"currentresultsetprefab") != "samplematch"){
+			int user_bowl_place = Array.IndexOf(bowlerIndex, PlayerPrefs.GetInt("user_bowl_id"));
 			if(PlayerPrefs.GetString(profile_id+"myBowlingStyle") == "medium" && PlayerPrefs.GetInt("user_bowl_id") != currentBowlerID){
 				if(Over == 2 || Over == 4 || Over == 15 || Over == 17){
-					if(bowlerBallCount[PlayerPrefs.GetInt("user_bowl_id")] < overLimit*6){
+					if(user_bowl_place >= 0 && bowlerBallCount[user_bowl_place] < overLimit*6){
 						for (int i = 0; i < count1; i++)
 						{
 							if (PlayerPrefs.GetInt("user_bowl_id") == temp[i])
@@ -327,7 +328,7 @@ public class Fieldercreation_opp : ChangeTexture
 
 			if(PlayerPrefs.GetString(profile_id+"myBowlingStyle") != "no"){
 				if(Over == 7 || Over == 9 || Over == 11 || Over == 13){
-					if(bowlerBallCount[PlayerPrefs.GetInt("user_bowl_id")] < overLimit*6){
+					if(user_bowl_place >= 0 && bowlerBallCount[user_bowl_place] < overLimit*6){
 						for (int i = 0; i < count1; i++)
 						{
 							if (PlayerPrefs.GetInt("user_bowl_id") == temp[i])

@@ -74,7 +74,12 @@ public class GameDetails : MonoBehaviour
 		obj.SendMessage ("getTarget", target);
 	}
 
+	// the chasing side past the target ends the match; the batsmen's scripts report a ball before the scorecard has it (the
+	// result panel reads the scorecard), so it ends at the next report past the target, updateScores' own
 	public void setCurrentRun (int val) {
+		if (PlayerPrefs.GetInt ("currentInnings") == 2 && currentRun > target && val > target) {
+			resultShow ();
+		}
 		currentRun = val;
 	}
 

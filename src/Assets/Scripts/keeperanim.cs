@@ -142,11 +142,14 @@ public class keeperanim : MonoBehaviour
         isMove = val;
     }
 
-    // A wide: across to take the ball.
+    // A wide: across to take the ball; the umpire's wide (his call gives the commentary) and the extra, as Ballscript.WideCall
+    // sends them, but now: the take ends the ball, and a coroutine of the ball with it, long before WideCall's 2.8 s.
     public void wide_start()
     {
         isCollect = true;
         isMove = true;
+        Controller.SendMessage("storeUmpireAnim", "wide2");
+        Controller.SendMessage("ExtraCall", "wd");
     }
 
     // Leg byes are run: up to the stumps, or to the ball if it is his.
@@ -261,6 +264,7 @@ public class keeperanim : MonoBehaviour
     IEnumerator noballcall()
     {
         Controller.SendMessage("storeUmpireAnim", "noball");
+        Controller.SendMessage("ExtraCall", "nb");
         Controller.SendMessage("callumpireAnim");
         yield return new WaitForSeconds(3f);
         Controller.SendMessage("ResetAll");
