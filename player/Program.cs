@@ -203,6 +203,7 @@ public static class Program
         }
         if (type == typeof(GameObject)) return Named(value);
         if (typeof(Component).IsAssignableFrom(type)) return Named(value).GetComponent(type) ?? throw new Exception(value + " has no " + type.Name);
+        if (typeof(UnityEngine.Object).IsAssignableFrom(type)) return Placeholder(type, value, parent, placeholderComponent);   // an asset: a blank one named VALUE
         if (type.IsEnum) return Enum.Parse(type, value);
         var x = type == typeof(Vector3) || type == typeof(Color) ? value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray() : null;
         if (type == typeof(Vector3)) return new Vector3(x[0], x[1], x[2]);

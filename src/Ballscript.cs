@@ -1748,7 +1748,7 @@ public class Ballscript : addForceForBall {
 					} else if (fourbyescheck) {
 						GameController.SendMessage ("storeUmpireAnim", "byesfour");
 						GameController.SendMessage ("ExtraCall", "lb");
-						GameController.SendMessage ("extra_Ball_type", "wd");
+						GameController.SendMessage ("extra_Ball_type", "lb");
 					}
 				}
 				if (boundaryhit) {

@@ -364,6 +364,22 @@ public class SlipTests
         Assert.Contains(sound.maidensound, g => g.activeSelf);
     }
 
+    [Fact]
+    public void FourByes_TheBallIsWrittenAsByesNotAWide()
+    {
+        var b = Delivery();
+        var director = GameObject.Find("GameController");
+        var sim = Scene.Held(director.GetComponent<UserSimulation>(), 6);
+        director.AddComponent<wagonwheelStorage>()._parent = Go("wagonwheel");
+        Go("CameraMover").AddComponent<camtransing>();
+        b.SendMessage("setKeeper", Go("keeper"));
+        Engine.Touch(b.gameObject, Scene.Add<BoxCollider>("pitch").gameObject);
+        b.SendMessage("BallHitBoundry"); // off the pitch to the rope, the bat never touched
+        Engine.Wait(2.5f);
+        sim.SendMessage("currentRunForBall", 4); // the batsmen's script writes the ball at the reset
+        Assert.Equal("5lb", sim.runs_txt[0].text);
+    }
+
     // ---- batting nets ----
 
     [Fact]
