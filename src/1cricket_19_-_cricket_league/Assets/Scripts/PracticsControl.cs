@@ -81,6 +81,7 @@ public class PracticsControl : MonoBehaviour {
         bowler.GetComponent<Animator>().runtimeAnimatorController = bat_anim;
         bowler.GetComponent<Rigidbody>().GetComponent<BoxCollider>().isTrigger = true;
         if (bowler.GetComponent<bowler>()) Destroy(bowler.GetComponent<bowler>());
+        if (bowler.GetComponent<bowler_spin>()) Destroy(bowler.GetComponent<bowler_spin>());
         if (isFast == true)
         {
          
