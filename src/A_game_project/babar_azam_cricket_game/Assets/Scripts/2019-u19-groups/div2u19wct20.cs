@@ -183,7 +183,7 @@ public class div2u19wct20 : AllTeam
 				if (ischkLeagueEnd) {
 					GameObject.Find ("matchDecider").SendMessage ("Start_tour");
 				}
-			} else if (PlayerPrefs.GetString(profile_id+"final1") == "") {
+			} else if (PlayerPrefs.GetString(profile_id+"final1") == "" || PlayerPrefs.GetString(profile_id+"final2") == "") {
 				setfinal1 ();
 				setfinal2 ();
 				print ("final select ");
@@ -365,7 +365,7 @@ public class div2u19wct20 : AllTeam
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString(profile_id+"semifinal1"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 			}
-		} else {
+		} else if (PlayerPrefs.GetString(profile_id+"final1") == "") {
 			int ra = Random.Range (0, 10);
 			if (ra > 5) {
 				PlayerPrefs.SetString(profile_id+"final1", PlayerPrefs.GetString(profile_id+"semifinal1"));
