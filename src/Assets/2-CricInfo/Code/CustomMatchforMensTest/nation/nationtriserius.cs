@@ -289,7 +289,7 @@ public class nationtriserius : AllTeam
 			PlayerPrefs.SetString ("oppCountryDress", curr_team);
 
 				
-					PlayerPrefs.SetString ("currentresultsetprefab", "winner");
+					PlayerPrefs.SetString (profile_id + "currentresultsetprefab", profile_id + "winner");
 					PlayerPrefs.SetString ("myOpp", curr_team);
 					matchStr = "TRI Final";
 
