@@ -49,6 +49,7 @@ public class GraphApi_giftings_fb : MonoBehaviour
 
     public void send_energy()
     {
+        gift_id = "send";
         GameObject.Find("Sound_Obj").GetComponent<FBScript>().send_gift(energy_id, "Gift a Energy", "Gift", gameObject);
     }
 
@@ -60,6 +61,7 @@ public class GraphApi_giftings_fb : MonoBehaviour
 
     public void ask_energy()
     {
+        gift_id = "req";
         GameObject.Find("Sound_Obj").GetComponent<FBScript>().ask_gift(energy_id, "Request a Energy", "Request", gameObject); 
     }
 
