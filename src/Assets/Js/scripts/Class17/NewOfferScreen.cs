@@ -452,7 +452,7 @@ public class NewOfferScreen : changeFlag
 				}
 			}
 			for (int j = 0; j < offerCount; j++) {
-				for(int i=0;i < 8;i++)
+				for(int i=0;i < offerTeams.Length;i++)
 				{
 					if(team_name_list[j] == offerTeams[i])
 					{
