@@ -22,6 +22,7 @@ public class fixture : changeFlag
 		
 		yield return new WaitForSeconds(0.01f);
 		
+		bool statusSet = false;
 		for (int i=0; i<_parentobj.Length; i++) {
 			_parentobj[i].SetActive(false);
 			if(PlayerPrefs.GetString("fixture_t1_"+i) != string.Empty)
@@ -32,10 +33,11 @@ public class fixture : changeFlag
 				
 				venue[i].text = PlayerPrefs.GetString("fixture_t1_"+i);
 				date[i].text = PlayerPrefs.GetString("fixture_date"+i);
-				if(PlayerPrefs.GetString("myTeam")==PlayerPrefs.GetString("fixture_t1_"+i)
+				if((PlayerPrefs.GetString("myTeam")==PlayerPrefs.GetString("fixture_t1_"+i)
 				   ||PlayerPrefs.GetString("fixture_t2_"+i)==PlayerPrefs.GetString("myTeam")
-				   )
+				   ) && !statusSet)
 				{
+					statusSet = true;
 					if(PlayerPrefs.GetString("myTeam")==venue[i].text)
 					{
 						PlayerPrefs.SetString("currentPlayStatus_ipl","home");
