@@ -15,6 +15,7 @@ public class grouptour2tm : AllTeam
 	string myTeamname = string.Empty;
 	public string matchStr = string.Empty;
 	private bool ischkLeagueEnd=true;
+	private bool keepStoredResults = false;
 	public void StartGen()
 	{
 		PlayerPrefs.SetString("myCountryDress", "nil");
@@ -47,7 +48,7 @@ public class grouptour2tm : AllTeam
 		
 		
 		lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
-		if(lastmatch_self == 0)
+		if(lastmatch_self == 0 && !keepStoredResults)
 		{
 			for (int i=lastmatch_self; i<teamNames.Length; i++) {
 				PlayerPrefs.SetString("div3grouptur1"+i, "nil");
@@ -104,7 +105,7 @@ public class grouptour2tm : AllTeam
 				semifinalist1stgroup();
 				semifinalist2ndgroup();
 				if(ischkLeagueEnd)
-				{ StartGen();}
+				{ keepStoredResults = true; StartGen(); keepStoredResults = false;}
 				
 			}
 			else
