@@ -20,7 +20,7 @@ public class AutoEquip : MonoBehaviour {
 
     void Equip_Bat()
     {
-        if (PlayerPrefs.GetInt(PlayerPrefs.GetString(profile_id + "currentkit")) <= 0) {
+        if (PlayerPrefs.GetInt(profile_id + PlayerPrefs.GetString(profile_id + "currentkit")) <= 0) {
             PlayerPrefs.SetString(profile_id + "currentkit", string.Empty);
         }
 
