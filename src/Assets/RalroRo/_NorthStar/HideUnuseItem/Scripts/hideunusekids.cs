@@ -99,7 +99,7 @@ public class hideunusekids : MonoBehaviour
                         itemdiff = batcount[i];
                     }
                     itemcontains = (itemcontains * batcount[i]) + itemdiff;
-                    kits_all_count[i].text = "M " + PlayerPrefs.GetInt("kids" + i) + "/" + itemcontains;
+                    kits_all_count[i].text = "M " + PlayerPrefs.GetInt(profile_id + "kids" + i) + "/" + itemcontains;
                     if (PlayerPrefs.GetString(profile_id + "currentkit") == "kids" + i)
                     {
                         if (!isShow_head)
@@ -189,16 +189,16 @@ public class hideunusekids : MonoBehaviour
        
         power_show.text = "Power : " + batpower[ids_for_bat].ToString() + "%";
 
-        int itemcontains = PlayerPrefs.GetInt("kids" + ids_for_bat) / batcount[ids_for_bat];
+        int itemcontains = PlayerPrefs.GetInt(profile_id + "kids" + ids_for_bat) / batcount[ids_for_bat];
 
-        int itemdiff = PlayerPrefs.GetInt("kids" + ids_for_bat) % batcount[ids_for_bat];
+        int itemdiff = PlayerPrefs.GetInt(profile_id + "kids" + ids_for_bat) % batcount[ids_for_bat];
         if (itemdiff > 0)
         {
             itemdiff = batcount[ids_for_bat];
         }
         itemcontains = (itemcontains * batcount[ids_for_bat]) + itemdiff;
 
-        match_show.text = "M " + PlayerPrefs.GetInt("kids" +ids_for_bat)+"/"+ itemcontains;
+        match_show.text = "M " + PlayerPrefs.GetInt(profile_id + "kids" +ids_for_bat)+"/"+ itemcontains;
         energy_show.text = batenergy[ids_for_bat].ToString();
 
         use_bat_showl.sprite = bat_icons_show[ids_for_bat];
