@@ -180,7 +180,7 @@ public class hideunuselife : MonoBehaviour
             }
         }
 
-        if (all_visibleObj[setCount * 3] == null && setCount > 0)
+        if (setCount > 0 && setCount * 3 >= count)
         {
             setCount--;
         }
@@ -198,7 +198,8 @@ public class hideunuselife : MonoBehaviour
         {
             NA.SetActive(true);
         }
-        ShowSet(currentSet);
+        currentSet = 0;
+        nextSet(0);
     }
 
     public void nextSet(int val)
