@@ -53,7 +53,7 @@ public class HawkEye : MonoBehaviour {
 		Vector3 curr_val=value[value.Count-1];
 		value[0]=value[1]+(value[2]-value[1]);
 		Vector3 newVal=new Vector3(0,0,0);
-		while(curr_val.x<11.1f){
+		while(curr_val.x<11.1f && curr_val.x>prev_val.x){
 			newVal=curr_val+(curr_val-prev_val);
 			prev_val=curr_val;
 			curr_val=newVal;
@@ -97,7 +97,7 @@ public class HawkEye : MonoBehaviour {
 			Vector3 curr_val=store_inn1[j][store_inn1[j].Count-1];
 			store_inn1[j][0]=store_inn1[j][1]+(store_inn1[j][2]-store_inn1[j][1]);
 			Vector3 newVal=new Vector3(0,0,0);
-			while(curr_val.x<11.1f){
+			while(curr_val.x<11.1f && curr_val.x>prev_val.x){
 				newVal=curr_val+(curr_val-prev_val);
 				prev_val=curr_val;
 				curr_val=newVal;
