@@ -267,11 +267,11 @@ public class AllTeam : MonoBehaviour
             case "country":
                 if (PlayerPrefs.GetString(profile_id_allTeam+"currentTurnament")== "nationtriserius")
                 {
-                    if (id > 10)
-                    {
-                        id = 10;
-                    }
                     string[] getplatingcountry = getPlayingCountrys(PlayerPrefs.GetString(profile_id_allTeam + "player_Country"));
+                    if (id > getplatingcountry.Length - 1)
+                    {
+                        id = getplatingcountry.Length - 1;
+                    }
                     rVal = getplatingcountry[id];
                 }
                 else
