@@ -28,8 +28,8 @@ public class fielderCustomsetup : MonoBehaviour {
 
 	void OnEnable() {
 		Debug.Log (fieldControl.GetComponent<Batsmancontrol_opp> ().totalBallsIn_currentInn%6+" setup");
-		if (fieldControl.GetComponent<Batsmancontrol_opp> ().totalBallsIn_currentInn % 6 > 0) {
-			if (PlayerPrefs.GetInt ("OverCount") / (fieldControl.GetComponent<Batsmancontrol_opp> ().totalBallsIn_currentInn % 6) > PlayerPrefs.GetInt ("OverCount") / 3) {
+		if (fieldControl.GetComponent<Batsmancontrol_opp> ().totalBallsIn_currentInn / 6 > 0) {
+			if (fieldControl.GetComponent<Batsmancontrol_opp> ().totalBallsIn_currentInn / 6 >= PlayerPrefs.GetInt ("OverCount") / 3) {
 				newSetups = newSetups_nonPowerplay;
 			} else {
 				newSetups = newSetups_powerplay;
@@ -49,7 +49,7 @@ public class fielderCustomsetup : MonoBehaviour {
 
 	public void previous () {
 		fieldIndex--;
-		if (fieldIndex < 0) {
+		if (fieldIndex < 0 || fieldIndex >= newSetups.Length) {
 			fieldIndex = newSetups.Length-1;
 		}
 		showSetup ();
