@@ -513,7 +513,7 @@ public class addForceForBall : MonoBehaviour
                     }
                     if (generatedspeed > 1400f)
                     {
-                        generatedspeed = -300f;
+                        num = -300f;
                     }
                 }
                 break;
