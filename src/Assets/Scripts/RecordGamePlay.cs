@@ -240,6 +240,7 @@ public class RecordGamePlay : MonoBehaviour
             }
             else
             {
+                ball_parent.Add(this.gameObject.transform.parent);
                 ballPos.Add(defaultPos);
                 ballRot.Add(defaultRot);
             }
@@ -259,10 +260,17 @@ public class RecordGamePlay : MonoBehaviour
                 }
                 ball_obj.name = "replayBall";
                 ball_obj.GetComponent<Rigidbody>().useGravity = false;
+                if (count < ball_parent.Count)
+                {
+                    ball_obj.transform.parent = ball_parent[count];
+                }
                 ball_obj.transform.localPosition = ballPos[count];
                 ball_obj.transform.rotation = ballRot[count];
-                cam_obj.transform.position = camPos[count];
-                cam_obj.transform.rotation = camRot[count];
+                if (count < camPos.Count)
+                {
+                    cam_obj.transform.position = camPos[count];
+                    cam_obj.transform.rotation = camRot[count];
+                }
 
                 Vector3[] possition = (Vector3[])charPossition[count];
                 Quaternion[] rotatiom = (Quaternion[])charRotation[count];
@@ -438,6 +446,7 @@ public void stopRecord()
     {
         replay_new.SetActive(false);
         count = 0;
+        camCount = 0;
         startReplay(replayChk);
     }
 }
