@@ -384,7 +384,7 @@ public class ausleague : AllTeam
 				{
 					PlayerPrefs.SetString("fixture_t1_" + num2, this.teamNames[n]);
 					PlayerPrefs.SetString("fixture_t2_" + num2, this.teamNames_opp[n]);
-					PlayerPrefs.SetString("fixture_date" + num2, this.date_pl[n] + (2015 + PlayerPrefs.GetInt(this.profile_id + "currentYear")));
+					PlayerPrefs.SetString("fixture_date" + num2, this.date_pl[n].Substring(0, 6) + (2015 + PlayerPrefs.GetInt(this.profile_id + "currentYear")));
 					num2++;
 					if (num2 > 3)
 					{
