@@ -48,9 +48,10 @@ public class lifestyle_scroll : MonoBehaviour
         {
             if (PlayerPrefs.GetInt(profile_id + "life" + i) > 0)
             {
-                lifecount = i;
+                lifecount = i + 1;
                 image_change.sprite = lifeStyle[i];
                 isSkip = true;
+                break;
             }
         }
         if (!isSkip)
@@ -60,9 +61,10 @@ public class lifestyle_scroll : MonoBehaviour
 
                 if (PlayerPrefs.GetInt(profile_id + "property" + i) > 0)
                 {
-                    propertycount = i;
+                    propertycount = i + 1;
                     image_change.sprite = property[i];
                     isSkip = true;
+                    break;
                 }
             }
         }
