@@ -982,6 +982,10 @@ public class matchResultFixing : MonoBehaviour {
                             return drop;
                         }
 
+                        hunderds = 0;
+                        fifty = 0;
+                        avgVal = 0.0f;
+                        isNotout = 0;
                         for (int i = scoreStorePlayer; i > scoreStorePlayer - PlayerPrefs.GetInt(profile_id_fixture + "state_div_chance"); i--)
                         {
                             if (PlayerPrefs.GetInt(myscore + i) > 99)
@@ -999,7 +1003,7 @@ public class matchResultFixing : MonoBehaviour {
                                 isNotout++;
                             }
                         }
-                        avgVal = avgVal / PlayerPrefs.GetInt(profile_id_fixture + "int_state_chance");
+                        avgVal = avgVal / PlayerPrefs.GetInt(profile_id_fixture + "state_div_chance");
                         if (PlayerPrefs.GetInt(myscore + scoreStorePlayer) >= 30 || (avgVal >= 40))
                         {
                             PlayerPrefs.SetInt(profile_id_fixture + "state_div_chance", 5);
