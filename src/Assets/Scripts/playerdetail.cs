@@ -39,7 +39,7 @@ public class playerdetail : MonoBehaviour {
 			if (val < 1000)
 			{
 				num2 = val % 1000;
-				text = num2.ToString();
+				text = secondBatch ? num2.ToString() + "," + text : num2.ToString();
 				num = 0;
 			}
 			else
