@@ -76,11 +76,11 @@ public class HubTests
         Assert.False(rel.Activity_lock[1].activeSelf);
         rel.Submit_Activity(2);                               // "Buy a Gift"
 
-        Assert.Equal(51, PlayerPrefs.GetInt("relaction_family"));
+        Assert.Equal(52, PlayerPrefs.GetInt("relaction_family"));
         Assert.Equal(45f, PlayerPrefs.GetFloat("fitnessValue"));
         Assert.Equal(0, PlayerPrefs.GetInt("relaction_activity"));
         Assert.Equal(1, PlayerPrefs.GetInt("ActivityForFamily1"));
-        Assert.Equal(0.51f, rel.ShowCurrentRelation.value);
+        Assert.Equal(0.52f, rel.ShowCurrentRelation.value);
         Assert.True(rel.Activity_lock[1].activeSelf);
         Assert.Null(Engine.LastException);
     }

@@ -53,7 +53,7 @@ public class relationshipActivity : MonoBehaviour {
 		{
 			for(int i=0;i<activity_btn.Length;i++)
 			{
-				if(PlayerPrefs.GetInt(ActivityNames[i])<3)
+				if(PlayerPrefs.GetInt(profile_id+ActivityNames[i])<3)
 				{
 					activity_btn[i].SetActive(false);
 					if(!isEndo&&i==4)
@@ -93,14 +93,14 @@ public class relationshipActivity : MonoBehaviour {
 		{
 			if(i==4)
 			{
-				if(isEndo&&PlayerPrefs.GetInt(ActivityNames[i])<3)
+				if(isEndo&&PlayerPrefs.GetInt(profile_id+ActivityNames[i])<3)
 				{
 					bol=false;break;
 				}
 			}
 			else
 			{
-				if(PlayerPrefs.GetInt(ActivityNames[i])<3){
+				if(PlayerPrefs.GetInt(profile_id+ActivityNames[i])<3){
 					bol=false;break;
 				}
 			}
@@ -112,10 +112,10 @@ public class relationshipActivity : MonoBehaviour {
 		int ret = 1;
 		switch(Actno)
 		{
-		case 1:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-3);
+		case 1:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-3);ret=rcount[0];
 			break;
-		case 2:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-5);break;
-		case 3:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-10);break;
+		case 2:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-5);ret=rcount[1];break;
+		case 3:PlayerPrefs.SetFloat(profile_id+"fitnessValue",PlayerPrefs.GetFloat(profile_id+"fitnessValue")-10);ret=rcount[2];break;
 		}
 		return ret;
 	}
@@ -127,7 +127,7 @@ public class relationshipActivity : MonoBehaviour {
 			Activity_Names[i].text=Activitys[id][i];
 			Activity_E_val[i].text="E :"+ecount[i];
 			Activity_R_val[i].text="R :+"+rcount[i];
-			if(PlayerPrefs.GetInt(ActivityNames[id]+i)>0||PlayerPrefs.GetInt(profile_id+"relaction_activity")<=0)
+			if(PlayerPrefs.GetInt(profile_id+ActivityNames[id]+i)>0||PlayerPrefs.GetInt(profile_id+"relaction_activity")<=0)
 			{
 				Activity_lock[i].SetActive(true);
 			}
@@ -195,18 +195,18 @@ public class relationshipActivity : MonoBehaviour {
     }
 	public void resetActivity()
 	{
-		PlayerPrefs.SetInt("ActivityForFamily",0);
-		PlayerPrefs.SetInt("ActivityForFans",0);
-		PlayerPrefs.SetInt("ActivityForEndo",0);
-		PlayerPrefs.SetInt("ActivityForcoach",0);
-		PlayerPrefs.SetInt("ActivityForTeam",0);
+		PlayerPrefs.SetInt(profile_id+"ActivityForFamily",0);
+		PlayerPrefs.SetInt(profile_id+"ActivityForFans",0);
+		PlayerPrefs.SetInt(profile_id+"ActivityForEndo",0);
+		PlayerPrefs.SetInt(profile_id+"ActivityForcoach",0);
+		PlayerPrefs.SetInt(profile_id+"ActivityForTeam",0);
 		for(int i=0;i<3;i++)
 		{
-			PlayerPrefs.SetInt("ActivityForFamily"+i,0);
-			PlayerPrefs.SetInt("ActivityForFans"+i,0);
-			PlayerPrefs.SetInt("ActivityForEndo"+i,0);
-			PlayerPrefs.SetInt("ActivityForcoach"+i,0);
-			PlayerPrefs.SetInt("ActivityForTeam"+i,0);
+			PlayerPrefs.SetInt(profile_id+"ActivityForFamily"+i,0);
+			PlayerPrefs.SetInt(profile_id+"ActivityForFans"+i,0);
+			PlayerPrefs.SetInt(profile_id+"ActivityForEndo"+i,0);
+			PlayerPrefs.SetInt(profile_id+"ActivityForcoach"+i,0);
+			PlayerPrefs.SetInt(profile_id+"ActivityForTeam"+i,0);
 		}
 	}   
 }
