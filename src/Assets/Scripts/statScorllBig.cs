@@ -33,8 +33,8 @@ public class statsScroll : MonoBehaviour {
 			stats_val [11] = "NA";
 		}
 		float sr = 0;
-		if (PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid")) > 0) {
-			sr = PlayerPrefs.GetInt (profile_id + "runscount" + PlayerPrefs.GetInt ("mid")) * 100 / PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid"));
+		if (PlayerPrefs.GetInt (profile_id + "ballfaced" + i) > 0) {
+			sr = PlayerPrefs.GetInt (profile_id + "runscount" + i) * 100 / PlayerPrefs.GetInt (profile_id + "ballfaced" + i);
 		}
 		stats_val [12] = (sr + string.Empty);
 		gameObject.SendMessage("ScrollStats");
