@@ -32,16 +32,17 @@ public class stats_show : MonoBehaviour {
 			thirty.text = (PlayerPrefs.GetInt (profile_id + "30s" + 0) + PlayerPrefs.GetInt (profile_id + "30s" + 1) + PlayerPrefs.GetInt (profile_id + "30s" + 2)) + string.Empty;
 			fours.text = (PlayerPrefs.GetInt (profile_id + "4s" + 0) + PlayerPrefs.GetInt (profile_id + "4s" + 1) + PlayerPrefs.GetInt (profile_id + "4s" + 2)) + string.Empty;
 			sixs.text = (PlayerPrefs.GetInt (profile_id + "6s" + 0) + PlayerPrefs.GetInt (profile_id + "6s" + 1) + PlayerPrefs.GetInt (profile_id + "6s" + 2)) + string.Empty;
-			int inns_id = PlayerPrefs.GetInt (profile_id + "innsCount" + PlayerPrefs.GetInt ("mid"));
-			int notout_id = PlayerPrefs.GetInt (profile_id + "notout" + PlayerPrefs.GetInt ("mid"));
-			float runs_new = PlayerPrefs.GetInt (profile_id + "runscount" + PlayerPrefs.GetInt ("mid"));
+			int inns_id = PlayerPrefs.GetInt (profile_id + "innsCount" + 0) + PlayerPrefs.GetInt (profile_id + "innsCount" + 1) + PlayerPrefs.GetInt (profile_id + "innsCount" + 2);
+			int notout_id = PlayerPrefs.GetInt (profile_id + "notout" + 0) + PlayerPrefs.GetInt (profile_id + "notout" + 1) + PlayerPrefs.GetInt (profile_id + "notout" + 2);
+			float runs_new = PlayerPrefs.GetInt (profile_id + "runscount" + 0) + PlayerPrefs.GetInt (profile_id + "runscount" + 1) + PlayerPrefs.GetInt (profile_id + "runscount" + 2);
 			if (inns_id > notout_id) {
 				runs_new = (int)((runs_new * 100) / (inns_id - notout_id)) / 100f;
 			}
 			avg.text = runs_new + string.Empty;
 			float sr_f = 0;
-			if (PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid")) > 0) {
-				sr_f = PlayerPrefs.GetInt (profile_id + "runscount" + PlayerPrefs.GetInt ("mid")) * 100 / PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid"));
+			int bf_total = PlayerPrefs.GetInt (profile_id + "ballfaced" + 0) + PlayerPrefs.GetInt (profile_id + "ballfaced" + 1) + PlayerPrefs.GetInt (profile_id + "ballfaced" + 2);
+			if (bf_total > 0) {
+				sr_f = (PlayerPrefs.GetInt (profile_id + "runscount" + 0) + PlayerPrefs.GetInt (profile_id + "runscount" + 1) + PlayerPrefs.GetInt (profile_id + "runscount" + 2)) * 100 / bf_total;
 			}
 			sr.text = (sr_f + string.Empty);
 
@@ -70,8 +71,8 @@ public class stats_show : MonoBehaviour {
 				avg.text = "NA";
 			}
 			float sr_f = 0;
-			if (PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid")) > 0) {
-				sr_f = PlayerPrefs.GetInt (profile_id + "runscount" + PlayerPrefs.GetInt ("mid")) * 100 / PlayerPrefs.GetInt (profile_id + "ballfaced" + PlayerPrefs.GetInt ("mid"));
+			if (PlayerPrefs.GetInt (profile_id + "ballfaced" + matchIndex) > 0) {
+				sr_f = PlayerPrefs.GetInt (profile_id + "runscount" + matchIndex) * 100 / PlayerPrefs.GetInt (profile_id + "ballfaced" + matchIndex);
 			}
 			sr.text = (sr_f + string.Empty);
 		}
