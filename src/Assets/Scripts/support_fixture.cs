@@ -44,6 +44,8 @@ public class support_fixture : MonoBehaviour {
 		if(!isStopScroll)
 		{
 			yield return new WaitForSeconds(animdelay);
+			if (isStopScroll)
+				yield break;
 			counter++;
 			changeScroll (counter);
 			yield return new WaitForSeconds (0.1f);
