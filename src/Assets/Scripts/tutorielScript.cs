@@ -75,6 +75,10 @@ public class tutorielScript : MonoBehaviour
             PlayerPrefs.SetInt("tut_id", val);
             showallBlocks();
             removeById(val);
+            if (PlayerPrefs.GetInt("tut_id") != val)
+            {
+                return;
+            }
             if (tut_str[val] != "break")
             {
                 tutoriel_box.SetActive(true);
