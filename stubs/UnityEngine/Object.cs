@@ -221,6 +221,7 @@ namespace UnityEngine
             if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
             return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 1 ? new[] { value } : null));
         }
+        public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null); }
 
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
         public void CancelInvoke() { Engine.CancelInvoke(this, null); }

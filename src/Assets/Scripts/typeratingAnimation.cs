@@ -17,7 +17,8 @@ public class typeratingAnimation : MonoBehaviour
         isTypeEnd = false;
         doc = val;
         Box = box_item;
-        this.gameObject.SendMessage("startTyping");
+        StopAllCoroutines();
+        StartCoroutine(startTyping());
     }
 
     IEnumerator startTyping()
