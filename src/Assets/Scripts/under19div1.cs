@@ -189,8 +189,8 @@ public class under19div1 : AllTeam
 				}
 			}
 		}
-		PlayerPrefs.SetString ("final1", PlayerPrefs.GetString ("iplteam" + 0));
-		PlayerPrefs.SetString ("final2", PlayerPrefs.GetString ("iplteam" + 1));
+		PlayerPrefs.SetString (profile_id + "final1", PlayerPrefs.GetString ("iplteam" + 0));
+		PlayerPrefs.SetString (profile_id + "final2", PlayerPrefs.GetString ("iplteam" + 1));
 	}
 
 
