@@ -54,9 +54,9 @@ public class unityAdsScript : MonoBehaviour
 		if(addCount>0)
 			return;
 		
-		addCount ++;
 		reward_type = id;
 	    if (Advertisement.IsReady("rewardedVideoZone")){
+			addCount ++;
 			var options = new ShowOptions { resultCallback = HandleShowResult };
 			Advertisement.Show("rewardedVideoZone", options);
 			}
@@ -79,6 +79,7 @@ public class unityAdsScript : MonoBehaviour
 
 	void HandleShowResult (ShowResult result)
 	{
+		addCount = 0;
 		switch (result)
 		{
 		case ShowResult.Finished:
