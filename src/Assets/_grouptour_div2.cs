@@ -482,7 +482,7 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final2");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetInt("matchPlayesInSession" , teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final2"));
             }
@@ -490,7 +490,7 @@ public class grouptour_div2 : AllTeam
             {
                 matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final1");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetInt("matchPlayesInSession" , teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final1"));
             }
