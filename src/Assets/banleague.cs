@@ -142,7 +142,7 @@ public class banleague : AllTeam {
                     
                     PlayerPrefs.SetString("fixture_t1_" + countFix, teamNames[i]);
                     PlayerPrefs.SetString("fixture_t2_" + countFix, teamNames_opp[i]);
-                    PlayerPrefs.SetString("fixture_date" + countFix,date_pl[i]+(2015+ PlayerPrefs.GetInt(profile_id+ "currentYear")));
+                    PlayerPrefs.SetString("fixture_date" + countFix,date_pl[i].Substring(0, 6)+(2015+ PlayerPrefs.GetInt(profile_id+ "currentYear")));
                     countFix++;
                     if (countFix > 3)
                         break;
