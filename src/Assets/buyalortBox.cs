@@ -195,7 +195,7 @@ public class buyalortBox : MonoBehaviour {
 			if (!bat_isInapp[id]) {
 				if (PlayerPrefs.GetInt (profile_id+"CashInHand") >= batPrice [id]) {
 					PlayerPrefs.SetInt (profile_id + "kids" + id, PlayerPrefs.GetInt (profile_id + "kids" + id) + batcount [id]);
-					PlayerPrefs.SetInt (profile_id+"relaction_activity", PlayerPrefs.GetInt (profile_id+"relaction_activity") + bat_relaction [id]);
+					PlayerPrefs.SetInt (profile_id+"relaction_activity", PlayerPrefs.GetInt (profile_id+"relaction_activity") + (id < bat_relaction.Length ? bat_relaction [id] : 0));
 					PlayerPrefs.SetInt (profile_id+"CashInHand", PlayerPrefs.GetInt (profile_id+"CashInHand") - batPrice [id]);
 					if (PlayerPrefs.GetString (profile_id+"isTutoriel").ToLower() != "y") {
 						success_alort.SetActive (true);		
