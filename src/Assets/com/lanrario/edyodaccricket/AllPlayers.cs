@@ -123,7 +123,7 @@ public partial class AllPlayers : AllTeam
             {
                 if (PlayerPrefs.GetInt(profile_id_allPlayer + "myplayingplace") < 10 && PlayerPrefs.GetInt("dropcount") <= 0)
                 {
-                    if (PlayerPrefs.GetInt("user_bat_id") < 5)
+                    if (PlayerPrefs.GetInt("user_bat_id") < 8)
                     {
                         batsmanHand[PlayerPrefs.GetInt("user_bat_id")] = PlayerPrefs.GetString(profile_id_allPlayer + "player_batting_style");
                     }
