@@ -104,7 +104,7 @@ public class div1tur1 : AllTeam {
         PlayerPrefs.SetString ("oppCountryDress", "nil");
 
         PlayerPrefs.SetString ("myTeam", myTeamname);
-        lastmatch_self = PlayerPrefs.GetInt ("matchPlayesInSession");
+        lastmatch_self = PlayerPrefs.GetInt (profile_id + "matchPlayesInSession");
         if (lastmatch_self == 0) {
             for (int t = lastmatch_self; t < teamNames.Length; t++) {
                 PlayerPrefs.SetString (profile_id + "div1tur1" + t, "nil");
@@ -196,8 +196,8 @@ public class div1tur1 : AllTeam {
 
                     }
                 }
-                PlayerPrefs.SetString ("final" + 1, PlayerPrefs.GetString ("iplteam" + 0));
-                PlayerPrefs.SetString ("final" + 2, PlayerPrefs.GetString ("iplteam" + 1));
+                PlayerPrefs.SetString (profile_id + "final" + 1, PlayerPrefs.GetString ("iplteam" + 0));
+                PlayerPrefs.SetString (profile_id + "final" + 2, PlayerPrefs.GetString ("iplteam" + 1));
 
                 simulateFinals ();
             } else {
