@@ -273,7 +273,7 @@ public class pakleague : AllTeam
 				if(teamNames[i]==myTeamname || teamNames_opp[i]==myTeamname){
 					PlayerPrefs.SetString("fixture_t1_"+j,teamNames[i]);
 					PlayerPrefs.SetString("fixture_t2_"+j,teamNames_opp[i]);
-					PlayerPrefs.SetString("fixture_date"+j,date_pl[i]+(2015+PlayerPrefs.GetInt(profile_id+"currentYear")));
+					PlayerPrefs.SetString("fixture_date"+j,date_pl[i].Substring(0,6)+(2015+PlayerPrefs.GetInt(profile_id+"currentYear")));
 					j++;
 					if(j>3){
 						break;
