@@ -253,7 +253,7 @@ public class Fieldercreation_opp : ChangeTexture
 		int[] temp = new int[bowlercount];
 		int count1 = 0;
 		bool isset = false;
-		overLimit = PlayerPrefs.GetInt("OverCount") / 5;
+		overLimit = (PlayerPrefs.GetInt("OverCount") + 4) / 5;
 
 		this.gameObject.SendMessage("skipOverState",false);
 
@@ -283,14 +283,14 @@ public class Fieldercreation_opp : ChangeTexture
 				}
 			}
 		}
-		int randomindex = UnityEngine.Random.Range(0, count1 - 1);
+		int randomindex = UnityEngine.Random.Range(0, count1);
 
 
 
 
 		if (count1_player > 0 && UnityEngine.Random.Range(0,10) < 8)
 		{
-			randomindex = UnityEngine.Random.Range(0, count1_player - 1);
+			randomindex = UnityEngine.Random.Range(0, count1_player);
 
 
 			for (int i = 0; i < count1; i++)
@@ -805,7 +805,7 @@ public class Fieldercreation_opp : ChangeTexture
 										Collider_fast.SetActive(false);
 										Collider_medium.SetActive(false);
 										control = fielders[i].GetComponent<Animator>();
-										if (bowl_type != "spin" && bowl_type != "legspin")
+										if (bowl_type != "spin" && bowl_type != "legspin" && bowl_type.ToLower() != "medium")
 										{
 											control.runtimeAnimatorController = All_idle_anim;
 											if(bowlerHand[currentBowlerID].ToLower() == "right"){
