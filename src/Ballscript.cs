@@ -1400,7 +1400,8 @@ public class Ballscript : addForceForBall {
 
 	public void EscapeState ()
 	{
-		if (Vector3.Distance (Keeper.transform.position, gameObject.transform.position) < Vector3.Distance (GameObject.Find ("Bowl").transform.position, gameObject.transform.position)) {
+		GameObject bowl = GameObject.Find ("Bowl");
+		if (!(bool)bowl || Vector3.Distance (Keeper.transform.position, gameObject.transform.position) < Vector3.Distance (bowl.transform.position, gameObject.transform.position)) {
 			if (!ballEndChk) {
 				ballEndChk = true;
 				gameObject.GetComponent<Renderer> ().enabled = false;
