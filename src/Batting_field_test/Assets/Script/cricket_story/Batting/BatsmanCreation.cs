@@ -861,8 +861,9 @@ public class BatsmanCreation : ChangeTexture
         }
         base.gameObject.SendMessage("autoSimulateController", true);
         partnershiprun += currentRun;
+        bool flag2 = isWicket_walkout;
         isWicket_walkout = false;
-        if (isWicket_walkout && flag)
+        if (flag2 && flag)
         {
             isWicket_walkout = false;
             base.gameObject.SendMessage("removeBatandField_cele");
@@ -1834,8 +1835,8 @@ public class BatsmanCreation : ChangeTexture
         batsmanWalkStatus = true;
         if (Batsman1ID == val)
         {
-            Object.Destroy(batsman1);
-            batsman1 = null;
+            Object.Destroy(batsman1.GetComponent<Batinganimation>());
+            Object.Destroy(batsman1.GetComponent<MovementControl>());
             batsman2.GetComponent<Animator>().runtimeAnimatorController = NonStriker;
             batsman2.AddComponent<NonStriker>();
             batsman2.transform.eulerAngles = new Vector3(0f, -284.439f, 0f);
@@ -1843,8 +1844,8 @@ public class BatsmanCreation : ChangeTexture
         }
         else
         {
-            Object.Destroy(batsman2);
-            batsman2 = null;
+            Object.Destroy(batsman2.GetComponent<Batinganimation>());
+            Object.Destroy(batsman2.GetComponent<MovementControl>());
             batsman1.GetComponent<Animator>().runtimeAnimatorController = NonStriker;
             batsman1.AddComponent<NonStriker>();
             batsman1.transform.eulerAngles = new Vector3(0f, -284.439f, 0f);
