@@ -108,6 +108,7 @@ public class FacebookTests
             PlayerPrefs.SetInt("kids" + save, 1); // a kit bought before each save
             PlayerPrefs.SetInt("runscount2", 87 * save);
             db.saveData();
+            Engine.Run(1); // the write is answered on the frame loop
             Assert.Equal("Successfully save your Career.", db.Desc_saveandLoad.text);
 
             PlayerPrefs.DeleteAll();

@@ -13,6 +13,7 @@ namespace Firebase.Extensions
     {
         static readonly TaskScheduler mainThread = new MainThreadScheduler();
 
+        public static Task ContinueWithOnMainThread(this Task task, Action<Task> continuation) { return task.ContinueWith(continuation, mainThread); }
         public static Task ContinueWithOnMainThread<T>(this Task<T> task, Action<Task<T>> continuation) { return task.ContinueWith(continuation, mainThread); }
 
         sealed class MainThreadScheduler : TaskScheduler

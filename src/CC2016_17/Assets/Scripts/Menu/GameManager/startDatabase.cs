@@ -46,6 +46,12 @@ public class startDatabase : MonoBehaviour
 
     protected void HandleResult(Facebook.Unity.IResult result)
     {
+        if (Facebook.Unity.AccessToken.CurrentAccessToken == null)
+        {
+            saveAndLoadAlort.SetActive(true);
+            Desc_saveandLoad.text = issave ? "Fail to save your Career." : "Fail to Load your Career.";
+            return;
+        }
         Debug.Log(Facebook.Unity.AccessToken.CurrentAccessToken.ToString());
         firebaseAuth();
     }
@@ -123,9 +129,19 @@ public class startDatabase : MonoBehaviour
         string json = JsonUtility.ToJson(user);
         if (user.player_Name != string.Empty && user.myCurrentStand != string.Empty)
         {
-            reference.Child("users").Child(Sound_Obj.GetComponent<FBScript>().user_id).Child("savedData").SetRawJsonValueAsync(json);
-            saveAndLoadAlort.SetActive(true);
-            Desc_saveandLoad.text = "Successfully save your Career.";
+            reference.Child("users").Child(Sound_Obj.GetComponent<FBScript>().user_id).Child("savedData").SetRawJsonValueAsync(json).ContinueWithOnMainThread(saveTask =>
+            {
+                saveAndLoadAlort.SetActive(true);
+                if (saveTask.IsFaulted || saveTask.IsCanceled)
+                {
+                    Debug.LogError("save error " + saveTask.Exception);
+                    Desc_saveandLoad.text = "Fail to save your Career.";
+                }
+                else
+                {
+                    Desc_saveandLoad.text = "Successfully save your Career.";
+                }
+            });
         }
         else
         {
@@ -157,6 +173,12 @@ public class startDatabase : MonoBehaviour
             else if (task.IsCompleted)
             {
                 Firebase.Database.DataSnapshot snapshot = task.Result;
+                if (snapshot == null || snapshot.Value == null)
+                {
+                    saveAndLoadAlort.SetActive(true);
+                    Desc_saveandLoad.text = "Fail to Load your Career.";
+                    return;
+                }
                 Dictionary<string, object> N_val = (Dictionary<string, object>)snapshot.Value;
                 Debug.Log(user.stringtoint(N_val["batdir_count"].ToString()) + " to chk for receive");
 
