@@ -168,7 +168,7 @@ public class infoDisplay : AllTeam {
 				info.text=currentArray[Random.Range(0,(currentArray.Length-1))];
 			}
 
-			info.text=PlayerPrefs.GetString(profile_id+"player_Country");
+			info_place.text=PlayerPrefs.GetString(profile_id+"player_Country");
 
 		}else if (PlayerPrefs.GetString (profile_id + "currentTurnament") == "aus_league") {
 
