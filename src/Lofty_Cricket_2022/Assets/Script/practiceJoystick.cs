@@ -215,7 +215,7 @@ public class practiceJoystick : MonoBehaviour
                 animation_name = "Pull_n_b";
                 if (length_type == "full")
                 {
-                    animation_name = "Filck_a_f";
+                    animation_name = "Filck_n_f";
                     animType = "flick";
                 }
             }
