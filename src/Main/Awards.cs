@@ -104,16 +104,16 @@ public class Awards : MonoBehaviour {
 		{
 			tick_icon[4].SetActive(false);
 		}
-		PlayerPrefs.SetInt("SeasonScore",0);
-		PlayerPrefs.SetInt("Seasonnotout",0);
-		PlayerPrefs.SetInt("Seasonballfaced",0);
-		PlayerPrefs.SetInt("SeasonHS",0);
-		PlayerPrefs.SetInt("Seasonfifty",0);
-		PlayerPrefs.SetInt("Seasonhundreds",0);
-		PlayerPrefs.SetInt("Seasonfours",0);
-		PlayerPrefs.SetInt("SeasonSix",0);
-		PlayerPrefs.SetInt("SeasonInns",0);
-		PlayerPrefs.SetInt("Seasonmatches",0);
+		PlayerPrefs.SetInt(profile_id + "SeasonScore",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonnotout",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonballfaced",0);
+		PlayerPrefs.SetInt(profile_id + "SeasonHS",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonfifty",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonhundreds",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonfours",0);
+		PlayerPrefs.SetInt(profile_id + "SeasonSix",0);
+		PlayerPrefs.SetInt(profile_id + "SeasonInns",0);
+		PlayerPrefs.SetInt(profile_id + "Seasonmatches",0);
 
 	}
 	public void showNextScreen()
