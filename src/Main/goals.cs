@@ -63,7 +63,7 @@ public class goals : MonoBehaviour {
 			break;
 		default:
 			score = 1200;
-			fifty = 2;
+			fifty = curr_year/2;
 			hundreds = curr_year /3;
 			four = 25+(curr_year);
 			six = 20+(curr_year/2);
