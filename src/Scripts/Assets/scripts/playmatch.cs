@@ -58,7 +58,7 @@ public class playmatch : MonoBehaviour {
 		string playingbat_profile = profile_id + "myplayingplace" + PlayerPrefs.GetInt ("mid");
 
 		GameObject.Find ("Sound_Obj").SendMessage ("PlayEffect","menutrans");
-		if(PlayerPrefs.GetFloat(profile_id +"fitnessValue")>=40 && PlayerPrefs.GetString(profile_id +"currentkit")!=string.Empty && PlayerPrefs.GetInt(playingbat_profile)<8)
+		if(PlayerPrefs.GetFloat(profile_id +"fitnessValue")>=40 && PlayerPrefs.GetInt(profile_id +"dropcount"+PlayerPrefs.GetInt("mid"))<=0 && PlayerPrefs.GetString(profile_id +"currentkit")!=string.Empty && PlayerPrefs.GetInt(playingbat_profile)<8)
 		{
 			
 
