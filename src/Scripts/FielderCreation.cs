@@ -215,7 +215,7 @@ public class FielderCreation : ChangeTexture
         int[] array = new int[11];
         int num = 0;
         bool flag = false;
-        overLimit = PlayerPrefs.GetInt("OverCount") / 5;
+        overLimit = (PlayerPrefs.GetInt("OverCount") + 4) / 5;
         int[] array2 = new int[11];
         int num2 = 0;
         Debug.Log("chk 2 " + num + " : " + bowlerIndex.Length + " : " + array.Length);
@@ -242,10 +242,10 @@ public class FielderCreation : ChangeTexture
                 }
             }
         }
-        int num3 = Random.Range(0, num - 1);
+        int num3 = Random.Range(0, num);
         if (num2 > 0 && Random.Range(0, 10) < 8)
         {
-            num3 = Random.Range(0, num2 - 1);
+            num3 = Random.Range(0, num2);
             for (int j = 0; j < num; j++)
             {
                 if (array[j] == array2[num3])
@@ -257,7 +257,7 @@ public class FielderCreation : ChangeTexture
         }
         else
         {
-            num3 = Random.Range(0, num - 1);
+            num3 = Random.Range(0, num);
         }
         for (int k = 0; k < bowlerIndex.Length; k++)
         {
@@ -633,7 +633,7 @@ public class FielderCreation : ChangeTexture
                             Collider_fast.SetActive(false);
                             Collider_medium.SetActive(false);
                             control = fielders[k].GetComponent<Animator>();
-                            if (bowl_type != "spin" && bowl_type != "legspin")
+                            if (bowl_type != "spin" && bowl_type != "legspin" && bowl_type.ToLower() != "medium")
                             {
                                 control.runtimeAnimatorController = All_idle_anim;
                                 if (bowlerHand[currentBowlerID].ToLower() == "right")
