@@ -131,13 +131,13 @@ public class win_celeberation : ChangeTexture {
 
 			if (PlayerPrefs.GetInt (profile_id + "pointscount") == 2)
 			{
-				if (PlayerPrefs.GetString("winner") != string.Empty)
+				if (PlayerPrefs.GetString(profile_id + "winner") != string.Empty)
 				{
 					if (PlayerPrefs.GetString("iplteam" + 0) == PlayerPrefs.GetString(profile_id + "winner"))
 					{
 						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 0) + "_win", PlayerPrefs.GetInt("iplteam_win" + 0) + 1);
 					}
-					else if (PlayerPrefs.GetString("iplteam" + 1) == PlayerPrefs.GetString("winner"))
+					else if (PlayerPrefs.GetString("iplteam" + 1) == PlayerPrefs.GetString(profile_id + "winner"))
 					{
 						PlayerPrefs.SetInt(PlayerPrefs.GetString("iplteam" + 1) + "_win", PlayerPrefs.GetInt("iplteam_win" + 1) + 1);
 					}
@@ -150,7 +150,7 @@ public class win_celeberation : ChangeTexture {
 					{
 						PlayerPrefs.SetString(profile_id + "winner", PlayerPrefs.GetString("iplteam" + 0));
 					}
-					winTeam = PlayerPrefs.GetString("winner");
+					winTeam = PlayerPrefs.GetString(profile_id + "winner");
 				}
 				else if (PlayerPrefs.GetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab")) == "tie")
 				{
@@ -649,7 +649,7 @@ public class win_celeberation : ChangeTexture {
 	}
 	int sc1,sc2;
 	public void gotoMycarrer(){
-		if (PlayerPrefs.GetString ("currentresultsetprefab") != "samplematch") {
+		if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") != "samplematch") {
 			string api_prefsvariable = profile_id + "myscore_" + PlayerPrefs.GetInt ("mid") + "_";
 			string api_prefsvariable_ballfaced = profile_id + "myscore_ballfaced_" + PlayerPrefs.GetInt ("mid") + "_";
 
