@@ -114,6 +114,7 @@ public class Batinganimation : MonoBehaviour {
 		
 		PlayerPrefs.SetString("playerhandtype", val);
 		Batsmentype = "1";
+		ZAdjestval = 1f;
 
 		if(val == "Left" || val.ToLower() == "left" || val == "Left"){
 			Batsmentype = "0";
@@ -221,7 +222,7 @@ public class Batinganimation : MonoBehaviour {
 		stopAll = true;
 	}
 
-	void FixedUpdate(){
+	void Update(){
 		if (anim && !stopAll) {
 			if (anim.GetCurrentAnimatorStateInfo (0).IsName ("takingguard")) {
 				gameObject.transform.localPosition = new Vector3 (9.000f, 0.000f, 22 * ZAdjestval);
@@ -325,17 +326,20 @@ public class Batinganimation : MonoBehaviour {
 				} else {
 					r_arrow = true;
 				}
-			} else if (Input.GetKeyDown (KeyCode.RightArrow)) {
+			}
+			if (Input.GetKeyDown (KeyCode.RightArrow)) {
 				if (Batsmentype == "1") {
 					r_arrow = true;
 				} else {
 					l_arrow = true;
 				}
 		
-			} else if (Input.GetKeyDown (KeyCode.UpArrow)) {
+			}
+			if (Input.GetKeyDown (KeyCode.UpArrow)) {
 				u_arrow = true;
 
-			} else if (Input.GetKeyDown (KeyCode.DownArrow)) {
+			}
+			if (Input.GetKeyDown (KeyCode.DownArrow)) {
 				d_arrow = true;
 
 			}
@@ -366,51 +370,67 @@ public class Batinganimation : MonoBehaviour {
 			if (activateChk) {
 				if (Input.GetKeyDown (KeyCode.F)) {
 					fkey = true;
-				} else if (Input.GetKeyDown (KeyCode.G)) {
+				}
+				if (Input.GetKeyDown (KeyCode.G)) {
 					gkey = true;
-				} else if (Input.GetKeyDown (KeyCode.H)) {
+				}
+				if (Input.GetKeyDown (KeyCode.H)) {
 					hkey = true;
-				} else if (Input.GetKeyUp (KeyCode.F)) {
+				}
+				if (Input.GetKeyUp (KeyCode.F)) {
 					fkey = false;
-				} else if (Input.GetKeyUp (KeyCode.G)) {
+				}
+				if (Input.GetKeyUp (KeyCode.G)) {
 					gkey = false;
-				} else if (Input.GetKeyUp (KeyCode.H)) {
+				}
+				if (Input.GetKeyUp (KeyCode.H)) {
 					hkey = false;
-				} else if (Input.GetKeyDown (KeyCode.S)) {
+				}
+				if (Input.GetKeyDown (KeyCode.S)) {
 					skey = true;
 		
-				} else if (Input.GetKeyDown (KeyCode.D)) {
+				}
+				if (Input.GetKeyDown (KeyCode.D)) {
 					dkey = true;
-				} else if (Input.GetKeyDown (KeyCode.RightAlt) || Input.GetKeyDown (KeyCode.LeftAlt)) {
+				}
+				if (Input.GetKeyDown (KeyCode.RightAlt) || Input.GetKeyDown (KeyCode.LeftAlt)) {
 					altkey = true;
 		
-				} else if (Input.GetKeyUp (KeyCode.LeftArrow)) {
+				}
+				if (Input.GetKeyUp (KeyCode.LeftArrow)) {
 					if (Batsmentype == "1") {
 						l_arrow = false;
 					} else {
 						r_arrow = false;
 					}
-				} else if (Input.GetKeyUp (KeyCode.RightArrow)) {
+				}
+				if (Input.GetKeyUp (KeyCode.RightArrow)) {
 					if (Batsmentype == "1") {
 						r_arrow = false;
 					} else {
 						l_arrow = false;
 					}
 		
-				} else if (Input.GetKeyUp (KeyCode.UpArrow)) {
+				}
+				if (Input.GetKeyUp (KeyCode.UpArrow)) {
 					u_arrow = false;
 					
-				} else if (Input.GetKeyUp (KeyCode.DownArrow)) {
+				}
+				if (Input.GetKeyUp (KeyCode.DownArrow)) {
 					d_arrow = false;
-				}  else if (Input.GetKeyUp (KeyCode.RightShift) || Input.GetKeyUp (KeyCode.LeftShift)) {
+				}
+				if (Input.GetKeyUp (KeyCode.RightShift) || Input.GetKeyUp (KeyCode.LeftShift)) {
 					shift = false;
 		
-				} else if (Input.GetKeyUp (KeyCode.S)) {
+				}
+				if (Input.GetKeyUp (KeyCode.S)) {
 					skey = false;
 		
-				} else if (Input.GetKeyUp (KeyCode.D)) {
+				}
+				if (Input.GetKeyUp (KeyCode.D)) {
 					dkey = false;
-				} else if (Input.GetKeyUp (KeyCode.RightAlt) || Input.GetKeyUp (KeyCode.LeftAlt)) {
+				}
+				if (Input.GetKeyUp (KeyCode.RightAlt) || Input.GetKeyUp (KeyCode.LeftAlt)) {
 					altkey = false;
 		
 				}
