@@ -721,7 +721,6 @@ public class Batsmancontrol_opp : ChangeTexture
 
         if (!gameObject.GetComponent<UserSimulation>().isSkipCutScene())
         {
-            isWicket_walkout = false;
             if (isWicket_walkout)
             {
                 isWicket_walkout = false;
@@ -1644,13 +1643,11 @@ public class Batsmancontrol_opp : ChangeTexture
             gameObject.SendMessage("autoSimulateController", false);
             if (Batsman1ID == val)
             {
-                BatsmanReadytoCut_Scane(val);
                 batsman1.AddComponent<WalkToGroundIn>();
                 batsman1.SendMessage("LoadController", StrikerControl_left_in);
             }
             else
             {
-                BatsmanReadytoCut_Scane(val);
                 batsman2.AddComponent<WalkToGroundIn>();
                 batsman2.SendMessage("LoadController", StrikerControl_left_in);
             }
