@@ -388,8 +388,8 @@ public class div2tur1 : AllTeam
 
                 }
 
-                PlayerPrefs.SetString("final"+1 , PlayerPrefs.GetString("iplteam"+0));
-                PlayerPrefs.SetString("final"+2 , PlayerPrefs.GetString("iplteam"+1));
+                PlayerPrefs.SetString(profile_id+"final"+1 , PlayerPrefs.GetString("iplteam"+0));
+                PlayerPrefs.SetString(profile_id+"final"+2 , PlayerPrefs.GetString("iplteam"+1));
 
 				simulateFinals();
 				
