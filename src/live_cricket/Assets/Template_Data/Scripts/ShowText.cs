@@ -102,15 +102,15 @@ public class ShowText : relationshipupgrade
             {
                 if (val1 > val2)
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), PlayerPrefs.GetString("myTeam"));
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), PlayerPrefs.GetString("myTeam"));
                 }
                 else if (val1 < val2)
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), PlayerPrefs.GetString("myOpp"));
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), PlayerPrefs.GetString("myOpp"));
                 }
                 else
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), "tie");
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), "tie");
                 }
 
 
@@ -119,15 +119,15 @@ public class ShowText : relationshipupgrade
             {
                 if (val1 < val2)
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), PlayerPrefs.GetString("myTeam"));
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), PlayerPrefs.GetString("myTeam"));
                 }
                 else if (val1 > val2)
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), PlayerPrefs.GetString("myOpp"));
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), PlayerPrefs.GetString("myOpp"));
                 }
                 else
                 {
-                    PlayerPrefs.SetString(PlayerPrefs.GetString("currentresultsetprefab"), "tie");
+                    PlayerPrefs.SetString(PlayerPrefs.GetString(profile_id + "currentresultsetprefab"), "tie");
                 }
             }
 
@@ -288,7 +288,7 @@ public class ShowText : relationshipupgrade
             }
             if (PlayerPrefs.GetInt(profile_id + "playercurrentrun") >= 100)
             {
-                achievemntsum += (PlayerPrefs.GetInt("mycontract_amd") * 2) / 10;
+                achievemntsum += (PlayerPrefs.GetInt(profile_id + "mycontract_amd") * 2) / 10;
             }
             else if (PlayerPrefs.GetInt(profile_id+ "playercurrentrun") >= 50)
             {
