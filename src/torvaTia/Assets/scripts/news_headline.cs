@@ -308,7 +308,7 @@ public class news_headline : AllTeam {
 						}
 
 						if (PlayerPrefs.GetString ("playerOut_state") != "y") {
-							tmp = Join_prefix ();
+							tmp = Join_prefix () + tmp;
 						}
 					}
 				} else if (PlayerPrefs.GetInt (profile_id + "playercurrentrun") >= 30) {
@@ -342,9 +342,6 @@ public class news_headline : AllTeam {
 					default:				
 						tmp =Join_prefix() + PlayerPrefs.GetString(profile_id+"player_Name") + " fails to make a big impact";
 						break;
-					}
-					if (PlayerPrefs.GetString ("playerOut_state") != "y") {
-						tmp = Join_prefix ();
 					}
 				} else {
 					string[] temp_arr = new string[] {  PlayerPrefs.GetString(profile_id+"player_Name") + " fails to fire ",  PlayerPrefs.GetString(profile_id+"player_Name") + " disappoints", PlayerPrefs.GetString(profile_id+"player_Name") + " gets out cheaply ", PlayerPrefs.GetString(profile_id+"player_Name") + " gets out cheaply ",PlayerPrefs.GetString(profile_id+"player_Name") + " doesn't have a clue", PlayerPrefs.GetString(profile_id+"player_Name") + " succumbs to pressure",PlayerPrefs.GetString(profile_id+"player_Name") + " fails to light the crowd up", PlayerPrefs.GetString(profile_id+"player_Name") + " not worth mentioning ", PlayerPrefs.GetString(profile_id+"player_Name") + " fails miserably ",  PlayerPrefs.GetString(profile_id+"player_Name") + " clueless on batting" };
@@ -402,9 +399,6 @@ public class news_headline : AllTeam {
 								break;			
 							}
 						}
-					}
-					if (PlayerPrefs.GetString ("playerOut_state") != "y") {
-						tmp = Join_prefix ();
 					}
 				}
 			} else if (PlayerPrefs.GetString (profile_id + "resultfornews").Equals (PlayerPrefs.GetString ("myTeam"))) {
