@@ -101,9 +101,10 @@ public class walkout_batsman : MonoBehaviour
                 gameObject.transform.position = new Vector3(-39.25853f, this.transform.position.y, -6.636534f);
                 if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 1.2f && PlayerPrefs.GetInt(profile_id + "playercurrentrun") >= 50)
                 {
+                    isEndWalk = true;
                     gameObject.SendMessage("Resetfifty");
                 }
-                else if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.4f)
+                else if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.4f && PlayerPrefs.GetInt(profile_id + "playercurrentrun") < 50)
                 {
                     gameObject.SendMessage("normalfifty");
                 }
