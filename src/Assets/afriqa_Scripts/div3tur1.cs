@@ -195,7 +195,7 @@ public class div3tur1 : AllTeam
 		}
 		CalculatePoints();
 		if (isGL) {
-			if(PlayerPrefs.GetString("final"+1)==string.Empty)
+			if(PlayerPrefs.GetString(profile_id + "final"+1)==string.Empty)
 			{    
 				for(int i=0;i<10;i++)
 				{ 
