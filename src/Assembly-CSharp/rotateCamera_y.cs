@@ -13,7 +13,7 @@ public class rotateCamera_y : MonoBehaviour
 	{
 		if (base.gameObject.GetComponent<Camera>().enabled)
 		{
-			tiltAngle += 5f;
+			tiltAngle = 5f;
 			float num = Input.GetAxis("Horizontal") * tiltAngle;
 			float num2 = Input.GetAxis("Vertical") * tiltAngle;
 			Quaternion b = Quaternion.Euler(num2, yval, num);
