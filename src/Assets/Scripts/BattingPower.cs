@@ -20,8 +20,8 @@ public class BattingPower : MonoBehaviour {
 			}
 			power_add= PlayerPrefs.GetFloat("currentkitPower");			
 			//==== minus currentkit
-			PlayerPrefs.SetInt(PlayerPrefs.GetString(profile_id+"currentkit"),PlayerPrefs.GetInt(PlayerPrefs.GetString(profile_id+"currentkit"))-1);			
-			if(PlayerPrefs.GetInt(PlayerPrefs.GetString(profile_id+"currentkit"))<=0){
+			PlayerPrefs.SetInt(profile_id+PlayerPrefs.GetString(profile_id+"currentkit"),PlayerPrefs.GetInt(profile_id+PlayerPrefs.GetString(profile_id+"currentkit"))-1);			
+			if(PlayerPrefs.GetInt(profile_id+PlayerPrefs.GetString(profile_id+"currentkit"))<=0){
 				PlayerPrefs.SetString(profile_id+"currentkit",string.Empty);
 			}
 		}			
