@@ -52,7 +52,7 @@ public class ballflow : MonoBehaviour
         GameObject.Find(PlayerPrefs.GetString("currentControl")).SendMessage("DeactivateField", string.Empty);
         GameObject.Find(PlayerPrefs.GetString("currentControl")).SendMessage("isStopUpdateForGameplay", false);
         GameObject.Find("nonstriker").SendMessage("moveNonstrikettocrease");
-        if (obj.name == "Bowl" ||
+        if (obj.name == "Bowl" || !GameObject.Find("Bowl") ||
             Vector3.Distance(obj.transform.position, GameObject.Find("Wicket Keeper")
                 .transform.position) <= Vector3.Distance(obj.transform.position,
                 GameObject.Find("Bowl").transform.position))
