@@ -251,4 +251,30 @@ public class HubTests
         Assert.Equal("Captain", badge.myRole.text);
         Assert.Null(Engine.LastException);
     }
+
+    // A dropped player who is fit, has a kit and a top-8 place: the match button plays the match without him and counts the drop down.
+    [Fact]
+    public void DroppedPlayerIsLeftOutOfTheMatchAndServesTheDrop()
+    {
+        Scene.Fresh();
+        Scene.NewCareer("Asha");
+        SoundObj();
+        Scene.BootGameDetail();
+        PlayerPrefs.SetInt("mid", 4);
+        PlayerPrefs.SetFloat("fitnessValue", 60);
+        PlayerPrefs.SetString("currentkit", "kids0");
+        PlayerPrefs.SetInt("myplayingplace4", 3);
+        PlayerPrefs.SetInt("dropcount4", 1);
+        var play = Scene.Add<playmatch>("playmatch");
+        play.news_papper = Scene.Held(Scene.Add<news_headline>("newspaper"), 8).gameObject;
+        play.match_fixture = Scene.Held(Scene.Add<matchFixure>("matchDecider")).gameObject;
+        Scene.Held(play);
+        Engine.Frame();
+
+        play.ShowDesc();
+        play.Start_Play();
+        Engine.Run(2);
+        Assert.NotEqual("playgame", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Equal(0, PlayerPrefs.GetInt("dropcount4"));
+    }
 }

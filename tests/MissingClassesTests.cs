@@ -1,6 +1,7 @@
 // The classes of issue 6 in the jobs that wait on them: the toss (J29), the after-match relationships (J39),
 // the effects canvas and the over's Hawk-Eye (J40), the milestone panel and the skip button (J41).
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -162,6 +163,21 @@ public class MissingClassesTests
         Assert.Contains(hawk._parent.GetComponentsInChildren<Transform>(), t => t.name == "HawkEye_child");
         Engine.Wait(5f);
         Assert.DoesNotContain(hawk._parent.GetComponentsInChildren<Transform>(true), t => t.name == "HawkEye_child");
+    }
+
+    // The ball stopped before the stumps (its last two positions the same): the Hawk-Eye still draws its path.
+    [Fact]
+    public void HawkEyeOfABallThatStoppedIsDrawn()
+    {
+        Scene.Fresh();
+        var hawk = Scene.Held(Scene.Add<HawkEye>("GameController"));
+        Go("striker"); Go("nonstriker");
+        var ball = Go("Spheres(Clone)");
+        hawk.startHawk(ball);
+        foreach (float x in new[] { 0f, 1f, 2f, 2f }) { ball.transform.position = new Vector3(x, 1f, 0f); Engine.Wait(0.05f); }
+        var drawn = Task.Run(() => { hawk.endHawk(); hawk.showHawkFewSec(); Engine.Wait(1f); });
+        Assert.True(drawn.Wait(5000));
+        Assert.Contains(hawk._parent.GetComponentsInChildren<Transform>(), t => t.name == "HawkEye_child");
     }
 
     [Fact]

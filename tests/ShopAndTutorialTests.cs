@@ -67,6 +67,45 @@ public class ShopAndTutorialTests
         Assert.Null(Engine.LastException);
     }
 
+    // A cash-priced bat from the second row (ids 6 to 9): its count, its price and the success alert as for the first row.
+    [Fact]
+    public void BatFromTheSecondRowBoughtWithCash_IsPaidFor()
+    {
+        Scene.Fresh();
+        SoundObj();
+        PlayerPrefs.SetInt("CashInHand", 100);
+        var shop = Shop();
+        Engine.Frame();
+
+        shop.getalortCatogary("bat");
+        shop.getalortid(6);
+        shop.Buy_Item_type(1);
+        shop.Buy_Item();
+        Assert.Equal(95, PlayerPrefs.GetInt("CashInHand"));
+        Assert.Equal(5, PlayerPrefs.GetInt("kids6"));
+        Assert.True(shop.success_alort.activeSelf);
+        Assert.Null(Engine.LastException);
+    }
+
+    // The lifestyle page with all fifteen items owned (ten vehicles, five properties): five pages of three, the first shown.
+    [Fact]
+    public void LifestylePageWithAllFifteenItems_ShowsTheFirstThree()
+    {
+        Scene.Fresh();
+        for (int i = 0; i < 10; i++) PlayerPrefs.SetInt("life" + i, 1);
+        for (int i = 0; i < 5; i++) PlayerPrefs.SetInt("property" + i, 1);
+        var go = new GameObject("lifestyle");
+        go.SetActive(false);
+        var page = Scene.Held(go.AddComponent<hideunuselife>(), 10);
+        go.SetActive(true);
+
+        Assert.Null(Engine.LastException);
+        Assert.True(page.life_all[0].activeSelf);
+        Assert.False(page.life_all[3].activeSelf);
+        Assert.True(page.right_Arrow.activeSelf);
+        Assert.False(page.left_Arrow.activeSelf);
+    }
+
     // ---- J18: the tutorial steps from the division offer to its end; ending it gives the starting cash and kit and hands over to the career hub ----
 
     [Fact]
