@@ -15,6 +15,16 @@ public class DeliveryMessages : MonoBehaviour
     void ActivateActionReplay() { got.Add("ActivateActionReplay"); }
 }
 
+// What the match director's other scripts are sent as the bowlers are chosen.
+public class BowlerMessages : MonoBehaviour
+{
+    public readonly List<string> bowlers = new List<string>();
+    void getcurrentBowlerName(string val) { bowlers.Add(val); }
+    void getCurrentBowlerforSimulation(string val) { }
+    void getBowlerList_fn(string[] val) { }
+    void getBowlerStatus_fn(string[] val) { }
+}
+
 public class PlayTests
 {
     public PlayTests() { Scene.Fresh(); }
@@ -82,6 +92,25 @@ public class PlayTests
         typeof(Fieldercreation_opp).GetField("Over", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(field, 2); // two overs bowled
         field.fielderBowl(new[] { "no", "no", "no", "no", "spin", "medium", "spin", "medium", "medium", "medium", "no" }); // the next bowler chosen
         Assert.Equal(8, field.getCurrentBowler_id());
+    }
+
+    // A seven-over match with six bowlers: each may bowl two overs, so a bowler is found for every over.
+    [Fact]
+    public void Bowling_SevenOvers_EveryOverGetsABowler()
+    {
+        PlayerPrefs.SetInt("OverCount", 7);
+        var field = Scene.Add<FielderCreation>("GameController");
+        var seen = field.gameObject.AddComponent<BowlerMessages>();
+        field.fielderPlace();
+        field.setfieldername(Enumerable.Range(0, 11).Select(i => "F" + i).ToArray());
+        field.fielderBowl_hand(Enumerable.Repeat("right", 11).ToArray());
+        field.fielderBowl(new[] { "no", "no", "no", "no", "medium", "medium", "spin", "fast", "medium", "spin", "no" }); // the first bowler chosen
+        for (int over = 1; over < 7; over++)
+        {
+            for (int ball = 0; ball < 6; ball++) field.SendMessage("AddBallToBowler");
+            field.SendMessage("BowlerAutoSelect"); // the over's end
+        }
+        Assert.Equal(7, seen.bowlers.Count);
     }
 
     // J33: with the ball on its way (pitched full), a downward swipe on the joystick plays the front-foot straight drive on the striker.

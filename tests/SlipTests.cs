@@ -300,8 +300,36 @@ public class SlipTests
         Assert.NotNull(striker.GetComponent<NonStriker>());
     }
 
+    // What the match director is sent by the walking-out batsman.
+    class WalkoutMessages : MonoBehaviour
+    {
+        public int unloads;
+        void unloadWalkScriptToBatsman() { unloads++; }
+        void changeCountryTexture(GameObject batsman) { }
+        void otherTextures(GameObject batsman) { }
+    }
+
     [Fact]
-    public void Replay_RemovesTheLiveBall()
+    public void Walkout_AtFifty_CelebratesOnceThenEnds()
+    {
+        PlayerPrefs.SetInt("playercurrentrun", 60);
+        var director = Scene.Add<WalkoutMessages>("GameController");
+        Scene.Add<Camera>("secondumpireCamera"); Scene.Add<Camera>("umpireCamera");
+        Resources.SetTemplate("Prefabs/batsman_walkout_cele", Go("batsman_walkout_cele"));
+        var anim = Scene.Add<Animator>("batsman");
+        foreach (var n in new[] { "bat_geo", "bat_geo1", "bat_geo11" }) Scene.Child<MeshRenderer>(anim, n);
+        anim.gameObject.AddComponent<walkout_batsman>();
+        Engine.Frame();
+        anim.Play("walkout");
+        Engine.Wait(2f);
+        Assert.Equal(0, director.unloads);
+        Assert.Single(Engine.RootObjects(), o => o.name == "batsman_walkout_cele(Clone)");
+        Engine.Wait(5f);
+        Assert.Equal(1, director.unloads);
+    }
+
+    // The replay recorder on its scene object, recording the striker and the live ball.
+    static RecordGamePlay Recording(GameObject live)
     {
         var rec = Scene.Add<RecordGamePlay>("replay");
         rec.cam_obj = Go("Main Camera"); rec.cinimachine = new GameObject[0]; rec.replay_new = Go("replay_new"); rec.replayCanvas = Go("replayCanvas");
@@ -310,13 +338,38 @@ public class SlipTests
         var stump = Scene.Add<animStump>("stumpObj");
         stump.animWKStump = Enumerable.Range(0, 5).Select(i => Scene.Add<Rigidbody>("wk" + i).gameObject).ToArray();
         stump.animBowlStump = Enumerable.Range(0, 5).Select(i => Scene.Add<Rigidbody>("bowl" + i).gameObject).ToArray();
-        var live = Go("Spheres(Clone)");
         rec.startRecordGame(new[] { Scene.Add<Animator>("striker").gameObject }, live, Go("GameController"), stump.gameObject, new[] { Go("bat") });
+        return rec;
+    }
+
+    [Fact]
+    public void Replay_RemovesTheLiveBall()
+    {
+        var live = Go("Spheres(Clone)");
+        var rec = Recording(live);
         Engine.Frame();
         rec.stopRecord();
         rec.startReplay("end");
         Engine.Frame();
         Assert.False(live);
+    }
+
+    // A script beside the recorder that stops the recording in its Update, once: after the recorder's Update, before its LateUpdate.
+    class StopsTheRecording : MonoBehaviour
+    {
+        void Update() { GetComponent<RecordGamePlay>().stopRecord(); Destroy(this); }
+    }
+
+    [Fact]
+    public void Replay_StoppedMidFrame_PlaysToItsEnd()
+    {
+        var rec = Recording(Go("Spheres(Clone)"));
+        Engine.Frame();
+        rec.gameObject.AddComponent<StopsTheRecording>();
+        Engine.Frame(); // the ball recorded in this frame, the camera not
+        rec.startReplay("end");
+        Engine.Run(3);
+        Assert.Null(Engine.LastException);
     }
 
     // ---- the simulated innings and the score bar ----
