@@ -172,7 +172,7 @@ public class nationworldcupt20 : AllTeam {
 				
 				if(ischkLeagueEnd)
 					GameObject.Find("matchDecider").SendMessage("Start_tour");
-			}else if(PlayerPrefs.GetString("final1")==string.Empty){
+			}else if(PlayerPrefs.GetString("final1")==string.Empty || PlayerPrefs.GetString("final2")==string.Empty){
 				setfinal1();
 				setfinal2();
 				print("final select ");
@@ -325,7 +325,7 @@ public class nationworldcupt20 : AllTeam {
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("semifinal1"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
 				}
-		}else{
+		}else if(PlayerPrefs.GetString("final1")==string.Empty){
 			int r=Random.Range(0,10);
 			if(r>5)
 				PlayerPrefs.SetString("final1",PlayerPrefs.GetString("semifinal1"));
