@@ -220,7 +220,7 @@ public class div1u19wct20 : AllTeam
                     GameObject.Find("matchDecider").SendMessage("Start_tour");
                 }
             }
-            else if (PlayerPrefs.GetString(profile_id+"final1") == string.Empty)
+            else if (PlayerPrefs.GetString(profile_id+"final1") == string.Empty || PlayerPrefs.GetString(profile_id+"final2") == string.Empty)
             {
                 setfinal1();
                 setfinal2();
@@ -441,7 +441,7 @@ public class div1u19wct20 : AllTeam
                 PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
             }
         }
-        else
+        else if (PlayerPrefs.GetString(profile_id+"final1") == string.Empty)
         {
             int rND = Random.Range(0, 10);
             if (rND > 5)
