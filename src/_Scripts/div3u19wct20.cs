@@ -231,7 +231,7 @@ public class div3u19wct20 : AllTeam
                     GameObject.Find("matchDecider").SendMessage("Start_tour");
                 }
             }
-            else if (PlayerPrefs.GetString(profile_id + "final1") == string.Empty)
+            else if (PlayerPrefs.GetString(profile_id + "final1") == string.Empty || PlayerPrefs.GetString(profile_id + "final2") == string.Empty)
             {
                 setfinal1();
                 setfinal2();
@@ -457,7 +457,7 @@ public class div3u19wct20 : AllTeam
                 PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
             }
         }
-        else
+        else if (PlayerPrefs.GetString(profile_id + "final1") == string.Empty)
         {
             int range = UnityEngine.Random.Range(0, 10);
             if (range > 5)
