@@ -196,7 +196,7 @@ public class statworldcupt20 : AllTeam {
 				if (ischkLeagueEnd) {
 					StartGen ();
 				}
-			} else if (PlayerPrefs.GetString ("final1") == string.Empty) {
+			} else if (PlayerPrefs.GetString ("final1") == string.Empty || PlayerPrefs.GetString ("final2") == string.Empty) {
 				setfinal1 ();
 				setfinal2 ();
 				if (ischkLeagueEnd) {
@@ -581,7 +581,7 @@ public class statworldcupt20 : AllTeam {
 			}
 
 		}
-		else
+		else if(PlayerPrefs.GetString("final1")==string.Empty)
 		{
 
 			int psuedo_win = UnityEngine.Random.Range (0, 10);
@@ -650,7 +650,7 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
@@ -660,7 +660,7 @@ public class statworldcupt20 : AllTeam {
 			{
 				matchStr = "Final";
 				curr_team=PlayerPrefs.GetString("final1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final1"));
 				PlayerPrefs.SetString("oppCountryDress", PlayerPrefs.GetString("myOpp"));
