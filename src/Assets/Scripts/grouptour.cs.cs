@@ -26,6 +26,7 @@ public class grouptour : AllTeam
     private string matchStr = string.Empty;
 
     private bool ischkLeagueEnd = true;
+    private bool keepStoredResults = false;
 
     public void StartGen()
     {
@@ -64,7 +65,7 @@ public class grouptour : AllTeam
         lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 
         //再写开始的情况
-        if (lastmatch_self == 0)
+        if (lastmatch_self == 0 && !keepStoredResults)
         {
             for (int i = lastmatch_self; i < teamNames.Length; i++)
             {
@@ -149,10 +150,10 @@ public class grouptour : AllTeam
 
                 if (ischkLeagueEnd)
                 {
-                    StartGen();
+                    keepStoredResults = true; StartGen(); keepStoredResults = false;
                 }
             }
-            else if (PlayerPrefs.GetString("final1") == string.Empty)
+            else if (PlayerPrefs.GetString("final1") == string.Empty || PlayerPrefs.GetString("final2") == string.Empty)
             {
                 //检查半决赛
                 setfinal1();
@@ -590,7 +591,7 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("final2");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
+                PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab", "winner");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("final2"));
 
@@ -601,7 +602,7 @@ public class grouptour : AllTeam
 
                 curr_team = PlayerPrefs.GetString("final1");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
+                PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab", "winner");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("final1"));
             }
