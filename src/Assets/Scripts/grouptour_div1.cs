@@ -25,6 +25,7 @@ public class grouptour_div1 : AllTeam {
 	string matchStr = string.Empty;
 
 	bool ischkLeagueEnd = true;
+	bool keepStoredResults = false;
 
 	public void StartGen()
 	{
@@ -56,7 +57,7 @@ public class grouptour_div1 : AllTeam {
 
 		lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 		
-		if(lastmatch_self==0)
+		if(lastmatch_self==0 && !keepStoredResults)
 		{
 			for(int i=lastmatch_self;i<teamNames.Length;i++)
 			{
@@ -144,9 +145,9 @@ public class grouptour_div1 : AllTeam {
 				
 				
 				 if(ischkLeagueEnd)
-					StartGen();
+					{ keepStoredResults = true; StartGen(); keepStoredResults = false;}
 			}
-			else if(PlayerPrefs.GetString("final1")==string.Empty)
+			else if(PlayerPrefs.GetString("final1")==string.Empty || PlayerPrefs.GetString("final2")==string.Empty)
 			{
 				setfinal1();
 				setfinal2();
@@ -654,7 +655,7 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "Final";
 				
 				curr_team = PlayerPrefs.GetString("final2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
@@ -665,7 +666,7 @@ public class grouptour_div1 : AllTeam {
 				matchStr = "Final";
 				
 				curr_team =  PlayerPrefs.GetString("final1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final1"));
