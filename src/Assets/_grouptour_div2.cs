@@ -19,6 +19,7 @@ public class grouptour_div2 : AllTeam
     private string myTeamname = string.Empty;
     private string matchStr = string.Empty;
     private bool ischkLeagueEnd = true;
+    private bool keepStoredResults = false;
     public void  StartGen ()
     {
         PlayerPrefs.SetString("myCountryDress" , "nil");
@@ -49,7 +50,7 @@ public class grouptour_div2 : AllTeam
             g4Team[j] = getCorrectTeamName(g4Team_id[j]);
         }
         lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
-        if (lastmatch_self == 0)
+        if (lastmatch_self == 0 && !keepStoredResults)
         {
             int k;
             for (k = lastmatch_self; k < (int)teamNames.Length; k++)
@@ -116,10 +117,10 @@ public class grouptour_div2 : AllTeam
                 setSemifinalist4();
                 if (ischkLeagueEnd)
                 {
-                    StartGen();
+                    keepStoredResults = true; StartGen(); keepStoredResults = false;
                 }
             }
-            else if (PlayerPrefs.GetString("final1") == string.Empty)
+            else if (PlayerPrefs.GetString("final1") == string.Empty || PlayerPrefs.GetString("final2") == string.Empty)
             {
                 setfinal1();
                 setfinal2();
