@@ -23,6 +23,7 @@ public class grouptour2tm_div1 : AllTeam
 	string matchStr = string.Empty;
 
 	bool ischkLeagueEnd = true;
+	bool keepStoredResults = false;
 
 	public grouptour2tm_div1 ()
 	{
@@ -50,7 +51,7 @@ public class grouptour2tm_div1 : AllTeam
 		}
 		PlayerPrefs.SetString ("myTeam", myTeamname);
 		lastmatch_self = PlayerPrefs.GetInt ("matchPlayesInSession");
-		if (lastmatch_self == 0) {
+		if (lastmatch_self == 0 && !keepStoredResults) {
 			for (int i = lastmatch_self; i < teamNames.Length; i++) {
 
 				PlayerPrefs.SetString ("grouptour2tm_div1" + i, "nil");
@@ -101,7 +102,7 @@ public class grouptour2tm_div1 : AllTeam
 				semifinalist2ndgroup ();
 
 				if (ischkLeagueEnd) {
-					StartGen ();
+					keepStoredResults = true; StartGen (); keepStoredResults = false;
 				}
 			} else if (PlayerPrefs.GetString ("winner") == string.Empty) {
 				setfinal ("final1", "semifinal1", "semifinal3");
@@ -194,13 +195,13 @@ public class grouptour2tm_div1 : AllTeam
 			if (PlayerPrefs.GetString ("final1") == myTeamname) {
 				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString ("final2");
-				PlayerPrefs.SetInt ("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt ("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString ("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString ("myOpp", PlayerPrefs.GetString ("final2"));
 			} else {
 				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString ("final1");
-				PlayerPrefs.SetInt ("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt ("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString ("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString ("myOpp", PlayerPrefs.GetString ("final1"));
 			}
