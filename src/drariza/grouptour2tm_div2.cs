@@ -19,6 +19,7 @@ public class grouptour2tm_div2 : AllTeam {
 	private string myTeamname=string.Empty;
 	private string matchStr=string.Empty;
 	private bool ischkLeagueEnd=true;
+	private bool keepStoredResults=false;
 	public void StartGen()
 	{
 		PlayerPrefs.SetString ("myCountryDress", "nil");
@@ -40,7 +41,7 @@ public class grouptour2tm_div2 : AllTeam {
 		}
 		PlayerPrefs.SetString ("myTeam", myTeamname);
 		lastmatch_self=PlayerPrefs.GetInt ("matchPlayesInSession");
-		if (lastmatch_self == 0) {
+		if (lastmatch_self == 0 && !keepStoredResults) {
 			for (int mycount = lastmatch_self; mycount<teamNames.Length; mycount++) {
 				PlayerPrefs.SetString("grouptour2tm_div2"+mycount,"nil");
 			}
@@ -82,7 +83,7 @@ public class grouptour2tm_div2 : AllTeam {
 				semifinalist1stgroup ();
 				semifinalist2ndgroup ();
 				if (ischkLeagueEnd) {
-					StartGen ();
+					keepStoredResults = true; StartGen (); keepStoredResults = false;
 				}
 			} else if (PlayerPrefs.GetString ("winner") == string.Empty) {
 				setfinal ("final1", "semifinal1", "semifinal3");
@@ -159,13 +160,13 @@ public class grouptour2tm_div2 : AllTeam {
 			if(PlayerPrefs.GetString ("final1") == myTeamname){
 				matchStr="Final";
 				curr_team=PlayerPrefs.GetString ("final2");
-				PlayerPrefs.SetInt ("matchPlayesInSession",2);
+				PlayerPrefs.SetInt ("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString ("final2"));
 			}else{
 				matchStr="Final";
 				curr_team=PlayerPrefs.GetString ("final1");
-				PlayerPrefs.SetInt ("matchPlayesInSession",2);
+				PlayerPrefs.SetInt ("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString ("final1"));
 			}
