@@ -21,6 +21,7 @@ public class div1u19wct50 : AllTeam {
 	string matchStr = string.Empty;
 
 	bool ischkLeagueEnd = true;
+	bool keepStoredResults = false;
 
 	public void StartGen()
 	{
@@ -47,7 +48,7 @@ public class div1u19wct50 : AllTeam {
 
 		PlayerPrefs.SetString("myTeam", myTeamname);
 		lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
-		if(lastmatch_self==0)
+		if(lastmatch_self==0 && !keepStoredResults)
 		{
 			for(int i=lastmatch_self;i<teamNames.Length;i++)
 			{
@@ -126,7 +127,7 @@ public class div1u19wct50 : AllTeam {
 				semifinalist2ndgroup();
 				
 				if(ischkLeagueEnd)
-					StartGen();
+					{ keepStoredResults = true; StartGen(); keepStoredResults = false;}
 			}
 			else if(PlayerPrefs.GetString("winner")==string.Empty)
 			{
@@ -248,7 +249,7 @@ public class div1u19wct50 : AllTeam {
 				matchStr = "Final";
 				
 				curr_team = PlayerPrefs.GetString("final2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
@@ -259,7 +260,7 @@ public class div1u19wct50 : AllTeam {
 				matchStr = "Final";
 				
 				curr_team =  PlayerPrefs.GetString("final1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final1"));
