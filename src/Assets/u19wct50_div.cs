@@ -15,6 +15,7 @@ public class div2u19wct50 : AllTeam
     private string myTeamname = string.Empty;
     private string matchStr = string.Empty;
     private bool ischkLeagueEnd = true;
+    private bool keepStoredResults = false;
     public void  StartGen ()
     {
         PlayerPrefs.SetString("myCountryDress" , "nil");
@@ -41,7 +42,7 @@ public class div2u19wct50 : AllTeam
         }
         PlayerPrefs.SetString("myTeam" , myTeamname);
         lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
-        if (lastmatch_self == 0)
+        if (lastmatch_self == 0 && !keepStoredResults)
         {
             int k;
             for (k = lastmatch_self; k < (int)teamNames.Length; k++)
@@ -102,7 +103,7 @@ public class div2u19wct50 : AllTeam
                 semifinalist2ndgroup();
                 if (ischkLeagueEnd)
                 {
-                    StartGen();
+                    keepStoredResults = true; StartGen(); keepStoredResults = false;
                 }
             }
             else if (PlayerPrefs.GetString("winner") == string.Empty)
@@ -210,7 +211,7 @@ public class div2u19wct50 : AllTeam
             {
                 matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final2");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetInt("matchPlayesInSession" , teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final2"));
             }
@@ -218,7 +219,7 @@ public class div2u19wct50 : AllTeam
             {
                 matchStr = "Final";
                 curr_team = PlayerPrefs.GetString("final1");
-                PlayerPrefs.SetInt("matchPlayesInSession" , 2);
+                PlayerPrefs.SetInt("matchPlayesInSession" , teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab" , "winner");
                 PlayerPrefs.SetString("myOpp" , PlayerPrefs.GetString("final1"));
             }
