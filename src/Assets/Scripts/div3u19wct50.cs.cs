@@ -22,6 +22,7 @@ public class div3u19wct50 : AllTeam
     private string matchStr = string.Empty;
 
     private bool ischkLeagueEnd = true;
+    private bool keepStoredResults = false;
 
     public void StartGen()
     {
@@ -56,7 +57,7 @@ public class div3u19wct50 : AllTeam
         lastmatch_self = PlayerPrefs.GetInt("matchPlayesInSession");
 
         //再写开始的情况
-        if (lastmatch_self == 0)
+        if (lastmatch_self == 0 && !keepStoredResults)
         {
             for (int i = lastmatch_self; i < teamNames.Length; i++)
             {
@@ -130,7 +131,7 @@ public class div3u19wct50 : AllTeam
 
                 if (ischkLeagueEnd)
                 {
-                    StartGen();
+                    keepStoredResults = true; StartGen(); keepStoredResults = false;
                 }
             }
             else if (PlayerPrefs.GetString("winner") == string.Empty)
@@ -245,7 +246,7 @@ public class div3u19wct50 : AllTeam
 
                 curr_team = PlayerPrefs.GetString("final2");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
+                PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab", "winner");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("final2"));
 
@@ -256,7 +257,7 @@ public class div3u19wct50 : AllTeam
 
                 curr_team = PlayerPrefs.GetString("final1");
 
-                PlayerPrefs.SetInt("matchPlayesInSession", 2);
+                PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
                 PlayerPrefs.SetString("currentresultsetprefab", "winner");
                 PlayerPrefs.SetString("myOpp", PlayerPrefs.GetString("final1"));
             }
