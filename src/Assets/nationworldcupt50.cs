@@ -29,6 +29,7 @@ public class nationworldcupt50 : AllTeam {
 	string myTeamname=string.Empty;
 	string matchStr=string.Empty;
 	bool ischkLeagueEnd=true;
+	bool keepStoredResults=false;
 	
 	public void StartGen(){
 		
@@ -55,7 +56,7 @@ public class nationworldcupt50 : AllTeam {
 
 		PlayerPrefs.SetString("myTeam",myTeamname);
 		lastmatch_self=PlayerPrefs.GetInt("matchPlayesInSession");
-		if(lastmatch_self==0){
+		if(lastmatch_self==0 && !keepStoredResults){
 			for(int i=lastmatch_self;i<teamNames.Length;i++){
 				PlayerPrefs.SetString("nationworldcupt50"+(i),"nil");
 			}
@@ -105,7 +106,7 @@ public class nationworldcupt50 : AllTeam {
 				semifinalist2ndgroup();
 
 				if(ischkLeagueEnd){
-					StartGen();
+					keepStoredResults = true; StartGen(); keepStoredResults = false;
 				}
 			}else if(PlayerPrefs.GetString("winner")==string.Empty){
 				setfinal("final1", "semifinal1", "semifinal3");
@@ -185,13 +186,13 @@ public class nationworldcupt50 : AllTeam {
 			if(PlayerPrefs.GetString("final1")==myTeamname){
 				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final2");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
 			}else{
 				matchStr="Final";
 				curr_team=PlayerPrefs.GetString("final1");
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final1"));
 			}
