@@ -16,6 +16,7 @@ public class stateworldcupt50 :AllTeam
 	private string myTeamname=string.Empty;
 	private string matchStr=string.Empty;
 	private bool ischkLeagueEnd=true;
+	private bool keepStoredResults=false;
 	public void StartGen ()
 	{
 
@@ -39,7 +40,7 @@ public class stateworldcupt50 :AllTeam
 
 		PlayerPrefs.SetString ("myTeam", myTeamname);
 		lastmatch_self=PlayerPrefs.GetInt ("matchPlayesInSession");
-		if (lastmatch_self == 0) {
+		if (lastmatch_self == 0 && !keepStoredResults) {
 			for (int iu = lastmatch_self; iu < teamNames.Length; iu++) {
 				PlayerPrefs.SetString ("stateworldcupt50"+iu, "nil");
 			}
@@ -85,7 +86,7 @@ public class stateworldcupt50 :AllTeam
 				semifinalist2ndgroup();
 				if(ischkLeagueEnd)
 				{
-					StartGen();
+					keepStoredResults = true; StartGen(); keepStoredResults = false;
 				}
 			}
 			else if(PlayerPrefs.GetString("winner")==string.Empty)
@@ -165,13 +166,13 @@ public class stateworldcupt50 :AllTeam
 			if (PlayerPrefs.GetString ("final1") == myTeamname) {
 				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString ("final2");
-				PlayerPrefs.SetInt ("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt ("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString ("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString ("myOpp", PlayerPrefs.GetString ("final2"));
 			} else {
 				matchStr = "Final";
 				curr_team = PlayerPrefs.GetString ("final1");
-				PlayerPrefs.SetInt ("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt ("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString ("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString ("myOpp", PlayerPrefs.GetString ("final1"));
 			}
