@@ -215,7 +215,7 @@ public class grouptour2tm : AllTeam
 			{
 				matchStr = "Final";
 				curr_team = winfn2;
-				PlayerPrefs.SetInt("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString("myOpp", winfn2);
 			}
@@ -223,7 +223,7 @@ public class grouptour2tm : AllTeam
 			{
 				matchStr = "Final";
 				curr_team = winfn;
-				PlayerPrefs.SetInt("matchPlayesInSession", 2);
+				PlayerPrefs.SetInt("matchPlayesInSession", teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab", "winner");
 				PlayerPrefs.SetString("myOpp", winfn);
 			}
