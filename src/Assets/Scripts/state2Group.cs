@@ -285,7 +285,7 @@ public class state2Group : AllTeam
 				matchStr="FC";
 				curr_team=PlayerPrefs.GetString("final2");
 
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final2"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
@@ -294,7 +294,7 @@ public class state2Group : AllTeam
 				matchStr="FC";
 				curr_team=PlayerPrefs.GetString("final1");
 
-				PlayerPrefs.SetInt("matchPlayesInSession",2);
+				PlayerPrefs.SetInt("matchPlayesInSession",teamNames.Length);
 				PlayerPrefs.SetString("currentresultsetprefab","winner");
 				PlayerPrefs.SetString("myOpp",PlayerPrefs.GetString("final1"));
 				PlayerPrefs.SetString("oppCountryDress",PlayerPrefs.GetString("myOpp"));
