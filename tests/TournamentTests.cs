@@ -165,6 +165,67 @@ public class TournamentTests
         Assert.Equal(new[] { "DIV Group Semi", "Final" }, played.Skip(3).Select(p => p.Label));
     }
 
+    [Theory]
+    [InlineData("div2u19wct20", "Bangladesh", "Bangladesh")]
+    [InlineData("div1u19wct20", "Bangladesh", "Bangladesh")]
+    [InlineData("div3u19wct20", "Bangladesh", "Bangladesh")]
+    [InlineData("nationworldcupt20", "Bangladesh", "Bangladesh")]
+    [InlineData("stateworldcupt20", "Pakistan", "Pakistan")]
+    [InlineData("Div3grouptour", "Fire Cricket team", null)]
+    [InlineData("Div1grouptour", "Fire Cricket team", null)]
+    [InlineData("Div2grouptour", "Fire Cricket team", null)]
+    public void GroupTournament_HubReopenedBeforeTheSecondSemiFinal_StillPlaysItThenTheFinal(string tournament, string team, string country)
+    {
+        var played = Season(tournament, team, m => { if (PlayerPrefs.GetString("currentresultsetprefab") == "final2") Hub().Start_tour(); return true; }, country ?? "Australia");
+
+        Assert.Equal(new[] { "final2", "winner" }, played.Skip(played.Count - 2).Select(p => p.Key));
+        Assert.Equal(team, Winner);
+    }
+
+    [Theory]
+    [InlineData("Div3grouptour2tm")]
+    [InlineData("Div1grouptour2tm")]
+    [InlineData("Div2grouptour2tm")]
+    [InlineData("Div3grouptour")]
+    [InlineData("Div1grouptour")]
+    [InlineData("Div2grouptour")]
+    [InlineData("div1u19wct50")]
+    [InlineData("div2u19wct50")]
+    [InlineData("div3u19wct50")]
+    [InlineData("nationworldcupt50")]
+    [InlineData("stateworldcupt50")]
+    public void GroupTournament_ForATeamWithNoFixtureInIt_EndsWithAWinner(string tournament)
+    {
+        var played = Season(tournament, "Champs Cricket club", m => true);
+
+        Assert.Empty(played);
+        Assert.NotEqual("", Winner);
+    }
+
+    [Theory]
+    [InlineData("Div2grouptour", "South Cricket team", null)]
+    [InlineData("stateworldcupt20", "India", "India")]
+    [InlineData("Div3grouptour", "South Cricket team", null)]
+    [InlineData("Div1grouptour", "South Cricket team", null)]
+    [InlineData("Div3grouptour2tm", "South Cricket team", null)]
+    [InlineData("Div1grouptour2tm", "South Cricket team", null)]
+    [InlineData("Div2grouptour2tm", "South Cricket team", null)]
+    [InlineData("div1u19wct50", "South Cricket team", null)]
+    [InlineData("div2u19wct50", "South Cricket team", null)]
+    [InlineData("div3u19wct50", "South Cricket team", null)]
+    [InlineData("nationworldcupt50", "South Cricket team", null)]
+    [InlineData("stateworldcupt50", "South Cricket team", null)]
+    [InlineData("state2Group", "Victoria", null)]
+    public void GroupTournament_HubReopenedBeforeTheFinal_StillSchedulesTheFinal(string tournament, string team, string country)
+    {
+        var played = Season(tournament, team, m => true, country ?? "Australia", stopAtFinal: true);
+        Hub().Start_tour();
+
+        Assert.Equal("winner", played.Last().Key);
+        Assert.Equal("winner", PlayerPrefs.GetString("currentresultsetprefab"));
+        Assert.Equal(played.Last().Opp, PlayerPrefs.GetString("myOpp"));
+    }
+
     // ---- J23 knockout tournaments ----
 
     [Theory]
