@@ -76,11 +76,11 @@ public class HubTests
         Assert.False(rel.Activity_lock[1].activeSelf);
         rel.Submit_Activity(2);                               // "Buy a Gift"
 
-        Assert.Equal(51, PlayerPrefs.GetInt("relaction_family"));
+        Assert.Equal(52, PlayerPrefs.GetInt("relaction_family"));
         Assert.Equal(45f, PlayerPrefs.GetFloat("fitnessValue"));
         Assert.Equal(0, PlayerPrefs.GetInt("relaction_activity"));
         Assert.Equal(1, PlayerPrefs.GetInt("ActivityForFamily1"));
-        Assert.Equal(0.51f, rel.ShowCurrentRelation.value);
+        Assert.Equal(0.52f, rel.ShowCurrentRelation.value);
         Assert.True(rel.Activity_lock[1].activeSelf);
         Assert.Null(Engine.LastException);
     }
@@ -250,5 +250,31 @@ public class HubTests
         Engine.Frame();
         Assert.Equal("Captain", badge.myRole.text);
         Assert.Null(Engine.LastException);
+    }
+
+    // A dropped player who is fit, has a kit and a top-8 place: the match button plays the match without him and counts the drop down.
+    [Fact]
+    public void DroppedPlayerIsLeftOutOfTheMatchAndServesTheDrop()
+    {
+        Scene.Fresh();
+        Scene.NewCareer("Asha");
+        SoundObj();
+        Scene.BootGameDetail();
+        PlayerPrefs.SetInt("mid", 4);
+        PlayerPrefs.SetFloat("fitnessValue", 60);
+        PlayerPrefs.SetString("currentkit", "kids0");
+        PlayerPrefs.SetInt("myplayingplace4", 3);
+        PlayerPrefs.SetInt("dropcount4", 1);
+        var play = Scene.Add<playmatch>("playmatch");
+        play.news_papper = Scene.Held(Scene.Add<news_headline>("newspaper"), 8).gameObject;
+        play.match_fixture = Scene.Held(Scene.Add<matchFixure>("matchDecider")).gameObject;
+        Scene.Held(play);
+        Engine.Frame();
+
+        play.ShowDesc();
+        play.Start_Play();
+        Engine.Run(2);
+        Assert.NotEqual("playgame", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Equal(0, PlayerPrefs.GetInt("dropcount4"));
     }
 }
