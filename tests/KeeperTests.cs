@@ -1,4 +1,4 @@
-// Issue 5: the wicket-keeper (keeperanim), the keeper's part of J35, through FielderCreation and Ballscript; the slip fielders (FielderControlScript).
+// The wicket-keeper (keeperanim), the keeper's part of J35, through FielderCreation and Ballscript; the slip fielders (FielderControlScript).
 using System.Reflection;
 using UnityEngine;
 using Xunit;

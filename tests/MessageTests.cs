@@ -1,4 +1,4 @@
-// Messages between the game's scripts (issue 9): each test runs a job whose step reaches its receiver only through a join.
+// Messages between the game's scripts: each test runs a job whose step reaches its receiver only through a join.
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.Purchasing;

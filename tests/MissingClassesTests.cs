@@ -1,4 +1,4 @@
-// The classes of issue 6 in the jobs that wait on them: the toss (J29), the after-match relationships (J39),
+// The classes that were missing, in the jobs that wait on them: the toss (J29), the after-match relationships (J39),
 // the effects canvas and the over's Hawk-Eye (J40), the milestone panel and the skip button (J41).
 using System.Linq;
 using System.Threading.Tasks;

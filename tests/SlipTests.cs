@@ -1,4 +1,4 @@
-// Issue 10: plain slips and prefs read under another name or type, each run through the game's own scripts
+// Plain slips and prefs read under another name or type, each run through the game's own scripts
 // on the scene objects they look up, grouped by job.
 using System;
 using System.Collections.Generic;

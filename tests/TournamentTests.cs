@@ -1,4 +1,4 @@
-// Issue 11: career tournaments played a whole season through matchFixure as the game runs them, grouped by job (J20-J24).
+// Career tournaments played a whole season through matchFixure as the game runs them, grouped by job (J20-J24).
 using System;
 using System.Collections.Generic;
 using System.Linq;
