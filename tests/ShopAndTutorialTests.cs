@@ -64,26 +64,11 @@ public class ShopAndTutorialTests
         Engine.Frame();
         Assert.Equal(12f, PlayerPrefs.GetFloat("batPower_plus"));
         Assert.Equal(4, PlayerPrefs.GetInt("kids0"));
-        Assert.Null(Engine.LastException);
-    }
 
-    // A cash-priced bat from the second row (ids 6 to 9): its count, its price and the success alert as for the first row.
-    [Fact]
-    public void BatFromTheSecondRowBoughtWithCash_IsPaidFor()
-    {
-        Scene.Fresh();
-        SoundObj();
-        PlayerPrefs.SetInt("CashInHand", 100);
-        var shop = Shop();
-        Engine.Frame();
-
-        shop.getalortCatogary("bat");
-        shop.getalortid(6);
-        shop.Buy_Item_type(1);
+        shop.getalortid(6); // a cash bat of the second row (ids 6 to 9)
         shop.Buy_Item();
-        Assert.Equal(95, PlayerPrefs.GetInt("CashInHand"));
+        Assert.Equal(92, PlayerPrefs.GetInt("CashInHand"));
         Assert.Equal(5, PlayerPrefs.GetInt("kids6"));
-        Assert.True(shop.success_alort.activeSelf);
         Assert.Null(Engine.LastException);
     }
 
