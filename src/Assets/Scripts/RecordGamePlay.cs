@@ -260,10 +260,7 @@ public class RecordGamePlay : MonoBehaviour
                 }
                 ball_obj.name = "replayBall";
                 ball_obj.GetComponent<Rigidbody>().useGravity = false;
-                if (count < ball_parent.Count)
-                {
-                    ball_obj.transform.parent = ball_parent[count];
-                }
+                ball_obj.transform.parent = ball_parent[count];
                 ball_obj.transform.localPosition = ballPos[count];
                 ball_obj.transform.rotation = ballRot[count];
                 if (count < camPos.Count)
