@@ -228,9 +228,9 @@ public class NewOfferScreen : changeFlag
 			PlayerPrefs.SetString("playerCurrendStand","ban_league");
 			offerTeams = new string[10];
 			offerValues = new float[10];
-			for(int l=0;l<pak_team_list.Length;l++)
+			for(int l=0;l<ban_team_list.Length;l++)
 			{
-				offerTeams[l]=pak_team_list[l];
+				offerTeams[l]=ban_team_list[l];
 				offerValues[l]=getOfferAmount(offerCount,PlayerPrefs.GetString(profile_id + "currentTurnament"));
 				offerTeams_div[l]="1year";
 			}
