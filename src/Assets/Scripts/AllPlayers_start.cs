@@ -8,7 +8,7 @@ public partial class AllPlayers : AllTeam
 {
     void Start()
     {
-        profile_id_allPlayer = PlayerPrefs.GetString("profile_id");
+        profile_id_allPlayer = PlayerPrefs.GetString("Profile_id");
         if (PlayerPrefs.GetString("myTeam").ToLower() == "gujarat" || PlayerPrefs.GetString("myTeam").ToLower() == "pune")
         {
             ipl_captons = new string[] { "MS Dhoni", "JP Duminy", "M Vijay", "G Gambhir", "R Sharma", "S Watson", "V Kohli", "D Warner", "S Raina", "MS Dhoni" };

@@ -77,7 +77,7 @@ public class AllTeam : MonoBehaviour
 
     private void Start()
     {
-        profile_id_allTeam = PlayerPrefs.GetString("profile_id");
+        profile_id_allTeam = PlayerPrefs.GetString("Profile_id");
     }
 
     public string[] eng_team_list = { "Derbyshire", "Durham", "Essex", "Glamorgan", "Gloucestershire", "Hampshire", "Kent", "Lancashire", "Leicestershire", "Middlesex", "Northamptonshire", "Nottinghamshire", "Somerset", "Surrey", "Sussex", "Warwickshire", "Worcestershire", "Yorkshire" };

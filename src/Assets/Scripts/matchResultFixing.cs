@@ -16,7 +16,7 @@ public class matchResultFixing : MonoBehaviour {
     bool isTurStart=false,isIamCapton=false;
     public void getCurrentTuranement()
     {
-        profile_id_fixture = PlayerPrefs.GetString("profile_id");
+        profile_id_fixture = PlayerPrefs.GetString("Profile_id");
 
         store_score = profile_id_fixture + "score_store_player" + PlayerPrefs.GetInt("mid");
 

@@ -5,7 +5,7 @@ public class changeFlag : AllTeam {
 	string profile_id_flag = string.Empty;
 
 	public int getFlagId(string teamname){
-		profile_id_flag = PlayerPrefs.GetString ("profile_id");
+		profile_id_flag = PlayerPrefs.GetString ("Profile_id");
 
 		int team = 0;
 		switch  (PlayerPrefs.GetString ("playerCurrendStand_for_flag")) {

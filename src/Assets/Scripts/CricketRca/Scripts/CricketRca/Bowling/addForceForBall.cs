@@ -9,7 +9,7 @@ public class addForceForBall : MonoBehaviour
     public float addBallSpeed(string bowl_type)
     {
         bowlergetvalforground = bowl_type;
-        profile_id_force = PlayerPrefs.GetString("profile_id");
+        profile_id_force = PlayerPrefs.GetString("Profile_id");
         string @string = PlayerPrefs.GetString(profile_id_force + "currentTurnament");
         groundtype = PlayerPrefs.GetString(profile_id_force + "typeofground");
         countryis = PlayerPrefs.GetString(profile_id_force + "player_Country");
