@@ -158,4 +158,18 @@ public class HudAndSoundTests
         Engine.Wait(2.1f);
         Assert.False(teamlist.activeSelf);
     }
+
+    [Fact]
+    public void VenueOfAFirstDivisionLeagueMatch_ShowsTheTourHeading()
+    {
+        Scene.Fresh();
+        PlayerPrefs.SetString("myCurrentStand", "1stDivition");
+        PlayerPrefs.SetString("currentTurnament", "Div1Tur1");
+        PlayerPrefs.SetString("player_Country", "India");
+        var venue = Scene.Held(Scene.Add<infoDisplay>("venue"));
+        venue.isstadiuminfo = true;
+        Engine.Wait(0.1f);
+
+        Assert.Equal("Division I", venue.divheadshower.text);
+    }
 }

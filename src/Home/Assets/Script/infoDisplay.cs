@@ -199,7 +199,8 @@ public class infoDisplay : AllTeam {
 			} else {
 				info_place.text = getstadiumPlace_ipl (iplteam_id (PlayerPrefs.GetString ("myOpp")));
 			}
-		}else if(PlayerPrefs.GetString(profile_id +"myCurrentStand")=="3rdDivition"){
+		}
+		if(PlayerPrefs.GetString(profile_id +"myCurrentStand")=="3rdDivition"){
 			//div3
 
 			//Opponent
